@@ -3,8 +3,6 @@ using System.Linq;
 using Brarovo.Common.Localization;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using Brarovo.Framework.Resources;
-using Brarovo.Localization;
 using Store = Brarovo.Data.Store;
 
 namespace Brarovo.UI

@@ -1,0 +1,11 @@
+namespace Brarovo.Data
+{
+  /// <summary>Приходная накладная: товар поступает на склад от поставщика.</summary>
+  public class IncomingInvoice : AbstractDocument
+  {
+    public override DocumentType DocumentType
+    {
+      get { return DocumentType.INCOMING_INVOICE; }
+    }
+  }
+}

@@ -1,0 +1,11 @@
+namespace Brarovo.Data
+{
+  /// <summary>Расходная накладная: товар уходит со склада покупателю.</summary>
+  public class OutgoingInvoice : AbstractDocument
+  {
+    public override DocumentType DocumentType
+    {
+      get { return DocumentType.OUTGOING_INVOICE; }
+    }
+  }
+}

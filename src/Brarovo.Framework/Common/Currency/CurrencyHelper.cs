@@ -1,0 +1,14 @@
+using Brarovo.Data;
+
+namespace Brarovo.Framework.Common.Currency
+{
+  /// <summary>Валюта компании в интерфейсе.</summary>
+  public static class CurrencyHelper
+  {
+    /// <summary>Название валюты для заголовков</summary>
+    public static string GuiCurrencyName
+    {
+      get { return CompanySetup.INSTANCE.Currency; }
+    }
+  }
+}

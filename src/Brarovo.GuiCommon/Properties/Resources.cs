@@ -1,0 +1,16 @@
+namespace Brarovo.GuiCommon.Properties
+{
+  /// <summary>Общие тексты окон сообщений.</summary>
+  public static class Resources
+  {
+    public static string ErrorMessageCaption
+    {
+      get { return "Ошибка"; }
+    }
+
+    public static string WarningMessageCaption
+    {
+      get { return "Предупреждение"; }
+    }
+  }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using Brarovo.Framework.UI.Common;
+
+namespace Brarovo.UI
+{
+  /// <summary>Главное окно: вкладки и меню экранов модуля склада.</summary>
+  public class MainForm : Form
+  {
+    public MainForm()
+    {
+      Text = "Склад";
+      Size = new System.Drawing.Size(1024, 700);
+      var menu = new MenuStrip();
+      AddScreen(menu, "Склады", () => new StoreListTab("Склады"));
+      TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
+      Controls.Add(TabManager.INSTANCE.Host);
+      Controls.Add(menu);
+      MainMenuStrip = menu;
+    }
+
+    /// <summary>Пункт меню, открывающий экран во вкладке.</summary>
+    private static void AddScreen(MenuStrip menu, string caption, Func<BaseTabPage> page)
+    {
+      menu.Items.Add(caption, null, (sender, e) => TabManager.INSTANCE.AddOrSelectPage(page()));
+    }
+  }
+}

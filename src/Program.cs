@@ -1,0 +1,40 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.GuiCommon.Auth;
+using Brarovo.ServerStub;
+
+namespace Brarovo.UI
+{
+  /// <summary>Запуск модуля склада.</summary>
+  public static class Program
+  {
+    [STAThread]
+    public static void Main()
+    {
+      var dataFile = ConfigurationManager.AppSettings["ServerDataFile"];
+      if (string.IsNullOrEmpty(dataFile))
+      {
+        dataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData.xml");
+      }
+      Application.EnableVisualStyles();
+      Start(dataFile, ConfigurationManager.AppSettings["User"]);
+      Application.Run(MainFormInstance.MainForm);
+    }
+
+    /// <summary>Подключается к серверу, входит пользователем login, загружает сущности и создает главное окно.</summary>
+    public static void Start(string dataFile, string login)
+    {
+      var server = new ServerData(dataFile);
+      ServiceClientFactory.AccountingService = new AccountingServiceStub(server);
+      ServiceClientFactory.StoreService = new StoreServiceStub(server);
+      EntityManager.INSTANCE.Load(server.ClientEntities());
+      SignIn.Login(login);
+      MainFormInstance.MainForm = new MainForm();
+    }
+  }
+}

@@ -1,0 +1,37 @@
+// Стенд DevExpress (XtraGrid.Views.BandedGrid): написан по вызовам программы.
+using System.Drawing;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+  /// <summary>Представление с бэндами: бэнды хранятся, колонки показываются как у GridView.</summary>
+  public class BandedGridView : GridView
+  {
+    public BandedGridView()
+    {
+      Bands = new GridBandCollection();
+    }
+
+    public GridBandCollection Bands { get; }
+
+    public new BandedGridColumnCollection Columns => (BandedGridColumnCollection)base.Columns;
+
+    internal override GridColumnCollection CreateColumnCollection()
+    {
+      return new BandedGridColumnCollection(this);
+    }
+
+    public new BandedGridHitInfo CalcHitInfo(Point pt)
+    {
+      return (BandedGridHitInfo)base.CalcHitInfo(pt);
+    }
+
+    internal override GridHitInfo CreateHitInfo()
+    {
+      return new BandedGridHitInfo();
+    }
+  }
+}
