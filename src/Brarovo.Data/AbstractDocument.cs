@@ -27,6 +27,9 @@ namespace Brarovo.Data
     /// <summary>Склад документа</summary>
     public Store Store { get; set; }
 
+    /// <summary>Контрагент (поставщик, покупатель, сотрудник)</summary>
+    public User Counteragent { get; set; }
+
     /// <summary>Комментарий</summary>
     public string Comment { get; set; }
 

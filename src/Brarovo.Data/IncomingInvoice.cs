@@ -1,7 +1,7 @@
 namespace Brarovo.Data
 {
   /// <summary>Приходная накладная: товар поступает на склад от поставщика.</summary>
-  public class IncomingInvoice : AbstractDocument
+  public class IncomingInvoice : AbstractInvoiceDocument
   {
     public override DocumentType DocumentType
     {

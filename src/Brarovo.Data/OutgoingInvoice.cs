@@ -1,7 +1,7 @@
 namespace Brarovo.Data
 {
   /// <summary>Расходная накладная: товар уходит со склада покупателю.</summary>
-  public class OutgoingInvoice : AbstractDocument
+  public class OutgoingInvoice : AbstractInvoiceDocument
   {
     public override DocumentType DocumentType
     {

@@ -11,6 +11,9 @@ namespace Brarovo.ServerStub
 
     public Product Product { get; set; }
 
+    /// <summary>Строка документа, из которой движение</summary>
+    public DocumentItem Item { get; set; }
+
     public decimal Amount { get; set; }
 
     public decimal Sum { get; set; }

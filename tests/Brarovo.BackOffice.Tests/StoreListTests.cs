@@ -227,5 +227,20 @@ namespace Brarovo.BackOffice.Tests
       var before = ServiceClientFactory.AccountingService.GetAccountsBalanceForDepartments(new DateTime(2026, 11, 2, 12, 0, 0), null).Execute();
       Assert.Equal(100m, before.Single().Value);
     }
+    [Fact]
+    public void TransferMovesCostAndInventoryBooksTheDifference()
+    {
+      Start(data: TestWorld.Data(documents: @"
+  <IncomingInvoice Id='00000000-0000-0000-0000-000000001001' DateIncoming='2026-11-02T10:00:00' Processed='true'><Store ref='" + MainStore + @"' />
+    <Items><DocumentItem Amount='10' Sum='100'><Product ref='00000000-0000-0000-0000-000000000301' /></DocumentItem></Items></IncomingInvoice>
+  <InternalTransfer Id='00000000-0000-0000-0000-000000001002' DateIncoming='2026-11-03T10:00:00' Processed='true'><Store ref='" + MainStore + @"' /><StoreTo ref='" + BarStore + @"' />
+    <Items><DocumentItem Amount='4'><Product ref='00000000-0000-0000-0000-000000000301' /></DocumentItem></Items></InternalTransfer>
+  <IncomingInventory Id='00000000-0000-0000-0000-000000001003' DateIncoming='2026-11-04T10:00:00' Processed='true'><Store ref='" + BarStore + @"' />
+    <Items><DocumentItem Amount='3'><Product ref='00000000-0000-0000-0000-000000000301' /></DocumentItem></Items></IncomingInventory>"));
+      var balances = ServiceClientFactory.AccountingService.GetAccountsBalanceForDepartments(DateTime.Now, null).Execute()
+                                         .ToDictionary(pair => pair.Key.Id, pair => pair.Value);
+      Assert.Equal(60m, balances[new Guid(MainStore)]);
+      Assert.Equal(30m, balances[new Guid(BarStore)]);
+    }
   }
 }

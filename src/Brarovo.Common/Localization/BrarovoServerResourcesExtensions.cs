@@ -14,9 +14,32 @@ namespace Brarovo.Common.Localization
       { "INCOME", "Доходы" }
     };
 
+    private static readonly Dictionary<string, string> DocumentTypeNames = new Dictionary<string, string>
+    {
+      { "INCOMING_INVOICE", "Приходная накладная" },
+      { "OUTGOING_INVOICE", "Расходная накладная" },
+      { "INTERNAL_TRANSFER", "Внутреннее перемещение" },
+      { "WRITEOFF_DOCUMENT", "Акт списания" },
+      { "INCOMING_INVENTORY", "Инвентаризация" },
+      { "SALES_DOCUMENT", "Акт реализации" },
+      { "RETURNED_INVOICE", "Возвратная накладная" },
+      { "INCOMING_RETURNED_INVOICE", "Возврат от покупателя" },
+      { "PRODUCTION_DOCUMENT", "Акт приготовления" },
+      { "TRANSFORMATION_DOCUMENT", "Акт переработки" },
+      { "DISASSEMBLE_DOCUMENT", "Акт разбора" },
+      { "INCOMING_SERVICE", "Акт приема услуг" },
+      { "OUTGOING_SERVICE", "Акт оказания услуг" },
+      { "PAYROLL", "Ведомость начислений" }
+    };
+
     public static string GetLocalName(this AccountType type)
     {
       return AccountTypeNames[type._Value];
+    }
+
+    public static string GetLocalName(this DocumentType type)
+    {
+      return DocumentTypeNames[type._Value];
     }
   }
 }

@@ -1,0 +1,11 @@
+namespace Brarovo.Data
+{
+  /// <summary>Акт реализации: проданный товар списывается со склада.</summary>
+  public class SalesDocument : AbstractDocument
+  {
+    public override DocumentType DocumentType
+    {
+      get { return DocumentType.SALES_DOCUMENT; }
+    }
+  }
+}
