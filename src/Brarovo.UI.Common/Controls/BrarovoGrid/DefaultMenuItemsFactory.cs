@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -12,7 +13,27 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
       var view = grid.MainView as GridView;
       if (grid.ShowClipboardMenu && view != null)
       {
-        yield return new ToolStripMenuItem("Копировать", null, (sender, e) => view.CopyToClipboard());
+        yield return new ToolStripMenuItem("Копировать", null, (sender, e) => grid.Clipboard.CopyToClipboard());
+      }
+      if (grid.UseFieldChooser && view != null)
+      {
+        var columnsItem = new ToolStripMenuItem("Колонки");
+        foreach (var column in view.Columns.Where(column => column.OptionsColumn.ShowInCustomizationForm))
+        {
+          var shown = column;
+          var item = new ToolStripMenuItem(string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption)
+          {
+            Checked = column.Visible,
+            CheckOnClick = true
+          };
+          item.CheckedChanged += (sender, e) => shown.Visible = item.Checked;
+          columnsItem.DropDownItems.Add(item);
+        }
+        yield return columnsItem;
+      }
+      if (grid.HasDefaultLayoutHandlers)
+      {
+        yield return new ToolStripMenuItem("Вид по умолчанию", null, (sender, e) => grid.OnDefaultLayoutClicked());
       }
     }
   }

@@ -1,0 +1,23 @@
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.UI.Common
+{
+  /// <summary>Готовые модели данных для <see cref="BrarovoCompletion"/>.</summary>
+  public class BrarovoCompletionModels
+  {
+    public static readonly BrarovoCompletionModels INSTANCE = new BrarovoCompletionModels();
+
+    /// <summary>Товары (удаленные тоже: они показываются при вводе точного названия)</summary>
+    public BrarovoCompletionModel<Product> CreateProduct()
+    {
+      return new BrarovoCompletionModel<Product>(() => EntityManager.INSTANCE.GetAll<Product>(), product => product.NameLocal, false);
+    }
+
+    /// <summary>Товары и первым пунктом "Все" (значение null)</summary>
+    public BrarovoCompletionModel<Product> CreateProductIncludingAll()
+    {
+      return new BrarovoCompletionModel<Product>(() => EntityManager.INSTANCE.GetAll<Product>(), product => product.NameLocal, true);
+    }
+  }
+}
