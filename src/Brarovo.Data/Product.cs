@@ -8,6 +8,7 @@ namespace Brarovo.Data
     public Product()
     {
       Name = new LocalizableValue();
+      Type = ProductType.GOODS;
     }
 
     /// <summary>Название</summary>
@@ -21,6 +22,15 @@ namespace Brarovo.Data
 
     /// <summary>Артикул</summary>
     public string Num { get; set; }
+
+    /// <summary>Тип</summary>
+    public ProductType Type { get; set; }
+
+    /// <summary>Группа</summary>
+    public ProductGroup Parent { get; set; }
+
+    /// <summary>Категория</summary>
+    public ProductCategory Category { get; set; }
 
     public override string ToString()
     {

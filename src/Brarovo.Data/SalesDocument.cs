@@ -7,5 +7,8 @@ namespace Brarovo.Data
     {
       get { return DocumentType.SALES_DOCUMENT; }
     }
+
+    /// <summary>Официант, продавший товар</summary>
+    public User Waiter { get; set; }
   }
 }

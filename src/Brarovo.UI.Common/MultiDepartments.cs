@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Data;
+using Brarovo.Framework.Data;
 
 namespace Brarovo.UI.Common
 {
@@ -15,6 +17,24 @@ namespace Brarovo.UI.Common
       {
         return VisualConfiguration.INSTANCE.IsChain ? null : new List<DepartmentEntity> { CompanySetup.INSTANCE.Department };
       }
+    }
+
+    /// <summary>Сеть с несколькими подразделениями: в отчетах есть выбор подразделения.</summary>
+    public bool IsMultiDepartmentMode
+    {
+      get { return VisualConfiguration.INSTANCE.IsChain && EntityManager.INSTANCE.GetAllNotDeleted<DepartmentEntity>().Count() > 1; }
+    }
+
+    /// <summary>Ресторан или сеть из одного подразделения.</summary>
+    public bool IsRmsOrSingleDepartmentMode
+    {
+      get { return !IsMultiDepartmentMode; }
+    }
+
+    /// <summary>Подразделения для запроса к серверу: подразделение ресторана или null (все подразделения сети).</summary>
+    public List<DepartmentEntity> ChainOrRmsDepartmentsNullable()
+    {
+      return WorkingDepartmentsNullableList;
     }
   }
 }

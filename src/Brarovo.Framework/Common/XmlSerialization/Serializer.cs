@@ -90,6 +90,11 @@ namespace Brarovo.Framework.Common.XmlSerialization
       {
         return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
       }
+      if (IsEnumClass(value.GetType()))
+      {
+        // имя значения, а не ToString(): у перечислений-классов ToString() может давать название для показа
+        return (string)value.GetType().GetProperty("_Value").GetValue(value, null);
+      }
       return Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 

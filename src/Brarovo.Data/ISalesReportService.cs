@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+  /// <summary>Отчеты о продажах.</summary>
+  public interface ISalesReportService
+  {
+    /// <summary>
+    /// Продажи номенклатуры подразделений за период по официантам, включая непроданную номенклатуру.
+    /// departments == null - все подразделения.
+    /// </summary>
+    IServiceMethodCall<List<NotSoldItemRecord>> GetNotSoldItemsByPeriod(List<DepartmentEntity> departments, DateTime from, DateTime to);
+  }
+}
