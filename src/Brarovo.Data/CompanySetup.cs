@@ -12,6 +12,12 @@ namespace Brarovo.Data
       get { return EntityManager.INSTANCE.GetAll<CompanySetup>().First(); }
     }
 
+    /// <summary>Настройки корпорации (на стенде - настройки этого сервера)</summary>
+    public static CompanySetup Corporation
+    {
+      get { return INSTANCE; }
+    }
+
     /// <summary>Редакция Lite</summary>
     public static bool IsBraratroLite
     {
@@ -26,6 +32,9 @@ namespace Brarovo.Data
 
     /// <summary>Подразделение этого сервера</summary>
     public DepartmentEntity Department { get; set; }
+
+    /// <summary>Учет НДС в ценах</summary>
+    public VatAccounting VatAccounting { get; set; } = VatAccounting.VAT_INCLUDED_IN_PRICE;
 
     /// <summary>Основная валюта</summary>
     public string Currency { get; set; }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -8,6 +11,8 @@ namespace Brarovo.Data
     public Product()
     {
       Name = new LocalizableValue();
+      Type = ProductType.GOODS;
+      Containers = new List<Container>();
     }
 
     /// <summary>Название</summary>
@@ -21,6 +26,24 @@ namespace Brarovo.Data
 
     /// <summary>Артикул</summary>
     public string Num { get; set; }
+
+    /// <summary>Тип</summary>
+    public ProductType Type { get; set; }
+
+    /// <summary>Фасовки</summary>
+    public List<Container> Containers { get; set; }
+
+    /// <summary>Внешний товар (продукт поставщика)</summary>
+    public bool IsOuter
+    {
+      get { return ProductType.OUTER.Equals(Type); }
+    }
+
+    /// <summary>Фасовка по идентификатору; null - основная единица или нет такой.</summary>
+    public Container GetContainerById(Guid id)
+    {
+      return Containers == null ? null : Containers.FirstOrDefault(container => container.Id == id);
+    }
 
     public override string ToString()
     {

@@ -6,5 +6,9 @@ namespace Brarovo.Data
     public static IAccountingService AccountingService { get; set; }
 
     public static IStoreService StoreService { get; set; }
+
+    public static IProductsService ProductsService { get; set; }
+
+    public static ISupplierPriceListService SupplierPriceListService { get; set; }
   }
 }

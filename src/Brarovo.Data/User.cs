@@ -11,6 +11,7 @@ namespace Brarovo.Data
     {
       Roles = new List<Role>();
       Permissions = new List<Permission>();
+      Visible = true;
     }
 
     /// <summary>Логин</summary>
@@ -18,6 +19,9 @@ namespace Brarovo.Data
 
     /// <summary>Имя</summary>
     public string Name { get; set; }
+
+    /// <summary>Показывается в списках (скрытых поставщиков отчеты не показывают или зачеркивают)</summary>
+    public bool Visible { get; set; }
 
     /// <summary>Роли</summary>
     public List<Role> Roles { get; set; }

@@ -72,7 +72,8 @@ namespace Brarovo.ServerStub
       EntityManager.INSTANCE.Update(new[] { new KeyValuePair<Entity, EntityEventType>(ToClient(entity), eventType) });
     }
 
-    private static Entity ToClient(Entity entity)
+    /// <summary>Копия сущности для клиента: ссылки - на сущности клиентского кэша.</summary>
+    public static Entity ToClient(Entity entity)
     {
       return Copy(entity, EntityManager.EntitiesProvider);
     }

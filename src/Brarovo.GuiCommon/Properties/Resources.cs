@@ -12,5 +12,16 @@ namespace Brarovo.GuiCommon.Properties
     {
       get { return "Предупреждение"; }
     }
+
+    public static string DeleteActionCaption
+    {
+      get { return "Удаление"; }
+    }
+
+    /// <summary>Заголовок колонки цены без НДС (валюту добавляет таблица)</summary>
+    public static string PriceWithoutVatCaptionWithCurrency
+    {
+      get { return "Цена без НДС"; }
+    }
   }
 }

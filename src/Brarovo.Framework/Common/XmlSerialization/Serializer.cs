@@ -90,6 +90,11 @@ namespace Brarovo.Framework.Common.XmlSerialization
       {
         return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
       }
+      if (IsEnumClass(value.GetType()))
+      {
+        // имя значения, а не ToString(): перечисление может показывать себя названием на языке интерфейса
+        return (string)value.GetType().GetProperty("_Value").GetValue(value, null);
+      }
       return Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 

@@ -2,7 +2,6 @@ using System;
 using Brarovo.Common.Localization;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using Brarovo.Localization;
 using Brarovo.UI.Properties;
 
 namespace Brarovo.UI

@@ -1,5 +1,7 @@
 // Стенд DevExpress (XtraGrid.Views.BandedGrid): написан по вызовам программы.
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
@@ -22,6 +24,15 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     internal override GridColumnCollection CreateColumnCollection()
     {
       return new BandedGridColumnCollection(this);
+    }
+
+    /// <summary>Видимые колонки по бэндам (в порядке бэндов), внутри бэнда - по VisibleIndex.</summary>
+    internal override List<GridColumn> GetVisibleColumns()
+    {
+      var bands = Bands.Cast<GridBand>().OrderBy(band => band.VisibleIndex).ToList();
+      return base.GetVisibleColumns()
+        .OrderBy(column => bands.FindIndex(band => band.Columns.Cast<object>().Contains(column)) is int i && i >= 0 ? i : int.MaxValue)
+        .ToList();
     }
 
     public new BandedGridHitInfo CalcHitInfo(Point pt)

@@ -473,7 +473,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>Видимые колонки в порядке показа.</summary>
-    internal List<GridColumn> GetVisibleColumns()
+    internal virtual List<GridColumn> GetVisibleColumns()
     {
       return Columns.List
         .Where(column => column.Visible)
