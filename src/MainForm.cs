@@ -14,6 +14,7 @@ namespace Brarovo.UI
       var menu = new MenuStrip();
       AddScreen(menu, "Склады", () => new StoreListTab("Склады"));
       AddScreen(menu, "Нулевые продажи", () => new NotSoldItemReportTab("Нулевые продажи"));
+      AddScreen(menu, "Прайс-листы поставщиков", () => new SuppliersPriceListReportTab("Прайс-листы поставщиков"));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

@@ -33,6 +33,8 @@ namespace Brarovo.UI
       ServiceClientFactory.AccountingService = new AccountingServiceStub(server);
       ServiceClientFactory.StoreService = new StoreServiceStub(server);
       ServiceClientFactory.SalesReportService = new SalesReportServiceStub(server);
+      ServiceClientFactory.ProductsService = new ProductsServiceStub(server);
+      ServiceClientFactory.SupplierPriceListService = new SupplierPriceListServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

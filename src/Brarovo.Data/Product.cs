@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -9,6 +12,7 @@ namespace Brarovo.Data
     {
       Name = new LocalizableValue();
       Type = ProductType.GOODS;
+      Containers = new List<Container>();
     }
 
     /// <summary>Название</summary>
@@ -31,6 +35,20 @@ namespace Brarovo.Data
 
     /// <summary>Категория</summary>
     public ProductCategory Category { get; set; }
+    /// <summary>Фасовки</summary>
+    public List<Container> Containers { get; set; }
+
+    /// <summary>Внешний товар (продукт поставщика)</summary>
+    public bool IsOuter
+    {
+      get { return ProductType.OUTER.Equals(Type); }
+    }
+
+    /// <summary>Фасовка по идентификатору; null - основная единица или нет такой.</summary>
+    public Container GetContainerById(Guid id)
+    {
+      return Containers == null ? null : Containers.FirstOrDefault(container => container.Id == id);
+    }
 
     public override string ToString()
     {

@@ -11,7 +11,7 @@ namespace Brarovo.Data
     public static readonly ProductType PREPARED = new ProductType("PREPARED", "Заготовка");
     public static readonly ProductType SERVICE = new ProductType("SERVICE", "Услуга");
     public static readonly ProductType MODIFIER = new ProductType("MODIFIER", "Модификатор");
-    public static readonly ProductType OUTER = new ProductType("OUTER", "Внешний товар");
+    public static readonly ProductType OUTER = new ProductType("OUTER", "Товар поставщика");
     public static readonly ProductType RATE = new ProductType("RATE", "Тариф");
 
     private readonly string name;

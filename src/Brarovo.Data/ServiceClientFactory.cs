@@ -8,5 +8,8 @@ namespace Brarovo.Data
     public static IStoreService StoreService { get; set; }
 
     public static ISalesReportService SalesReportService { get; set; }
+    public static IProductsService ProductsService { get; set; }
+
+    public static ISupplierPriceListService SupplierPriceListService { get; set; }
   }
 }
