@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 
@@ -7,7 +7,7 @@ namespace Brarovo.Common
   /// <summary>Перечисление в виде класса (как на сервере): статические экземпляры, VALUES и строковое значение.</summary>
   public abstract class EnumClass<T> where T : EnumClass<T>
   {
-    private static List<T> values;
+    private static ReadOnlyCollection<T> values;
 
     protected EnumClass(string value)
     {
@@ -18,13 +18,13 @@ namespace Brarovo.Common
     public string _Value { get; private set; }
 
     /// <summary>Все значения в порядке объявления</summary>
-    public static IList<T> VALUES
+    public static ReadOnlyCollection<T> VALUES
     {
       get
       {
         return values ?? (values = typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static)
                                             .Where(info => info.FieldType == typeof(T))
-                                            .Select(info => (T)info.GetValue(null)).ToList());
+                                            .Select(info => (T)info.GetValue(null)).ToList().AsReadOnly());
       }
     }
 

@@ -3,7 +3,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Подразделение (торговое предприятие) корпорации.</summary>
-  public class DepartmentEntity : Entity
+  public class DepartmentEntity : Department
   {
     public DepartmentEntity()
     {

@@ -22,6 +22,15 @@ namespace Brarovo.Data
     /// <summary>Артикул</summary>
     public string Num { get; set; }
 
+    /// <summary>Группа номенклатуры</summary>
+    public ProductGroup Parent { get; set; }
+
+    /// <summary>Основная единица измерения</summary>
+    public MeasureUnit MainUnit { get; set; }
+
+    /// <summary>Пользовательская категория</summary>
+    public ProductCategory Category { get; set; }
+
     public override string ToString()
     {
       return NameLocal;

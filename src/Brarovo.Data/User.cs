@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -18,6 +19,19 @@ namespace Brarovo.Data
 
     /// <summary>Имя</summary>
     public string Name { get; set; }
+
+    /// <summary>Имя на текущем языке</summary>
+    public string NameLocal
+    {
+      get { return Name; }
+    }
+
+    /// <summary>Логин вошедшего пользователя (пусто, если никто не вошел).</summary>
+    public static string GetCurrentLogin()
+    {
+      var session = ServerSession.CurrentSession;
+      return session == null ? string.Empty : session.GetCurrentUser().Login;
+    }
 
     /// <summary>Роли</summary>
     public List<Role> Roles { get; set; }

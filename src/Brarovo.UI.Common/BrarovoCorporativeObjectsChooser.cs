@@ -53,14 +53,14 @@ namespace Brarovo.UI.Common
     /// <summary>Можно отметить несколько объектов</summary>
     public bool MultiCheck { get; set; }
 
-    public object[] CheckedItems
+    public CorporativeObjectItem[] CheckedItems
     {
-      get { return list.CheckedItems.Cast<object>().ToArray(); }
+      get { return list.CheckedItems.Cast<Entity>().Select(entity => new CorporativeObjectItem(entity)).ToArray(); }
     }
 
     public DepartmentEntity FirstCheckedDepartmentEntity
     {
-      get { return CheckedItems.OfType<DepartmentEntity>().FirstOrDefault(); }
+      get { return CheckedItems.Select(item => item.Entity).OfType<DepartmentEntity>().FirstOrDefault(); }
     }
 
     public void CheckItems(IEnumerable items)

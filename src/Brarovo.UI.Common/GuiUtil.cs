@@ -16,6 +16,12 @@ namespace Brarovo.UI.Common
       return MessageBox.Show(owner, message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
+    /// <summary>Вопрос Да/Нет.</summary>
+    public static DialogResult ShowYesNoMessageBox(IWin32Window owner, string message, string caption)
+    {
+      return MessageBox.Show(owner, message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+    }
+
     /// <summary>Предупреждение с вопросом Да/Нет.</summary>
     /// <param name="defaultYes">Кнопка по умолчанию - "Да"; иначе "Нет"</param>
     public static DialogResult ShowWarningMessage(IWin32Window owner, string message, bool defaultYes)

@@ -220,7 +220,7 @@ namespace Brarovo.BackOffice.Tests
     <Items><DocumentItem Amount='10' Sum='999'><Product ref='00000000-0000-0000-0000-000000000301' /></DocumentItem></Items></IncomingInvoice>
   <IncomingInvoice Id='00000000-0000-0000-0000-000000001005' DateIncoming='2026-11-05T10:00:00' Processed='true'><Store ref='00000000-0000-0000-0000-000000000104' />
     <Items><DocumentItem Amount='1' Sum='50'><Product ref='00000000-0000-0000-0000-000000000301' /></DocumentItem></Items></IncomingInvoice>"));
-      var department = EntityManager.INSTANCE.GetAll<DepartmentEntity>().Single(d => d.Id == new Guid(Department));
+      var department = EntityManager.INSTANCE.GetAll<DepartmentEntity>().Single(d => d.Id == new Guid(TestWorld.Department));
       var balances = ServiceClientFactory.AccountingService.GetAccountsBalanceForDepartments(DateTime.Now, new List<DepartmentEntity> { department }).Execute();
       Assert.Equal(300m, balances.Single().Value);
       Assert.Equal(new Guid(MainStore), balances.Single().Key.Id);

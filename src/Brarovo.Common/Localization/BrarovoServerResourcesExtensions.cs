@@ -32,6 +32,49 @@ namespace Brarovo.Common.Localization
       { "PAYROLL", "Ведомость начислений" }
     };
 
+    private static readonly Dictionary<string, string> TransactionTypeNames = new Dictionary<string, string>
+    {
+      { "INVOICE", "Приход по накладной" },
+      { "OUTGOING_INVOICE", "Расход по накладной" },
+      { "RETURNED_INVOICE", "Возврат поставщику" },
+      { "INCOMING_RETURNED_INVOICE", "Возврат от покупателя" },
+      { "TRANSFER", "Внутреннее перемещение" },
+      { "WRITEOFF", "Списание" },
+      { "SESSION_WRITEOFF", "Реализация" },
+      { "INVENTORY_CORRECTION", "Инвентаризация" },
+      { "PRODUCTION", "Приготовление" },
+      { "TRANSFORMATION", "Переработка" },
+      { "DISASSEMBLE", "Разбор" }
+    };
+
+    private static readonly Dictionary<string, string> DetalizationNames = new Dictionary<string, string>
+    {
+      { "OPERATION", "Операция (документ)" },
+      { "OPERATION_TYPE", "Тип операции" },
+      { "OPERATIONAL_DATE", "Учетный день" },
+      { "STORE", "Склад" },
+      { "SECONDARY_ACCOUNT", "Корреспондирующий счет" },
+      { "SECONDARY_COUNTERAGENT", "Контрагент" },
+      { "PRODUCT", "Товар" },
+      { "PRODUCT_GROUP", "Группа товара" },
+      { "PRODUCT_CATEGORY", "Категория товара" },
+      { "PRODUCT_NDS", "НДС" },
+      { "PRODUCT_NDS_PERCENT", "Ставка НДС" },
+      { "SECONDARY_PRODUCT", "Блюдо" },
+      { "SECONDARY_PRODUCT_GROUP", "Группа блюда" },
+      { "SECONDARY_PRODUCT_CATEGORY", "Категория блюда" }
+    };
+
+    public static string GetLocalName(this TransactionType type)
+    {
+      return TransactionTypeNames[type._Value];
+    }
+
+    public static string GetLocalName(this StoreOperationsDetalization detalization)
+    {
+      return DetalizationNames[detalization._Value];
+    }
+
     public static string GetLocalName(this AccountType type)
     {
       return AccountTypeNames[type._Value];

@@ -9,5 +9,10 @@ namespace Brarovo.Framework.Common
     {
       return string.Join(separator, items);
     }
+
+    public static bool IsNullOrEmpty(this string text)
+    {
+      return string.IsNullOrEmpty(text);
+    }
   }
 }

@@ -17,6 +17,12 @@ namespace Brarovo.Framework.Data
     /// <summary>Идентификатор</summary>
     public Guid Id { get; set; }
 
+    /// <summary>Идентификатор строкой</summary>
+    public string IdString
+    {
+      get { return Id.ToString(); }
+    }
+
     /// <summary>Удален</summary>
     public bool Deleted { get; set; }
 

@@ -77,6 +77,18 @@ namespace Brarovo.Framework.Data
       entityListeners.Add(listener);
     }
 
+    /// <summary>Подписывает слушателя на изменения сущностей типа T.</summary>
+    public void AddListener<T>(EntityEventListener<T> listener)
+    {
+      AddEntityListener((entity, eventType) =>
+      {
+        if (entity is T)
+        {
+          listener((T)(object)entity, eventType);
+        }
+      });
+    }
+
     public void RemoveEntityListener(Action<Entity, EntityEventType> listener)
     {
       entityListeners.Remove(listener);

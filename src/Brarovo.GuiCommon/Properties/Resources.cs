@@ -8,6 +8,11 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Ошибка"; }
     }
 
+    public static string DeleteActionCaption
+    {
+      get { return "Удаление"; }
+    }
+
     public static string WarningMessageCaption
     {
       get { return "Предупреждение"; }

@@ -90,7 +90,23 @@ namespace Brarovo.Framework.Common.XmlSerialization
       {
         return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
       }
+      if (IsEnumClass(value.GetType()))
+      {
+        return (string)value.GetType().GetProperty("_Value").GetValue(value, null);
+      }
       return Convert.ToString(value, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>Тип элементов коллекции-не-списка (множества) или null.</summary>
+    private static Type SetItemType(Type type)
+    {
+      if (typeof(IList).IsAssignableFrom(type) || typeof(IDictionary).IsAssignableFrom(type) || type == typeof(string))
+      {
+        return null;
+      }
+      var collection = type.GetInterfaces().Concat(new[] { type })
+                           .FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(ICollection<>));
+      return collection == null ? null : collection.GetGenericArguments()[0];
     }
 
     private static object FromText(string text, Type type)
@@ -138,7 +154,11 @@ namespace Brarovo.Framework.Common.XmlSerialization
           foreach (DictionaryEntry pair in (IDictionary)value)
           {
             var item = new XElement("Entry", new XAttribute(KeyAttribute, ToText(pair.Key)));
-            if (pair.Value != null)
+            if (pair.Value != null && IsSimple(pair.Value.GetType()))
+            {
+              item.Add(new XElement("Value", ToText(pair.Value)));
+            }
+            else if (pair.Value != null)
             {
               item.Add(Write(pair.Value.GetType().Name, pair.Value, false));
             }
@@ -146,10 +166,10 @@ namespace Brarovo.Framework.Common.XmlSerialization
           }
           element.Add(items);
         }
-        else if (value is IList)
+        else if (value is IList || SetItemType(property.PropertyType) != null)
         {
           var items = new XElement(property.Name);
-          foreach (var item in (IList)value)
+          foreach (var item in (IEnumerable)value)
           {
             items.Add(IsSimple(item.GetType())
                         ? new XElement("Value", ToText(item))
@@ -201,9 +221,21 @@ namespace Brarovo.Framework.Common.XmlSerialization
           {
             var valueElement = item.Elements().FirstOrDefault();
             dictionary[FromText((string)item.Attribute(KeyAttribute), arguments[0])] =
-              valueElement == null ? null : ReadChild(valueElement, arguments[1], context);
+              valueElement == null ? null
+              : IsSimple(arguments[1]) ? FromText(valueElement.Value, arguments[1]) : ReadChild(valueElement, arguments[1], context);
           }
           property.SetValue(obj, dictionary, null);
+        }
+        else if (SetItemType(propertyType) != null)
+        {
+          var itemType = SetItemType(propertyType);
+          var set = Activator.CreateInstance(propertyType);
+          var add = propertyType.GetMethod("Add", new[] { itemType });
+          foreach (var item in child.Elements())
+          {
+            add.Invoke(set, new[] { IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context) });
+          }
+          property.SetValue(obj, set, null);
         }
         else if (typeof(IList).IsAssignableFrom(propertyType))
         {

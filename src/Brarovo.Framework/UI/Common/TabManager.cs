@@ -47,6 +47,12 @@ namespace Brarovo.Framework.UI.Common
       host.SelectedTab = tab;
     }
 
+    /// <summary>Открывает вкладку с контролом; проверка закрытия, выбор вкладки и раздел справки не используются.</summary>
+    public void AddOrSelectPage(Control control, string caption, string id, CloseTabHandler onClose, FocusTabHandler onFocus, int? helpIndex)
+    {
+      AddOrSelectPage(control, caption, id);
+    }
+
     /// <summary>Контрол открытой вкладки или null.</summary>
     public UserControl GetControlById(string id)
     {

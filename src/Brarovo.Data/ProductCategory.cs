@@ -1,0 +1,7 @@
+namespace Brarovo.Data
+{
+  /// <summary>Пользовательская категория продукта.</summary>
+  public class ProductCategory : LocalizableNamePersistedEntity
+  {
+  }
+}

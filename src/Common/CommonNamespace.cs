@@ -1,0 +1,7 @@
+namespace Common
+{
+  /// <summary>Пространство имен верхнего уровня, которое импортирует CustomizeReportControl.</summary>
+  internal static class CommonNamespace
+  {
+  }
+}
