@@ -148,6 +148,12 @@ namespace DevExpress.XtraTreeList
     {
       BuildNodes();
       PopulateColumns();
+      if (gridEventDepth > 0 && IsHandleCreated)
+      {
+        // внутри обработки щелчка таблица еще обращается к своим строкам: колонки и строки пересоздаются после него
+        BeginInvoke((MethodInvoker)UpdateColumns);
+        return;
+      }
       UpdateColumns();
       UpdateRows();
     }
