@@ -15,6 +15,7 @@ namespace Brarovo.UI
       AddScreen(menu, "Склады", () => new StoreListTab("Склады"));
       AddScreen(menu, "Нулевые продажи", () => new NotSoldItemReportTab("Нулевые продажи"));
       AddScreen(menu, "Прайс-листы поставщиков", () => new SuppliersPriceListReportTab("Прайс-листы поставщиков"));
+      AddScreen(menu, "Настраиваемые отчеты", () => new CustomizeReportTabPage("Настраиваемые отчеты"));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

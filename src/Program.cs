@@ -35,6 +35,7 @@ namespace Brarovo.UI
       ServiceClientFactory.SalesReportService = new SalesReportServiceStub(server);
       ServiceClientFactory.ProductsService = new ProductsServiceStub(server);
       ServiceClientFactory.SupplierPriceListService = new SupplierPriceListServiceStub(server);
+      ServiceClientFactory.StoreReportsService = new StoreReportsServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

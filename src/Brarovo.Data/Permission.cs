@@ -8,6 +8,7 @@ namespace Brarovo.Data
   {
     public static readonly Permission CAN_EDIT_CONFIGURATION = new Permission("CAN_EDIT_CONFIGURATION");
     public static readonly Permission CAN_CHANGE_PRICE_LISTS = new Permission("CAN_CHANGE_PRICE_LISTS");
+    public static readonly Permission CAN_EDIT_USER_REPORTS = new Permission("CAN_EDIT_USER_REPORTS");
 
     private Permission(string value)
       : base(value)

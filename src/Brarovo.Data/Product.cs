@@ -50,6 +50,9 @@ namespace Brarovo.Data
       return Containers == null ? null : Containers.FirstOrDefault(container => container.Id == id);
     }
 
+    /// <summary>Основная единица измерения</summary>
+    public MeasureUnit MainUnit { get; set; }
+
     public override string ToString()
     {
       return NameLocal;

@@ -11,5 +11,6 @@ namespace Brarovo.Data
     public static IProductsService ProductsService { get; set; }
 
     public static ISupplierPriceListService SupplierPriceListService { get; set; }
+    public static IStoreReportsService StoreReportsService { get; set; }
   }
 }

@@ -210,10 +210,10 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void ServerSplitsAmountsByWaiterAndDepartmentAndMarksTypes()
     {
-      var department = new DepartmentEntity { Id = new Guid(Department) };
+      var department = new DepartmentEntity { Id = new Guid(TestWorld.Department) };
       var records = Server("RMS", new List<DepartmentEntity> { department });
       Assert.Equal(8, records.Count);
-      Assert.All(records, record => Assert.Equal("Ресторан|" + Department, record.Department));
+      Assert.All(records, record => Assert.Equal("Ресторан|" + TestWorld.Department, record.Department));
       var borsch = records.Where(record => record.Item == "Борщ").ToList();
       Assert.Equal(new[] { "Иванов 1", "Петрова 3" }, borsch.Select(record => record.Waiter + " " + record.Amount));
       Assert.Equal("Кухня / Супы", borsch[0].Hierarchy);

@@ -8,14 +8,14 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Ошибка"; }
     }
 
-    public static string WarningMessageCaption
-    {
-      get { return "Предупреждение"; }
-    }
-
     public static string DeleteActionCaption
     {
       get { return "Удаление"; }
+    }
+
+    public static string WarningMessageCaption
+    {
+      get { return "Предупреждение"; }
     }
 
     /// <summary>Заголовок колонки цены без НДС (валюту добавляет таблица)</summary>
