@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Brarovo.Framework.Data;
 
@@ -29,5 +30,8 @@ namespace Brarovo.Data
 
     /// <summary>Основная валюта</summary>
     public string Currency { get; set; }
+
+    /// <summary>Последний день закрытого периода (null - закрытых периодов нет)</summary>
+    public DateTime? PeriodClosedUntil { get; set; }
   }
 }

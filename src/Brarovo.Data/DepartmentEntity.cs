@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -17,6 +19,12 @@ namespace Brarovo.Data
     public string NameLocal
     {
       get { return Name == null ? string.Empty : Name.Local; }
+    }
+
+    /// <summary>Неудаленные склады подразделения (вложенных подразделений здесь нет).</summary>
+    public IEnumerable<Store> GetDepartmentStoresByHierarchy()
+    {
+      return EntityManager.INSTANCE.GetAllNotDeleted<Store>().Where(store => Equals(store.GetDepartmentEntity(), this)).ToList();
     }
 
     public override string ToString()

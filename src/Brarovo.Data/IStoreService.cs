@@ -11,5 +11,8 @@ namespace Brarovo.Data
     IServiceMethodCall<object> DeleteStore(Store store);
 
     IServiceMethodCall<object> UndeleteStore(Store store);
+
+    /// <summary>Остатки (количество и себестоимость) каждого продукта на каждом складе на конец дня date.</summary>
+    IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceReportForDate(DateInfo date);
   }
 }

@@ -7,6 +7,7 @@ namespace Brarovo.Data
   public sealed class Permission : EnumClass<Permission>
   {
     public static readonly Permission CAN_EDIT_CONFIGURATION = new Permission("CAN_EDIT_CONFIGURATION");
+    public static readonly Permission CAN_CREATE_EXTERNAL_ORDERS = new Permission("CAN_CREATE_EXTERNAL_ORDERS");
 
     private Permission(string value)
       : base(value)

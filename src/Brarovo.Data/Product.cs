@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -8,6 +11,7 @@ namespace Brarovo.Data
     public Product()
     {
       Name = new LocalizableValue();
+      StoreLevels = new List<ProductStoreLevels>();
     }
 
     /// <summary>Название</summary>
@@ -21,6 +25,61 @@ namespace Brarovo.Data
 
     /// <summary>Артикул</summary>
     public string Num { get; set; }
+
+    /// <summary>Группа номенклатуры</summary>
+    public ProductGroup Parent { get; set; }
+
+    /// <summary>Основная единица измерения</summary>
+    public MeasureUnit MainUnit { get; set; }
+
+    /// <summary>Ставка НДС, %</summary>
+    public decimal? VatPercent { get; set; }
+
+    /// <summary>Пользовательская категория</summary>
+    public ProductCategory Category { get; set; }
+
+    /// <summary>Бухгалтерская категория</summary>
+    public AccountingCategory AccountingCategory { get; set; }
+
+    /// <summary>Срок годности, дней (null - не ограничен)</summary>
+    public int? ShelfLifeDays { get; set; }
+
+    /// <summary>Минимальные и максимальные остатки по складам</summary>
+    public List<ProductStoreLevels> StoreLevels { get; set; }
+
+    /// <summary>Вся номенклатура (и удаленная) из кэша клиента.</summary>
+    public static IEnumerable<Product> GetAllNativeProducts()
+    {
+      return EntityManager.INSTANCE.GetAll<Product>();
+    }
+
+    /// <summary>Название группы на уровне level от корня (0 - верхний); пусто, если уровней меньше.</summary>
+    public string GetGroupNameByLevel(int level)
+    {
+      var groups = new List<ProductGroup>();
+      for (var group = Parent; group != null; group = group.Parent)
+      {
+        groups.Insert(0, group);
+      }
+      return level < groups.Count ? groups[level].NameLocal : string.Empty;
+    }
+
+    /// <summary>Минимальный остаток на складе (null - не задан)</summary>
+    public decimal? MinimumValueForStore(Store store)
+    {
+      return LevelsFor(store, levels => levels.Minimum);
+    }
+
+    /// <summary>Максимальный остаток на складе (null - не задан)</summary>
+    public decimal? MaximumValueForStore(Store store)
+    {
+      return LevelsFor(store, levels => levels.Maximum);
+    }
+
+    private decimal? LevelsFor(Store store, Func<ProductStoreLevels, decimal?> value)
+    {
+      return StoreLevels.Where(levels => Equals(levels.Store, store)).Select(value).FirstOrDefault(v => v.HasValue);
+    }
 
     public override string ToString()
     {

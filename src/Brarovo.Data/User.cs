@@ -31,6 +31,12 @@ namespace Brarovo.Data
       return Permissions.Contains(permission) || Roles.Any(role => role.Permissions.Contains(permission));
     }
 
+    /// <summary>Право есть у сотрудника для подразделений и складов, за которые он отвечает (права здесь не делятся по подразделениям).</summary>
+    public bool HasPermissionWhereResponsible(Permission permission)
+    {
+      return HasPermission(permission);
+    }
+
     public override string ToString()
     {
       return Name;

@@ -1,3 +1,5 @@
+using System.Linq;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using Brarovo.Data;
 
@@ -15,6 +17,12 @@ namespace Brarovo.UI.Common
       {
         return VisualConfiguration.INSTANCE.IsChain ? null : new List<DepartmentEntity> { CompanySetup.INSTANCE.Department };
       }
+    }
+
+    /// <summary>Подразделения сети или единственное подразделение RMS.</summary>
+    public IEnumerable<DepartmentEntity> ChainOrRmsDepartments
+    {
+      get { return WorkingDepartmentsNullableList ?? EntityManager.INSTANCE.GetAllNotDeleted<DepartmentEntity>().ToList(); }
     }
   }
 }

@@ -44,6 +44,19 @@ namespace Brarovo.ServerStub
       get { return All<AbstractDocument>().Where(document => document.Processed && !document.Deleted); }
     }
 
+    /// <summary>Движения по документам, проведенным до конца дня date.</summary>
+    public StoreLedger LedgerUntil(DateTime date)
+    {
+      var end = date.Date.AddDays(1);
+      return new StoreLedger(ProcessedDocuments.Where(document => document.DateIncoming < end));
+    }
+
+    /// <summary>Та же сущность из клиентского кэша (как ее восстановит клиент из ответа сервера).</summary>
+    public static T ToClientEntity<T>(T entity) where T : Entity
+    {
+      return EntityManager.INSTANCE.GetEntity(entity.Id) as T ?? entity;
+    }
+
     /// <summary>Сущности для клиентского кэша (копии, документы остаются на сервере).</summary>
     public IEnumerable<Entity> ClientEntities()
     {

@@ -54,6 +54,31 @@ namespace Brarovo.ServerStub
       return new ServerCall<object>(() => SetDeleted(store, false));
     }
 
+    /// <summary>
+    /// Остатки по документам, проведенным до конца дня date: по каждому складу количество и себестоимость
+    /// каждого продукта, у которого было движение (отрицательные, если расход больше прихода).
+    /// </summary>
+    public IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceReportForDate(DateInfo date)
+    {
+      return new ServerCall<StoresProductsBalance>(() =>
+      {
+        var result = new StoresProductsBalance();
+        foreach (var group in data.LedgerUntil(date.Date).Movements.GroupBy(m => Tuple.Create(m.Store.Id, m.Product.Id)))
+        {
+          var store = ServerData.ToClientEntity(group.First().Store);
+          var product = ServerData.ToClientEntity(group.First().Product);
+          StoreBalance balance;
+          if (!result.Balances.TryGetValue(store, out balance))
+          {
+            result.Balances[store] = balance = new StoreBalance();
+          }
+          balance.Amounts[product] = group.Sum(m => m.Amount);
+          balance.Sums[product] = group.Sum(m => m.Sum);
+        }
+        return result;
+      });
+    }
+
     private object SetDeleted(Store store, bool deleted)
     {
       CheckPermission();

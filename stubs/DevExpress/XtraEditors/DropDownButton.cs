@@ -8,7 +8,7 @@ namespace DevExpress.XtraEditors
 {
   /// <summary>
   /// Кнопка с выпадающим элементом. При стрелке (Show) щелчок по стрелке раскрывает DropDownControl,
-  /// щелчок по остальной части — обычный Click.
+  /// щелчок по остальной части — обычный Click. Без стрелки (Hide) щелчок дает Click, затем раскрывает DropDownControl.
   /// </summary>
   public class DropDownButton : SimpleButton
   {
@@ -46,6 +46,10 @@ namespace DevExpress.XtraEditors
         return;
       }
       base.OnClick(e);
+      if (DropDownArrowStyle == DropDownArrowStyle.Hide)
+      {
+        ShowDropDown();
+      }
     }
 
     protected override void OnPaint(PaintEventArgs pevent)

@@ -1,3 +1,4 @@
+using System;
 using Brarovo.Data;
 
 namespace Brarovo.Framework.Common.Currency
@@ -9,6 +10,12 @@ namespace Brarovo.Framework.Common.Currency
     public static string GuiCurrencyName
     {
       get { return CompanySetup.INSTANCE.Currency; }
+    }
+
+    /// <summary>Округление денежной суммы до копеек.</summary>
+    public static decimal MoneyPrecisionMoneyRound(this decimal value)
+    {
+      return Math.Round(value, 2, MidpointRounding.AwayFromZero);
     }
   }
 }

@@ -62,7 +62,10 @@ namespace Brarovo.Framework.Common.XmlSerialization
     {
       return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                  .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0
-                             && p.GetSetMethod() != null);
+                             && p.GetSetMethod() != null)
+                 // свойство, скрытое в наследнике (new), берется из наследника
+                 .GroupBy(p => p.Name)
+                 .Select(g => g.Aggregate((a, b) => a.DeclaringType.IsSubclassOf(b.DeclaringType) ? a : b));
     }
 
     private static bool IsSimple(Type type)

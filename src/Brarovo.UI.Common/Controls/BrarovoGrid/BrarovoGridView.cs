@@ -1,3 +1,4 @@
+using System;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Brarovo.UI.Common.Controls.BrarovoGrid
@@ -13,5 +14,29 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
     public bool AllowCut { get; set; }
 
     public bool AllowPaste { get; set; }
+
+    /// <summary>Выполняет action между BeginDataUpdate и EndDataUpdate.</summary>
+    public void DoWithDataUpdate(Action action)
+    {
+      DoWithDataUpdate(() =>
+      {
+        action();
+        return true;
+      });
+    }
+
+    /// <summary>Выполняет func между BeginDataUpdate и EndDataUpdate и возвращает ее результат.</summary>
+    public T DoWithDataUpdate<T>(Func<T> func)
+    {
+      BeginDataUpdate();
+      try
+      {
+        return func();
+      }
+      finally
+      {
+        EndDataUpdate();
+      }
+    }
   }
 }

@@ -15,7 +15,8 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
       {
         yield return new ToolStripMenuItem("Копировать", null, (sender, e) => grid.Clipboard.CopyToClipboard());
       }
-      if (grid.UseFieldChooser && view != null)
+      // выбор колонок - как меню заголовков DevExpress: не на строке данных (там меню дает экран)
+      if (grid.UseFieldChooser && view != null && !view.CalcHitInfo(grid.PointToClient(Control.MousePosition)).InDataRow)
       {
         var columnsItem = new ToolStripMenuItem("Колонки");
         foreach (var column in view.Columns.Where(column => column.OptionsColumn.ShowInCustomizationForm))

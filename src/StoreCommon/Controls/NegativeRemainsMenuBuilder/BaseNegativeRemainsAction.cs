@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using JetBrains.Annotations;
-using Brarovo.Data.StoreTransaction;
-using Brarovo.UI.Common.Extensions.DevExpress;
 
 namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
 {

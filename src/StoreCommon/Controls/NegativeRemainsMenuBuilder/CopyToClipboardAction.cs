@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using JetBrains.Annotations;
 using Brarovo.UI.Common.Properties;
-using Brarovo.Windows.Forms.Controls.BrarovoGrid;
-using Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard;
+using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 
 namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
 {

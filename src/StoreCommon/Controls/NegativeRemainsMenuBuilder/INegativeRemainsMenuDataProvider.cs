@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using JetBrains.Annotations;
-using Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard;
+using Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 
 namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
 {

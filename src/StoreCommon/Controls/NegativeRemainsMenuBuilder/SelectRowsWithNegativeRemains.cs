@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using JetBrains.Annotations;
 using Brarovo.UI.Common.Properties;
-using Brarovo.Windows.Forms.Controls.BrarovoGrid;
+using Brarovo.UI.Common.Controls.BrarovoGrid;
 
 namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
 {

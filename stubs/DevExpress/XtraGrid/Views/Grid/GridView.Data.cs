@@ -452,7 +452,9 @@ namespace DevExpress.XtraGrid.Views.Grid
       {
         return null;
       }
-      if (column.UnboundType == UnboundColumnType.Bound)
+      // как в DevExpress: несвязанная колонка, чье FieldName есть в источнике, показывает поле источника
+      if (column.UnboundType == UnboundColumnType.Bound
+          || !string.IsNullOrEmpty(column.FieldName) && sourceList[source] != null && FindProperty(sourceList[source], column.FieldName) != null)
       {
         return GetPropertyValue(sourceList[source], column.FieldName);
       }

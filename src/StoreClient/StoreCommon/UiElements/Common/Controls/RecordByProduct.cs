@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using Brarovo.Data;
-using Brarovo.UI.Common.Controls;
+using NegativeRemainsMenuBuilder = Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder;
 
 namespace Brarovo.UI
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Brarovo.Data;
-using Brarovo.UI.Common.Controls;
+using NegativeRemainsMenuBuilder = Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder;
 using Store = Brarovo.Data.Store;
 
 namespace Brarovo.UI

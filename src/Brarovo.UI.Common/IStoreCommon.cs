@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Data;
+
+namespace Brarovo.UI.Common
+{
+  /// <summary>Модуль склада: открывает документы и отчеты по просьбе других экранов.</summary>
+  public interface IStoreCommon
+  {
+    /// <summary>Открывает накладную во вкладке.</summary>
+    void OpenInvoice(AbstractInvoiceDocument invoice);
+
+    /// <summary>Открывает оборотно-сальдовую ведомость по продукту на складах.</summary>
+    void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> stores);
+
+    /// <summary>Открывает отчет о движении продукта по складам за период.</summary>
+    void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo);
+
+    /// <summary>Открывает отчет о движении продукта по складу за период.</summary>
+    void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo);
+  }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Data;
+
+namespace Brarovo.UI.Common
+{
+  /// <summary>Модуль склада, задаваемый при запуске программы.</summary>
+  public static class StoreCommonInstance
+  {
+    private static IStoreCommon instance;
+
+    /// <summary>Модуль склада; пока он не задан, его просьбы ничего не делают (вызывающие не проверяют null).</summary>
+    public static IStoreCommon INSTANCE
+    {
+      get { return instance ?? NotJoinedStoreCommon.Instance; }
+      set { instance = value; }
+    }
+
+    /// <summary>Модуль склада, еще не подключенный к программе.</summary>
+    private sealed class NotJoinedStoreCommon : IStoreCommon
+    {
+      public static readonly NotJoinedStoreCommon Instance = new NotJoinedStoreCommon();
+
+      public void OpenInvoice(AbstractInvoiceDocument invoice)
+      {
+      }
+
+      public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> stores)
+      {
+      }
+
+      public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo)
+      {
+      }
+
+      public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo)
+      {
+      }
+    }
+  }
+}
