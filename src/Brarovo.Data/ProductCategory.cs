@@ -1,27 +1,7 @@
-using Brarovo.Framework.Data;
-
 namespace Brarovo.Data
 {
   /// <summary>Пользовательская категория продукта.</summary>
-  public class ProductCategory : Entity
+  public class ProductCategory : NamedEntity
   {
-    public ProductCategory()
-    {
-      Name = new LocalizableValue();
-    }
-
-    /// <summary>Название</summary>
-    public LocalizableValue Name { get; set; }
-
-    /// <summary>Название на текущем языке</summary>
-    public string NameLocal
-    {
-      get { return Name == null ? string.Empty : Name.Local; }
-    }
-
-    public override string ToString()
-    {
-      return NameLocal;
-    }
   }
 }

@@ -39,7 +39,11 @@ namespace Brarovo.Framework.UI.Common
       if (view == null)
       {
         view = (GridView)grid.MainView;
-        view.CustomRowFilter += OnCustomRowFilter;
+        // поиск идет в любом представлении таблицы, которое станет главным
+        foreach (var gridView in grid.ViewCollection.OfType<GridView>().Concat(new[] { view }).Distinct())
+        {
+          gridView.CustomRowFilter += OnCustomRowFilter;
+        }
       }
       fieldNames.Add(fieldName);
     }
@@ -54,7 +58,7 @@ namespace Brarovo.Framework.UI.Common
     {
       if (view != null)
       {
-        view.RefreshData();
+        grid.MainView.RefreshData();
       }
     }
 
