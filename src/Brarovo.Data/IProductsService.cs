@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Brarovo.Framework.Data;
 
@@ -12,5 +13,7 @@ namespace Brarovo.Data
     /// <summary>Снимает с продуктов и групп пометку удаления.</summary>
     /// <param name="overrideNumbers">Заменять артикулы, совпавшие с артикулами действующих продуктов</param>
     IServiceMethodCall<object> UndeleteProductsAndGroups(List<Product> products, List<ProductGroup> groups, bool overrideNumbers);
+    /// <summary>Количество остатка каждого продукта на каждом складе, срок годности которого истек к дате date.</summary>
+    IServiceMethodCall<Dictionary<StoreProductPair, decimal>> GetExpiredProducts(DateTime date, HashSet<Store> stores, HashSet<Product> products);
   }
 }

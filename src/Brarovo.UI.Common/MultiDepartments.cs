@@ -1,3 +1,5 @@
+using System.Linq;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Data;
@@ -35,6 +37,12 @@ namespace Brarovo.UI.Common
     public List<DepartmentEntity> ChainOrRmsDepartmentsNullable()
     {
       return WorkingDepartmentsNullableList;
+    }
+
+    /// <summary>Подразделения сети или единственное подразделение RMS.</summary>
+    public IEnumerable<DepartmentEntity> ChainOrRmsDepartments
+    {
+      get { return WorkingDepartmentsNullableList ?? EntityManager.INSTANCE.GetAllNotDeleted<DepartmentEntity>().ToList(); }
     }
   }
 }

@@ -1,34 +1,53 @@
 using System.Collections;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Brarovo.Framework.Data;
-using DevExpress.XtraEditors;
 
 namespace Brarovo.UI.Common
 {
-  /// <summary>Простой просмотр объекта другого модуля: поля заголовка и таблица строк.</summary>
-  public class PlainObjectView : XtraUserControl
+  /// <summary>
+  /// Простой показ объекта другого модуля: его поля (открытые свойства, кроме списков) в заголовке
+  /// и строки его первого списка в таблице.
+  /// </summary>
+  public class PlainObjectView : UserControl
   {
-    public PlainObjectView(object value)
+    private readonly Label header = new Label { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(4) };
+    private readonly DataGridView items = new DataGridView
     {
-      Value = value;
-      var properties = TypeDescriptor.GetProperties(value).Cast<PropertyDescriptor>()
-        .Where(p => p.IsBrowsable && p.ComponentType != typeof(Entity)).ToList();
-      var items = properties.Select(p => p.GetValue(value)).OfType<IList>().FirstOrDefault();
-      var header = new Label { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(4) };
-      header.Text = string.Join("\n", properties.Where(p => !typeof(IEnumerable).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string))
-        .Select(p => p.DisplayName + ": " + p.GetValue(value)));
-      var table = new DataGridView
-      {
-        Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
-        AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, DataSource = items
-      };
-      Controls.Add(table);
+      Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+      AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+    };
+
+    public PlainObjectView()
+    {
+      Controls.Add(items);
       Controls.Add(header);
+    }
+
+    public PlainObjectView(object value)
+      : this()
+    {
+      SetObject(value);
     }
 
     /// <summary>Показанный объект</summary>
     public object Value { get; private set; }
+
+    /// <summary>Таблица строк объекта</summary>
+    public DataGridView Items
+    {
+      get { return items; }
+    }
+
+    public void SetObject(object value)
+    {
+      Value = value;
+      var properties = value == null ? new System.Reflection.PropertyInfo[0] : value.GetType().GetProperties();
+      var list = properties.Where(p => typeof(IEnumerable).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(string))
+                           .Select(p => p.GetValue(value, null) as IEnumerable).FirstOrDefault();
+      header.Text = string.Join("\n", properties.Where(p => !typeof(IEnumerable).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string))
+                                                .Select(p => p.Name + ": " + p.GetValue(value, null)));
+      items.DataSource = null;
+      items.DataSource = list as IList ?? (list == null ? null : list.Cast<object>().ToList());
+    }
   }
 }

@@ -1,23 +1,43 @@
 using System;
+using System.Collections.Generic;
 using Brarovo.Data;
 
 namespace Brarovo.UI.Common
 {
-  /// <summary>Фасад модуля склада; задается при запуске программы.</summary>
+  /// <summary>Модуль склада, задаваемый при запуске программы.</summary>
   public static class StoreCommonInstance
   {
-    private static IDocStoreCommon instance = new NoStoreCommon();
+    private static IDocStoreCommon instance;
 
+    /// <summary>Модуль склада; пока он не задан, его просьбы ничего не делают (вызывающие не проверяют null).</summary>
     public static IDocStoreCommon INSTANCE
     {
-      get { return instance; }
+      get { return instance ?? NotJoinedStoreCommon.Instance; }
       set { instance = value; }
     }
 
-    /// <summary>Пока фасад не задан, документы не открываются.</summary>
-    private class NoStoreCommon : IDocStoreCommon
+    /// <summary>Модуль склада, еще не подключенный к программе.</summary>
+    private sealed class NotJoinedStoreCommon : IDocStoreCommon
     {
+      public static readonly NotJoinedStoreCommon Instance = new NotJoinedStoreCommon();
+
       public void OpenDocument(DocumentType documentType, Guid documentId)
+      {
+      }
+
+      public void OpenInvoice(AbstractInvoiceDocument invoice)
+      {
+      }
+
+      public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> stores)
+      {
+      }
+
+      public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo)
+      {
+      }
+
+      public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo)
       {
       }
     }

@@ -13,6 +13,11 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Удаление"; }
     }
 
+    public static string InfoMessageCaption
+    {
+      get { return "Информация"; }
+    }
+
     public static string WarningMessageCaption
     {
       get { return "Предупреждение"; }

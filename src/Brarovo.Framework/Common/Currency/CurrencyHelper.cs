@@ -1,3 +1,4 @@
+using System;
 using Brarovo.Data;
 
 namespace Brarovo.Framework.Common.Currency
@@ -15,6 +16,12 @@ namespace Brarovo.Framework.Common.Currency
     public static string GetFormat()
     {
       return "n2";
+    }
+
+    /// <summary>Округление денежной суммы до копеек.</summary>
+    public static decimal MoneyPrecisionMoneyRound(this decimal value)
+    {
+      return Math.Round(value, 2, MidpointRounding.AwayFromZero);
     }
   }
 }

@@ -1,0 +1,7 @@
+namespace Brarovo.Data
+{
+  /// <summary>Бухгалтерская категория продукта.</summary>
+  public class AccountingCategory : LocalizableNamePersistedEntity
+  {
+  }
+}
