@@ -32,6 +32,9 @@ namespace Brarovo.UI
       var server = new ServerData(dataFile);
       ServiceClientFactory.AccountingService = new AccountingServiceStub(server);
       ServiceClientFactory.StoreService = new StoreServiceStub(server);
+      ServiceClientFactory.SalesReportService = new SalesReportServiceStub(server);
+      ServiceClientFactory.DocumentService = new DocumentServiceStub(server);
+      ServiceClientFactory.ProductsAssemblyInfoService = new ProductsAssemblyInfoServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

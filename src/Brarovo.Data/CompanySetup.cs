@@ -18,6 +18,21 @@ namespace Brarovo.Data
       get { return INSTANCE.Edition == "Lite"; }
     }
 
+    /// <summary>Сервер одного ресторана (RMS), а не сети</summary>
+    public static bool IsRMS
+    {
+      get { return INSTANCE.ServerType == "RMS"; }
+    }
+
+    /// <summary>Юридическое название</summary>
+    public string LegalName { get; set; }
+
+    /// <summary>Структурное подразделение (для печатных форм)</summary>
+    public string OrgDevelopment { get; set; }
+
+    /// <summary>Руководитель</summary>
+    public string LeaderName { get; set; }
+
     /// <summary>Тип сервера: RMS (ресторан) или CHAIN (сеть)</summary>
     public string ServerType { get; set; }
 

@@ -11,5 +11,14 @@ namespace Brarovo.Data
 
     /// <summary>Сумма строки</summary>
     public decimal Sum { get; set; }
+
+    /// <summary>Сумма скидки (продажи; Sum - сумма со скидкой)</summary>
+    public decimal DiscountSum { get; set; }
+
+    /// <summary>Ставка НДС, % (НДС входит в Sum)</summary>
+    public decimal NdsPercent { get; set; }
+
+    /// <summary>Проданный модификатор блюда</summary>
+    public bool Modifier { get; set; }
   }
 }

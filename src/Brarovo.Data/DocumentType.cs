@@ -1,4 +1,5 @@
 using Brarovo.Common;
+using Brarovo.Common.Localization;
 
 namespace Brarovo.Data
 {
@@ -23,6 +24,12 @@ namespace Brarovo.Data
     private DocumentType(string value)
       : base(value)
     {
+    }
+
+    /// <summary>Название типа на языке интерфейса</summary>
+    public override string ToString()
+    {
+      return this.GetLocalName();
     }
   }
 }

@@ -7,6 +7,7 @@ namespace Brarovo.Data
   public sealed class Permission : EnumClass<Permission>
   {
     public static readonly Permission CAN_EDIT_CONFIGURATION = new Permission("CAN_EDIT_CONFIGURATION");
+    public static readonly Permission CAN_VIEW_NOMENCLATURE = new Permission("CAN_VIEW_NOMENCLATURE");
 
     private Permission(string value)
       : base(value)

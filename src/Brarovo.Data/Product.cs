@@ -1,30 +1,26 @@
-using Brarovo.Framework.Data;
-
 namespace Brarovo.Data
 {
   /// <summary>Элемент номенклатуры: товар, блюдо, заготовка.</summary>
-  public class Product : Entity
+  public class Product : LocalizableNamePersistedEntity
   {
     public Product()
     {
-      Name = new LocalizableValue();
-    }
-
-    /// <summary>Название</summary>
-    public LocalizableValue Name { get; set; }
-
-    /// <summary>Название на текущем языке</summary>
-    public string NameLocal
-    {
-      get { return Name == null ? string.Empty : Name.Local; }
+      Type = ProductType.GOODS;
     }
 
     /// <summary>Артикул</summary>
     public string Num { get; set; }
 
-    public override string ToString()
-    {
-      return NameLocal;
-    }
+    /// <summary>Тип элемента номенклатуры</summary>
+    public ProductType Type { get; set; }
+
+    /// <summary>Основная единица измерения</summary>
+    public MeasureUnit MainUnit { get; set; }
+
+    /// <summary>Категория</summary>
+    public ProductCategory Category { get; set; }
+
+    /// <summary>Родительская группа</summary>
+    public ProductGroup Parent { get; set; }
   }
 }

@@ -6,5 +6,11 @@ namespace Brarovo.Data
     public static IAccountingService AccountingService { get; set; }
 
     public static IStoreService StoreService { get; set; }
+
+    public static ISalesReportService SalesReportService { get; set; }
+
+    public static IDocumentService DocumentService { get; set; }
+
+    public static IProductsAssemblyInfoService ProductsAssemblyInfoService { get; set; }
   }
 }

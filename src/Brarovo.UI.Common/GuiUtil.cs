@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Brarovo.GuiCommon.Properties;
 
@@ -14,6 +16,25 @@ namespace Brarovo.UI.Common
     public static DialogResult ShowErrorMessage(IWin32Window owner, string message, string caption)
     {
       return MessageBox.Show(owner, message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+    }
+
+    public static DialogResult ShowInfoMessage(IWin32Window owner, string message)
+    {
+      return MessageBox.Show(owner, message, Resources.InfoMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+    }
+
+    /// <summary>Сообщение с заголовком caption и кнопками buttons (OK, OKCancel, YesNo, YesNoCancel...).</summary>
+    public static DialogResult ShowMessageBox(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon)
+    {
+      var set = new HashSet<DialogResult>(buttons);
+      var kind = set.Contains(DialogResult.Yes)
+        ? (set.Contains(DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
+        : (set.Contains(DialogResult.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK);
+      var image = icon == SystemIcons.Error ? MessageBoxIcon.Error
+        : icon == SystemIcons.Warning ? MessageBoxIcon.Warning
+        : icon == SystemIcons.Question ? MessageBoxIcon.Question
+        : icon == null ? MessageBoxIcon.None : MessageBoxIcon.Information;
+      return MessageBox.Show(owner, text, caption, kind, image);
     }
 
     /// <summary>Предупреждение с вопросом Да/Нет.</summary>

@@ -36,6 +36,12 @@ namespace Brarovo.Framework.Data
       return GetAll<T>(entity => !entity.Deleted);
     }
 
+    /// <summary>Единственная сущность типа T (настройки); если сервер ее не прислал - настройки по умолчанию.</summary>
+    public T GetSingleton<T>() where T : Entity, new()
+    {
+      return GetAll<T>().FirstOrDefault() ?? new T();
+    }
+
     public Entity GetEntity(Guid id)
     {
       Entity entity;

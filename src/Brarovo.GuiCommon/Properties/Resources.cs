@@ -8,6 +8,16 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Ошибка"; }
     }
 
+    public static string ChartControlCreationErrorMessage
+    {
+      get { return "Не удалось построить график."; }
+    }
+
+    public static string InfoMessageCaption
+    {
+      get { return "Информация"; }
+    }
+
     public static string WarningMessageCaption
     {
       get { return "Предупреждение"; }

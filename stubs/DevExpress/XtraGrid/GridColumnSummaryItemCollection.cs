@@ -10,6 +10,13 @@ namespace DevExpress.XtraGrid
   {
     readonly List<GridSummaryItem> items = new List<GridSummaryItem>();
 
+    readonly Columns.GridColumn owner;
+
+    internal GridColumnSummaryItemCollection(Columns.GridColumn owner = null)
+    {
+      this.owner = owner;
+    }
+
     internal event EventHandler Changed;
 
     internal List<GridSummaryItem> Items => items;
@@ -25,6 +32,7 @@ namespace DevExpress.XtraGrid
     internal void Add(GridSummaryItem item)
     {
       items.Add(item);
+      item.OwnerColumn = owner;
       item.Changed += (sender, e) => OnChanged();
       OnChanged();
     }

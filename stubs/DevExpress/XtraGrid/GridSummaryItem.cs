@@ -20,9 +20,12 @@ namespace DevExpress.XtraGrid
 
     public string FieldName
     {
-      get { return fieldName; }
+      get { return fieldName.Length == 0 && OwnerColumn != null ? OwnerColumn.FieldName : fieldName; }
       set { fieldName = value ?? string.Empty; OnChanged(); }
     }
+
+    /// <summary>Колонка, в итогах которой лежит итог: поле итога без FieldName - поле колонки.</summary>
+    internal Columns.GridColumn OwnerColumn { get; set; }
 
     public SummaryItemType SummaryType
     {

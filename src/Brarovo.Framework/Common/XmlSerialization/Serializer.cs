@@ -90,6 +90,10 @@ namespace Brarovo.Framework.Common.XmlSerialization
       {
         return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
       }
+      if (value != null && IsEnumClass(value.GetType()))
+      {
+        return (string)value.GetType().GetProperty("_Value").GetValue(value, null);
+      }
       return Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 

@@ -54,6 +54,26 @@ namespace Brarovo.Framework.UI.Common
       return tab == null ? null : tab.Tag as UserControl;
     }
 
+    /// <summary>Заголовок выбранной вкладки.</summary>
+    public void SetCurrentTabCaption(string caption)
+    {
+      if (host.SelectedTab != null)
+      {
+        host.SelectedTab.Text = caption;
+      }
+    }
+
+    public string GetCurrentTabId()
+    {
+      return host.SelectedTab == null ? null : host.SelectedTab.Name;
+    }
+
+    public string GetTabCaption(string id)
+    {
+      var tab = host.TabPages.Cast<TabPage>().FirstOrDefault(page => page.Name == id);
+      return tab == null ? null : tab.Text;
+    }
+
     private bool SelectPage(string id)
     {
       var tab = host.TabPages.Cast<TabPage>().FirstOrDefault(page => page.Name == id);

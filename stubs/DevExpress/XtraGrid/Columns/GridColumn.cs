@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid.Columns
       GroupFormat = new FormatInfo();
       OptionsColumn = new OptionsColumn();
       OptionsFilter = new OptionsColumnFilter();
-      Summary = new GridColumnSummaryItemCollection();
+      Summary = new GridColumnSummaryItemCollection(this);
       Summary.Changed += (sender, e) => OnChanged(false);
     }
 

@@ -229,6 +229,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         : GridControl.InvalidRowHandle;
     }
 
+    /// <summary>Строка группы верхнего уровня, содержащей строку; сама строка, если она на верхнем уровне.</summary>
+    public int GetHighParentRowHandle(int rowHandle)
+    {
+      var result = rowHandle;
+      for (var parent = GetParentRowHandle(rowHandle); parent != GridControl.InvalidRowHandle; parent = GetParentRowHandle(parent))
+      {
+        result = parent;
+      }
+      return result;
+    }
+
     /// <summary>Значение ячейки (для строки группы — значение группы в её колонке).</summary>
     public object GetRowCellValue(int rowHandle, GridColumn column)
     {

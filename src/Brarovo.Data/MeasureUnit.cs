@@ -1,0 +1,7 @@
+namespace Brarovo.Data
+{
+  /// <summary>Единица измерения.</summary>
+  public class MeasureUnit : LocalizableNamePersistedEntity
+  {
+  }
+}

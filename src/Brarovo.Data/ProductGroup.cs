@@ -1,0 +1,7 @@
+namespace Brarovo.Data
+{
+  /// <summary>Группа номенклатуры.</summary>
+  public class ProductGroup : LocalizableNamePersistedEntity
+  {
+  }
+}

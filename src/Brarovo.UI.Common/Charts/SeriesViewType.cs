@@ -1,0 +1,9 @@
+namespace Brarovo.UI.Common
+{
+  /// <summary>Вид серий при выравнивании оси аргументов.</summary>
+  public enum SeriesViewType
+  {
+    Bar,
+    Spline
+  }
+}

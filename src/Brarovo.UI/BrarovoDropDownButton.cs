@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace Brarovo.UI
+{
+  /// <summary>Кнопка с выпадающим меню (выбор режима отчета).</summary>
+  public class BrarovoDropDownButton : DropDownButton
+  {
+  }
+}
