@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Brarovo.BackApi.Core.BackgroundTask;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
@@ -12,6 +13,7 @@ using Brarovo.UI;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.PrintTemplates;
+using Brarovo.UI.PrintTemplates.Documents.SalesDocument;
 using Brarovo.UI.PrintTemplates.Reports.Vintage;
 using Brarovo.UI.SalesReports;
 using DevExpress.XtraBars;
@@ -25,12 +27,18 @@ using static Brarovo.BackOffice.Tests.TestWorld;
 namespace Brarovo.BackOffice.Tests
 {
   /// <summary>Отчет о продажах, открытый из главного окна, и расчеты сервера для него.</summary>
-  public class SalesReportTests
+  public class SalesReportTests : IDisposable
   {
     private const string Caption = "Отчет о продажах";
     private const string Prefix = "00000000-0000-0000-0005-0000000000";
     private static readonly Guid Session1 = new Guid("00000000-0000-0000-0005-000000000101");
     private UserControl control;
+
+    /// <summary>Тест кончается, когда кончились загрузки отчета: следующий тест заново загружает кэш сущностей.</summary>
+    public void Dispose()
+    {
+      WaitFor(() => BackgroundTaskExtensions.Running == 0);
+    }
 
     private static string Day(int daysAgo, int hour)
     {
@@ -99,6 +107,7 @@ namespace Brarovo.BackOffice.Tests
     /// <summary>Открывает отчет из меню и ждет первой загрузки (за сегодня).</summary>
     private UserControl Open(string login = "admin", string extra = "")
     {
+      Dispose();
       Start(login, SalesData(extra));
       control = OpenFromMenu<UserControl>(Caption);
       WaitFor(() => TabCaption().Contains("\"Отчет о продажах\" за") && View.DataRowCount > 0);
@@ -262,6 +271,11 @@ namespace Brarovo.BackOffice.Tests
       var items = ((VintageTemplateContainer)preview.Template).Items;
       preview.Close();
       Assert.Equal(650m, items.Single(item => item.Product == "Пюре").Cost);
+      Field<BarButtonItem>(control, "barButtonItemPrintSalesDocMenu").PerformClick();
+      preview = Application.OpenForms.OfType<PrintTemplatePreviewForm>().Single();
+      var document = (SalesDocumentTemplateContainer)preview.Template;
+      preview.Close();
+      Assert.Equal(3, document.Items.Count);
 
       View.FocusedRowHandle = Rows().IndexOf(Row("Пюре"));
       Call(control, "open_Click", null, EventArgs.Empty);

@@ -23,14 +23,13 @@ namespace Brarovo.UI.Common
       FillTypes();
       typeBox.SelectedIndexChanged += (sender, e) => Raise(OnChartTypeChanged);
       cumulativeBox.CheckedChanged += (sender, e) => Raise(OnCummulativeChanged);
-      seriesList.ItemCheck += (sender, e) => BeginInvoke((Action)(() =>
+      seriesList.ItemCheck += (sender, e) =>
       {
-        if (ChartControl != null && e.Index < ChartControl.Series.Count)
+        if (!updating)
         {
-          ChartControl.Series[e.Index].Visible = seriesList.GetItemChecked(e.Index);
+          BeginInvoke((Action)(() => SetSeriesVisible(e.Index)));
         }
-        Raise(OnVisibilityChanged);
-      }));
+      };
     }
 
     public event EventHandler OnCummulativeChanged;
@@ -124,15 +123,25 @@ namespace Brarovo.UI.Common
     /// <summary>Список серий с флажками видимости по сериям графика.</summary>
     public void UpdateVisibility()
     {
+      updating = true;
       seriesList.Items.Clear();
-      if (ChartControl == null)
+      if (ChartControl != null)
       {
-        return;
+        foreach (var series in ChartControl.Series)
+        {
+          seriesList.Items.Add(series.Name, series.Visible);
+        }
       }
-      foreach (var series in ChartControl.Series)
+      updating = false;
+    }
+
+    private void SetSeriesVisible(int index)
+    {
+      if (ChartControl != null && index < ChartControl.Series.Count)
       {
-        seriesList.Items.Add(series.Name, series.Visible);
+        ChartControl.Series[index].Visible = seriesList.GetItemChecked(index);
       }
+      Raise(OnVisibilityChanged);
     }
 
     private void FillTypes()

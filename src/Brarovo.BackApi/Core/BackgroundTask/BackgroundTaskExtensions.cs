@@ -14,6 +14,14 @@ namespace Brarovo.BackApi.Core.BackgroundTask
   {
     private static readonly ILog LOG = LogFactory.Instance.GetLogger(typeof(BackgroundTaskExtensions));
 
+    private static int running;
+
+    /// <summary>Число фоновых задач, которые еще выполняются</summary>
+    public static int Running
+    {
+      get { return running; }
+    }
+
     /// <summary>Запускает action в фоне; задача отменяется, когда контрол закрывают.</summary>
     public static Task StartBackgroundTask(this Control control, Action<IContext> action)
     {
@@ -23,6 +31,7 @@ namespace Brarovo.BackApi.Core.BackgroundTask
         var handle = control.Handle;
       }
       var context = new Context(control);
+      Interlocked.Increment(ref running);
       return Task.Factory.StartNew(() =>
       {
         try
@@ -36,6 +45,10 @@ namespace Brarovo.BackApi.Core.BackgroundTask
         {
           LOG.Error("Background task failed", e);
           control.InvokeAction(() => GuiUtil.ShowErrorMessage(control, e.Message));
+        }
+        finally
+        {
+          Interlocked.Decrement(ref running);
         }
       });
     }

@@ -172,7 +172,11 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
 
     public void SetDefaultCurrencyCaption(GridColumn column)
     {
-      column.Caption = column.Caption + ", " + CurrencyHelper.GuiCurrencyName;
+      var suffix = ", " + CurrencyHelper.GuiCurrencyName;
+      if (!column.Caption.EndsWith(suffix))
+      {
+        column.Caption = column.Caption + suffix;
+      }
     }
 
     /// <summary>Применяет настройки вида: данные перечитываются в колонки.</summary>
