@@ -17,6 +17,7 @@ namespace Brarovo.UI
       AddScreen(menu, "Прайс-листы поставщиков", () => new SuppliersPriceListReportTab("Прайс-листы поставщиков"));
       AddScreen(menu, "Настраиваемые отчеты", () => new CustomizeReportTabPage("Настраиваемые отчеты"));
       AddScreen(menu, Properties.Resources.StoreBalanceManagerCaption, () => new StoreBalanceManagerTab(Properties.Resources.StoreBalanceManagerCaption));
+      AddScreen(menu, "Отчет о продажах", () => SalesReportTab.CreateDefault());
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

@@ -36,6 +36,8 @@ namespace Brarovo.UI
       ServiceClientFactory.ProductsService = new ProductsServiceStub(server);
       ServiceClientFactory.SupplierPriceListService = new SupplierPriceListServiceStub(server);
       ServiceClientFactory.StoreReportsService = new StoreReportsServiceStub(server);
+      ServiceClientFactory.DocumentService = new DocumentServiceStub(server);
+      ServiceClientFactory.ProductsAssemblyInfoService = new ProductsAssemblyInfoServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

@@ -27,6 +27,14 @@ namespace Brarovo.Data
       return EntityManager.INSTANCE.GetAllNotDeleted<Store>().Where(store => Equals(store.GetDepartmentEntity(), this)).ToList();
     }
 
+    /// <summary>Юридическое лицо подразделения</summary>
+    public JurPerson JurPerson { get; set; }
+
+    public JurPerson GetJurPerson()
+    {
+      return JurPerson;
+    }
+
     public override string ToString()
     {
       return NameLocal;

@@ -6,23 +6,13 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Элемент номенклатуры: товар, блюдо, заготовка.</summary>
-  public class Product : Entity
+  public class Product : LocalizableNamePersistedEntity
   {
     public Product()
     {
-      Name = new LocalizableValue();
       Type = ProductType.GOODS;
       Containers = new List<Container>();
       StoreLevels = new List<ProductStoreLevels>();
-    }
-
-    /// <summary>Название</summary>
-    public LocalizableValue Name { get; set; }
-
-    /// <summary>Название на текущем языке</summary>
-    public string NameLocal
-    {
-      get { return Name == null ? string.Empty : Name.Local; }
     }
 
     /// <summary>Артикул</summary>
@@ -98,11 +88,6 @@ namespace Brarovo.Data
     private decimal? LevelsFor(Store store, Func<ProductStoreLevels, decimal?> value)
     {
       return StoreLevels.Where(levels => Equals(levels.Store, store)).Select(value).FirstOrDefault(v => v.HasValue);
-    }
-
-    public override string ToString()
-    {
-      return NameLocal;
     }
   }
 }

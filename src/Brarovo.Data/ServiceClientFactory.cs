@@ -12,5 +12,9 @@ namespace Brarovo.Data
 
     public static ISupplierPriceListService SupplierPriceListService { get; set; }
     public static IStoreReportsService StoreReportsService { get; set; }
+
+    public static IDocumentService DocumentService { get; set; }
+
+    public static IProductsAssemblyInfoService ProductsAssemblyInfoService { get; set; }
   }
 }

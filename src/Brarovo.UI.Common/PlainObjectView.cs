@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
 
 namespace Brarovo.UI.Common
 {
@@ -48,6 +50,14 @@ namespace Brarovo.UI.Common
                                                 .Select(p => p.Name + ": " + p.GetValue(value, null)));
       items.DataSource = null;
       items.DataSource = list as IList ?? (list == null ? null : list.Cast<object>().ToList());
+    }
+
+    /// <summary>Открывает объект во вкладке с заголовком caption (одна вкладка на сущность).</summary>
+    public static void Open(object value, string caption)
+    {
+      var entity = value as Entity;
+      var id = "PlainObjectView" + (entity != null ? entity.Id.ToString() : caption);
+      TabManager.INSTANCE.AddOrSelectPage(new PlainObjectView(value), caption, id);
     }
   }
 }

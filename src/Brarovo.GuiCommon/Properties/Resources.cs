@@ -13,6 +13,11 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Удаление"; }
     }
 
+    public static string ChartControlCreationErrorMessage
+    {
+      get { return "Не удалось построить график."; }
+    }
+
     public static string InfoMessageCaption
     {
       get { return "Информация"; }

@@ -1,37 +1,13 @@
 using System;
-using DevExpress.Data;
 
 namespace Brarovo.UI.GroupSummaryAccumulator
 {
-  /// <summary>Средневзвешенная себестоимость группы: сумма сумм / сумма количеств (0, если количество 0).</summary>
-  public class AverageCostGroupAccumulator<T> : ICustomGroupAccumulator<T>
+  /// <summary>Итог = Σ sum / Σ amount (доля, 0 при нулевом знаменателе), например себестоимость к выручке.</summary>
+  public class AverageCostGroupAccumulator<T> : CommonGroupAccumulator<T>
   {
-    private readonly Func<T, decimal> amount;
-    private readonly Func<T, decimal> sum;
-    private CustomSummaryEventArgs current;
-    private decimal totalAmount;
-    private decimal totalSum;
-
     public AverageCostGroupAccumulator(Func<T, decimal> amount, Func<T, decimal> sum)
+      : base(amount, sum, (amountSum, sumSum) => amountSum == decimal.Zero ? decimal.Zero : sumSum / amountSum)
     {
-      this.amount = amount;
-      this.sum = sum;
-    }
-
-    public void ProcessCustomSummaryEvent(CustomSummaryEventArgs e, T record)
-    {
-      // новый расчет (события Start может не быть: приходят только строки данных)
-      if (e.SummaryProcess == CustomSummaryProcess.Start || !ReferenceEquals(e, current))
-      {
-        current = e;
-        totalAmount = totalSum = 0;
-      }
-      if (e.SummaryProcess == CustomSummaryProcess.Calculate)
-      {
-        totalAmount += amount(record);
-        totalSum += sum(record);
-      }
-      e.TotalValue = totalAmount == 0 ? 0 : totalSum / totalAmount;
     }
   }
 }

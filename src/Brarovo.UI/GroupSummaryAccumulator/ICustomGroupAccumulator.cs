@@ -2,9 +2,10 @@ using DevExpress.Data;
 
 namespace Brarovo.UI.GroupSummaryAccumulator
 {
-  /// <summary>Считает итог группы (Custom-сумму) по строкам группы.</summary>
+  /// <summary>Накопитель пользовательского итога (по группе или по всей таблице) по строкам типа T.</summary>
   public interface ICustomGroupAccumulator<in T>
   {
+    /// <summary>Учитывает строку record в итоге e и записывает текущий итог в e.TotalValue.</summary>
     void ProcessCustomSummaryEvent(CustomSummaryEventArgs e, T record);
   }
 }
