@@ -4,7 +4,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Счет учета.</summary>
-  public class Account : Entity
+  public class Account : Entity, IComparable, INamedEntity
   {
     public Account()
     {
@@ -43,6 +43,13 @@ namespace Brarovo.Data
 
     /// <summary>Описание</summary>
     public string Description { get; set; }
+
+    /// <summary>Сравнение счетов: 0 - тот же счет.</summary>
+    public int CompareTo(object obj)
+    {
+      var other = obj as Account;
+      return other == null ? 1 : Id.CompareTo(other.Id);
+    }
 
     public override string ToString()
     {

@@ -19,6 +19,17 @@ namespace Brarovo.Data
       get { return Name == null ? string.Empty : Name.Local; }
     }
 
+    /// <summary>Метод учета себестоимости</summary>
+    public AccountingMethod AccountingMethod { get; set; }
+
+    /// <summary>Юридическое лицо</summary>
+    public JurPerson JurPerson { get; set; }
+
+    public JurPerson GetJurPerson()
+    {
+      return JurPerson;
+    }
+
     public override string ToString()
     {
       return NameLocal;

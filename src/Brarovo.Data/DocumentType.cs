@@ -24,5 +24,11 @@ namespace Brarovo.Data
       : base(value)
     {
     }
+
+    /// <summary>Название типа на языке интерфейса</summary>
+    public override string ToString()
+    {
+      return Brarovo.Common.Localization.BrarovoServerResourcesExtensions.GetLocalName(this);
+    }
   }
 }

@@ -3,7 +3,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Элемент номенклатуры: товар, блюдо, заготовка.</summary>
-  public class Product : Entity
+  public class Product : Entity, INamedEntity
   {
     public Product()
     {
@@ -21,6 +21,18 @@ namespace Brarovo.Data
 
     /// <summary>Артикул</summary>
     public string Num { get; set; }
+
+    /// <summary>Тип</summary>
+    public ProductType Type { get; set; }
+
+    /// <summary>Основная единица измерения</summary>
+    public MeasureUnit MainUnit { get; set; }
+
+    /// <summary>Может иметь техкарту (блюдо, заготовка, модификатор)</summary>
+    public bool MayHaveAssemblyCharts
+    {
+      get { return ProductType.DISH.Equals(Type) || ProductType.PREPARED.Equals(Type) || ProductType.MODIFIER.Equals(Type); }
+    }
 
     public override string ToString()
     {

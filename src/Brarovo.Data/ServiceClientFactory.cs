@@ -6,5 +6,7 @@ namespace Brarovo.Data
     public static IAccountingService AccountingService { get; set; }
 
     public static IStoreService StoreService { get; set; }
+
+    public static IGoodMoveReportService GoodMoveReportService { get; set; }
   }
 }

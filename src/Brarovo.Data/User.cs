@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Сотрудник (пользователь системы).</summary>
-  public class User : Entity
+  public class User : Entity, INamedEntity
   {
     public User()
     {
@@ -18,6 +18,12 @@ namespace Brarovo.Data
 
     /// <summary>Имя</summary>
     public string Name { get; set; }
+
+    /// <summary>Имя на языке интерфейса</summary>
+    public string NameLocal
+    {
+      get { return Name ?? string.Empty; }
+    }
 
     /// <summary>Роли</summary>
     public List<Role> Roles { get; set; }

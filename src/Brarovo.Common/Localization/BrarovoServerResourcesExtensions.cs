@@ -32,6 +32,29 @@ namespace Brarovo.Common.Localization
       { "PAYROLL", "Ведомость начислений" }
     };
 
+    private static readonly Dictionary<string, string> DocumentTypeShortNames = new Dictionary<string, string>
+    {
+      { "INCOMING_INVOICE", "Пр. накл." },
+      { "OUTGOING_INVOICE", "Расх. накл." },
+      { "INTERNAL_TRANSFER", "Перем." },
+      { "WRITEOFF_DOCUMENT", "Спис." },
+      { "INCOMING_INVENTORY", "Инв." },
+      { "SALES_DOCUMENT", "Реал." },
+      { "RETURNED_INVOICE", "Возвр. накл." },
+      { "INCOMING_RETURNED_INVOICE", "Возвр. от пок." },
+      { "PRODUCTION_DOCUMENT", "Пригот." },
+      { "TRANSFORMATION_DOCUMENT", "Перераб." },
+      { "DISASSEMBLE_DOCUMENT", "Разбор" },
+      { "INCOMING_SERVICE", "Пр. услуг" },
+      { "OUTGOING_SERVICE", "Ок. услуг" },
+      { "PAYROLL", "Ведом." }
+    };
+
+    private static readonly Dictionary<string, string> TransactionTypeNames = new Dictionary<string, string>
+    {
+      { "STORE_COST_CORRECTION", "Корректировка себестоимости" }
+    };
+
     public static string GetLocalName(this AccountType type)
     {
       return AccountTypeNames[type._Value];
@@ -40,6 +63,17 @@ namespace Brarovo.Common.Localization
     public static string GetLocalName(this DocumentType type)
     {
       return DocumentTypeNames[type._Value];
+    }
+
+    /// <summary>Короткое название типа документа (для печатных форм)</summary>
+    public static string GetLocalShortName(this DocumentType type)
+    {
+      return DocumentTypeShortNames[type._Value];
+    }
+
+    public static string GetLocalName(this TransactionType type)
+    {
+      return TransactionTypeNames[type._Value];
     }
   }
 }

@@ -39,7 +39,8 @@ namespace DevExpress.XtraEditors
 
     protected override void OnClick(EventArgs e)
     {
-      if (clickOnArrow)
+      // Без стрелки (Hide) выпадающий список открывается нажатием на саму кнопку, как у DevExpress
+      if (clickOnArrow || DropDownArrowStyle == DropDownArrowStyle.Hide && DropDownControl != null)
       {
         clickOnArrow = false;
         ShowDropDown();

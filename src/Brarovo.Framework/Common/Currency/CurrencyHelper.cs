@@ -10,5 +10,11 @@ namespace Brarovo.Framework.Common.Currency
     {
       get { return CompanySetup.INSTANCE.Currency; }
     }
+
+    /// <summary>Округление денежной суммы до точности денег (2 знака).</summary>
+    public static decimal MoneyPrecisionMoneyRound(this decimal sum)
+    {
+      return System.Math.Round(sum, 2, System.MidpointRounding.AwayFromZero);
+    }
   }
 }

@@ -90,6 +90,11 @@ namespace Brarovo.Framework.Common.XmlSerialization
       {
         return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
       }
+      if (value != null && IsEnumClass(value.GetType()))
+      {
+        // значение перечисления пишется именем, а не текстом ToString (он может быть локализован)
+        return (string)value.GetType().GetProperty("_Value").GetValue(value, null);
+      }
       return Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 

@@ -1,6 +1,5 @@
 using Brarovo.Common.Localization;
 using Brarovo.Framework.Common;
-using Brarovo.Framework.Services;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Properties;
 

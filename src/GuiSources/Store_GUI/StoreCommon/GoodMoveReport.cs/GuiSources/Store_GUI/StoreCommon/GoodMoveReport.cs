@@ -16,11 +16,9 @@ using DevExpress.XtraTreeList;
 using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using Brarovo.Framework.Common.Collections;
 using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
-using Brarovo.Licensing.Client;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoDataView;
@@ -32,7 +30,6 @@ using Brarovo.UI.PrintTemplates.Reports.GoodMoveReport;
 using Brarovo.UI.PrintTemplates.Reports.GoodMoveSummaryReport;
 using Brarovo.UI.PrintTemplates.Utils;
 using Brarovo.UI.Properties;
-using Brarovo.UI.Properties.DataSources;
 
 namespace Brarovo.UI
 {

@@ -1,0 +1,74 @@
+using System.Collections;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.UI.Common
+{
+  /// <summary>
+  /// Простой просмотр объекта другого модуля (документа, товара, ...): сверху его поля (название - значение),
+  /// снизу его строки (первое свойство-список) с их полями. Строка, равная focusedItem или ссылающаяся на него, выделяется.
+  /// </summary>
+  public class PlainObjectView : UserControl
+  {
+    public PlainObjectView(object shown, object focusedItem = null)
+    {
+      Shown = shown;
+      Header = new DataGridView { Dock = DockStyle.Top, Height = 200 };
+      Items = new DataGridView { Dock = DockStyle.Fill };
+      foreach (var grid in new[] { Header, Items })
+      {
+        grid.ReadOnly = true;
+        grid.AllowUserToAddRows = false;
+        grid.RowHeadersVisible = false;
+        grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+      }
+      Header.Columns.Add("Field", "Поле");
+      Header.Columns.Add("Value", "Значение");
+      IList items = null;
+      foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(shown))
+      {
+        var value = property.GetValue(shown);
+        if (value is IList && !(value is string))
+        {
+          items = items ?? (IList)value;
+          continue;
+        }
+        Header.Rows.Add(property.DisplayName, value == null ? string.Empty : value.ToString());
+      }
+      if (items != null && items.Count > 0)
+      {
+        var properties = TypeDescriptor.GetProperties(items[0]).Cast<PropertyDescriptor>().ToList();
+        properties.ForEach(property => Items.Columns.Add(property.Name, property.DisplayName));
+        foreach (var item in items)
+        {
+          var index = Items.Rows.Add(properties.Select(property => (object)(property.GetValue(item) ?? string.Empty).ToString()).ToArray());
+          Items.Rows[index].Selected = focusedItem != null && (Equals(item, focusedItem) || properties.Any(property => Equals(property.GetValue(item), focusedItem)));
+        }
+      }
+      Controls.Add(Items);
+      Controls.Add(Header);
+    }
+
+    /// <summary>Показанный объект</summary>
+    public object Shown { get; private set; }
+
+    /// <summary>Поля объекта</summary>
+    public DataGridView Header { get; private set; }
+
+    /// <summary>Строки объекта</summary>
+    public DataGridView Items { get; private set; }
+
+    /// <summary>Открывает просмотр объекта во вкладке (для сущности - одна вкладка на объект).</summary>
+    public static PlainObjectView Open(object shown, string caption, object focusedItem = null)
+    {
+      var entity = shown as Entity;
+      var id = "PlainObjectView:" + (entity != null ? entity.Id.ToString() : System.Guid.NewGuid().ToString());
+      var view = new PlainObjectView(shown, focusedItem);
+      Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(view, caption, id);
+      return view;
+    }
+  }
+}
