@@ -18,6 +18,7 @@ namespace Brarovo.UI
       AddScreen(menu, "Настраиваемые отчеты", () => new CustomizeReportTabPage("Настраиваемые отчеты"));
       AddScreen(menu, Properties.Resources.StoreBalanceManagerCaption, () => new StoreBalanceManagerTab(Properties.Resources.StoreBalanceManagerCaption));
       AddScreen(menu, "Отчет о продажах", () => SalesReportTab.CreateDefault());
+      AddScreen(menu, "Движение товара", () => new GoodMoveReportTab("Движение товара"));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

@@ -38,6 +38,7 @@ namespace Brarovo.UI
       ServiceClientFactory.StoreReportsService = new StoreReportsServiceStub(server);
       ServiceClientFactory.DocumentService = new DocumentServiceStub(server);
       ServiceClientFactory.ProductsAssemblyInfoService = new ProductsAssemblyInfoServiceStub(server);
+      ServiceClientFactory.GoodMoveReportService = new GoodMoveReportServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

@@ -27,6 +27,9 @@ namespace Brarovo.Data
       return EntityManager.INSTANCE.GetAllNotDeleted<Store>().Where(store => Equals(store.GetDepartmentEntity(), this)).ToList();
     }
 
+    /// <summary>Метод учета себестоимости</summary>
+    public AccountingMethod AccountingMethod { get; set; }
+
     /// <summary>Юридическое лицо подразделения</summary>
     public JurPerson JurPerson { get; set; }
 

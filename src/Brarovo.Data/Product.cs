@@ -6,7 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Элемент номенклатуры: товар, блюдо, заготовка.</summary>
-  public class Product : LocalizableNamePersistedEntity
+  public class Product : LocalizableNamePersistedEntity, INamedEntity
   {
     public Product()
     {
@@ -43,6 +43,12 @@ namespace Brarovo.Data
 
     /// <summary>Основная единица измерения</summary>
     public MeasureUnit MainUnit { get; set; }
+
+    /// <summary>Может иметь техкарту (блюдо, заготовка, модификатор)</summary>
+    public bool MayHaveAssemblyCharts
+    {
+      get { return ProductType.DISH.Equals(Type) || ProductType.PREPARED.Equals(Type) || ProductType.MODIFIER.Equals(Type); }
+    }
 
     /// <summary>Ставка НДС, %</summary>
     public decimal? VatPercent { get; set; }

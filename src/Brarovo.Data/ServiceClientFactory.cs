@@ -16,5 +16,6 @@ namespace Brarovo.Data
     public static IDocumentService DocumentService { get; set; }
 
     public static IProductsAssemblyInfoService ProductsAssemblyInfoService { get; set; }
+    public static IGoodMoveReportService GoodMoveReportService { get; set; }
   }
 }

@@ -16,6 +16,7 @@ namespace Brarovo.Data
     public static readonly TransactionType PRODUCTION = new TransactionType("PRODUCTION", DocumentType.PRODUCTION_DOCUMENT);
     public static readonly TransactionType TRANSFORMATION = new TransactionType("TRANSFORMATION", DocumentType.TRANSFORMATION_DOCUMENT);
     public static readonly TransactionType DISASSEMBLE = new TransactionType("DISASSEMBLE", DocumentType.DISASSEMBLE_DOCUMENT);
+    public static readonly TransactionType STORE_COST_CORRECTION = new TransactionType("STORE_COST_CORRECTION", null);
 
     private TransactionType(string value, DocumentType documentType)
       : base(value)
@@ -37,7 +38,7 @@ namespace Brarovo.Data
     {
       foreach (var type in VALUES)
       {
-        if (type.DocumentType.Equals(documentType))
+        if (Equals(type.DocumentType, documentType))
         {
           return type;
         }

@@ -6,7 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
   /// <summary>Сотрудник (пользователь системы).</summary>
-  public class User : Entity
+  public class User : Entity, INamedEntity
   {
     public User()
     {

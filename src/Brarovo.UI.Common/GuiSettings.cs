@@ -8,5 +8,11 @@ namespace Brarovo.UI.Common
     {
       get { return "#,##0.###"; }
     }
+
+    /// <summary>Формат денежных сумм</summary>
+    public static string MoneyFormatString
+    {
+      get { return "#,##0.00"; }
+    }
   }
 }

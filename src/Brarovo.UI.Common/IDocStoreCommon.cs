@@ -10,6 +10,9 @@ namespace Brarovo.UI.Common
     /// <summary>Открывает документ во вкладке (с проверкой права на просмотр).</summary>
     void OpenDocument(DocumentType documentType, Guid documentId);
 
+    /// <summary>Выделяет строку товара в открытом документе.</summary>
+    void SetProduct(Guid documentId, Guid productId);
+
     /// <summary>Открывает накладную во вкладке.</summary>
     void OpenInvoice(AbstractInvoiceDocument invoice);
 

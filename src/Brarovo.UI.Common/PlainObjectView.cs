@@ -1,4 +1,5 @@
 using System.Collections;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Framework.Data;
@@ -7,57 +8,83 @@ using Brarovo.Framework.UI.Common;
 namespace Brarovo.UI.Common
 {
   /// <summary>
-  /// Простой показ объекта другого модуля: его поля (открытые свойства, кроме списков) в заголовке
-  /// и строки его первого списка в таблице.
+  /// Простой просмотр объекта другого модуля (документа, товара, заказа...): сверху его поля (название - значение),
+  /// снизу его строки (первое свойство-список) с их полями. Строка, равная focusedItem или ссылающаяся на него, выделяется.
   /// </summary>
   public class PlainObjectView : UserControl
   {
-    private readonly Label header = new Label { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(4) };
-    private readonly DataGridView items = new DataGridView
-    {
-      Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-      AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
-    };
-
     public PlainObjectView()
     {
-      Controls.Add(items);
-      Controls.Add(header);
+      Header = new DataGridView { Dock = DockStyle.Top, Height = 200 };
+      Items = new DataGridView { Dock = DockStyle.Fill };
+      foreach (var grid in new[] { Header, Items })
+      {
+        grid.ReadOnly = true;
+        grid.AllowUserToAddRows = false;
+        grid.RowHeadersVisible = false;
+        grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+      }
+      Controls.Add(Items);
+      Controls.Add(Header);
     }
 
-    public PlainObjectView(object value)
+    public PlainObjectView(object value, object focusedItem = null)
       : this()
     {
-      SetObject(value);
+      SetObject(value, focusedItem);
     }
 
     /// <summary>Показанный объект</summary>
     public object Value { get; private set; }
 
-    /// <summary>Таблица строк объекта</summary>
-    public DataGridView Items
-    {
-      get { return items; }
-    }
+    /// <summary>Поля объекта</summary>
+    public DataGridView Header { get; private set; }
 
-    public void SetObject(object value)
+    /// <summary>Строки объекта</summary>
+    public DataGridView Items { get; private set; }
+
+    /// <summary>Показывает объект value; строка focusedItem выделяется.</summary>
+    public void SetObject(object value, object focusedItem = null)
     {
       Value = value;
-      var properties = value == null ? new System.Reflection.PropertyInfo[0] : value.GetType().GetProperties();
-      var list = properties.Where(p => typeof(IEnumerable).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(string))
-                           .Select(p => p.GetValue(value, null) as IEnumerable).FirstOrDefault();
-      header.Text = string.Join("\n", properties.Where(p => !typeof(IEnumerable).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string))
-                                                .Select(p => p.Name + ": " + p.GetValue(value, null)));
-      items.DataSource = null;
-      items.DataSource = list as IList ?? (list == null ? null : list.Cast<object>().ToList());
+      Header.Rows.Clear();
+      Header.Columns.Clear();
+      Items.Rows.Clear();
+      Items.Columns.Clear();
+      Header.Columns.Add("Field", "Поле");
+      Header.Columns.Add("Value", "Значение");
+      IList items = null;
+      foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(value))
+      {
+        var propertyValue = property.GetValue(value);
+        if (propertyValue is IList && !(propertyValue is string))
+        {
+          items = items ?? (IList)propertyValue;
+          continue;
+        }
+        Header.Rows.Add(property.DisplayName, propertyValue == null ? string.Empty : propertyValue.ToString());
+      }
+      if (items != null && items.Count > 0)
+      {
+        var properties = TypeDescriptor.GetProperties(items[0]).Cast<PropertyDescriptor>().ToList();
+        properties.ForEach(property => Items.Columns.Add(property.Name, property.DisplayName));
+        foreach (var item in items)
+        {
+          var index = Items.Rows.Add(properties.Select(property => (object)(property.GetValue(item) ?? string.Empty).ToString()).ToArray());
+          Items.Rows[index].Selected = focusedItem != null && (Equals(item, focusedItem) || properties.Any(property => Equals(property.GetValue(item), focusedItem)));
+        }
+      }
     }
 
-    /// <summary>Открывает объект во вкладке с заголовком caption (одна вкладка на сущность).</summary>
-    public static void Open(object value, string caption)
+    /// <summary>Открывает просмотр объекта во вкладке (для сущности - одна вкладка на объект).</summary>
+    public static PlainObjectView Open(object value, string caption, object focusedItem = null)
     {
       var entity = value as Entity;
-      var id = "PlainObjectView" + (entity != null ? entity.Id.ToString() : caption);
-      TabManager.INSTANCE.AddOrSelectPage(new PlainObjectView(value), caption, id);
+      var id = "PlainObjectView" + (entity != null ? entity.Id.ToString() : System.Guid.NewGuid().ToString());
+      var view = new PlainObjectView(value, focusedItem);
+      TabManager.INSTANCE.AddOrSelectPage(view, caption, id);
+      return (PlainObjectView)TabManager.INSTANCE.GetControlById(id);
     }
   }
 }

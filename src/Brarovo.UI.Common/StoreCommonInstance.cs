@@ -25,6 +25,10 @@ namespace Brarovo.UI.Common
       {
       }
 
+      public void SetProduct(Guid documentId, Guid productId)
+      {
+      }
+
       public void OpenInvoice(AbstractInvoiceDocument invoice)
       {
       }

@@ -359,6 +359,10 @@ namespace Brarovo.BackOffice.Tests
       {
       }
 
+      public void SetProduct(Guid documentId, Guid productId)
+      {
+      }
+
       public void OpenInvoice(AbstractInvoiceDocument invoice)
       {
         Opened.Add(invoice);

@@ -44,7 +44,8 @@ namespace Brarovo.Common.Localization
       { "INVENTORY_CORRECTION", "Инвентаризация" },
       { "PRODUCTION", "Приготовление" },
       { "TRANSFORMATION", "Переработка" },
-      { "DISASSEMBLE", "Разбор" }
+      { "DISASSEMBLE", "Разбор" },
+      { "STORE_COST_CORRECTION", "Корректировка себестоимости" }
     };
 
     private static readonly Dictionary<string, string> DetalizationNames = new Dictionary<string, string>
@@ -75,6 +76,24 @@ namespace Brarovo.Common.Localization
       return DetalizationNames[detalization._Value];
     }
 
+    private static readonly Dictionary<string, string> DocumentTypeShortNames = new Dictionary<string, string>
+    {
+      { "INCOMING_INVOICE", "Пр. накл." },
+      { "OUTGOING_INVOICE", "Расх. накл." },
+      { "INTERNAL_TRANSFER", "Перем." },
+      { "WRITEOFF_DOCUMENT", "Спис." },
+      { "INCOMING_INVENTORY", "Инв." },
+      { "SALES_DOCUMENT", "Реал." },
+      { "RETURNED_INVOICE", "Возвр. накл." },
+      { "INCOMING_RETURNED_INVOICE", "Возвр. от пок." },
+      { "PRODUCTION_DOCUMENT", "Пригот." },
+      { "TRANSFORMATION_DOCUMENT", "Перераб." },
+      { "DISASSEMBLE_DOCUMENT", "Разбор" },
+      { "INCOMING_SERVICE", "Пр. услуг" },
+      { "OUTGOING_SERVICE", "Ок. услуг" },
+      { "PAYROLL", "Ведом." }
+    };
+
     public static string GetLocalName(this AccountType type)
     {
       return AccountTypeNames[type._Value];
@@ -83,6 +102,12 @@ namespace Brarovo.Common.Localization
     public static string GetLocalName(this DocumentType type)
     {
       return DocumentTypeNames[type._Value];
+    }
+
+    /// <summary>Короткое название типа документа (для печатных форм)</summary>
+    public static string GetLocalShortName(this DocumentType type)
+    {
+      return DocumentTypeShortNames[type._Value];
     }
   }
 }
