@@ -13,6 +13,7 @@ namespace Brarovo.UI
       Size = new System.Drawing.Size(1024, 700);
       var menu = new MenuStrip();
       AddScreen(menu, "Склады", () => new StoreListTab("Склады"));
+      AddScreen(menu, Properties.Resources.ExtendedTurnoverBalanceSheet, () => new GoodsMoveTab(Properties.Resources.ExtendedTurnoverBalanceSheet));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

@@ -32,6 +32,7 @@ namespace Brarovo.UI
       var server = new ServerData(dataFile);
       ServiceClientFactory.AccountingService = new AccountingServiceStub(server);
       ServiceClientFactory.StoreService = new StoreServiceStub(server);
+      ServiceClientFactory.StoreReportsService = new StoreReportsServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

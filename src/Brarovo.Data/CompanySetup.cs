@@ -18,6 +18,15 @@ namespace Brarovo.Data
       get { return INSTANCE.Edition == "Lite"; }
     }
 
+    /// <summary>Сервер ресторана (не сети)</summary>
+    public static bool IsRMS
+    {
+      get { return INSTANCE.ServerType == "RMS"; }
+    }
+
+    /// <summary>Склад, от имени которого печатаются документы (null - печать бэк-офиса)</summary>
+    public Store Store { get; set; }
+
     /// <summary>Тип сервера: RMS (ресторан) или CHAIN (сеть)</summary>
     public string ServerType { get; set; }
 

@@ -19,6 +19,14 @@ namespace Brarovo.Data
       get { return Name == null ? string.Empty : Name.Local; }
     }
 
+    /// <summary>Юридическое лицо подразделения</summary>
+    public JurPerson JurPerson { get; set; }
+
+    public JurPerson GetJurPerson()
+    {
+      return JurPerson;
+    }
+
     public override string ToString()
     {
       return NameLocal;

@@ -11,5 +11,8 @@ namespace Brarovo.Data
 
     /// <summary>Сумма строки</summary>
     public decimal Sum { get; set; }
+
+    /// <summary>Ставка НДС строки, %; НДС входит в сумму</summary>
+    public decimal NdsPercent { get; set; }
   }
 }

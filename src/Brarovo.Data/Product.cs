@@ -22,6 +22,15 @@ namespace Brarovo.Data
     /// <summary>Артикул</summary>
     public string Num { get; set; }
 
+    /// <summary>Основная единица измерения</summary>
+    public MeasureUnit MainUnit { get; set; }
+
+    /// <summary>Категория (может не быть)</summary>
+    public ProductCategory Category { get; set; }
+
+    /// <summary>Цена продажи</summary>
+    public decimal SalePrice { get; set; }
+
     public override string ToString()
     {
       return NameLocal;

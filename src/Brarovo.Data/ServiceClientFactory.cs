@@ -6,5 +6,7 @@ namespace Brarovo.Data
     public static IAccountingService AccountingService { get; set; }
 
     public static IStoreService StoreService { get; set; }
+
+    public static IStoreReportsService StoreReportsService { get; set; }
   }
 }

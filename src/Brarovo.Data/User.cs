@@ -19,6 +19,9 @@ namespace Brarovo.Data
     /// <summary>Имя</summary>
     public string Name { get; set; }
 
+    /// <summary>Поставщик (контрагент накладных)</summary>
+    public bool Supplier { get; set; }
+
     /// <summary>Роли</summary>
     public List<Role> Roles { get; set; }
 

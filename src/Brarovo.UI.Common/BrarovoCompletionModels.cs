@@ -1,3 +1,4 @@
+using System.Linq;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 
@@ -18,6 +19,23 @@ namespace Brarovo.UI.Common
     public BrarovoCompletionModel<Product> CreateProductIncludingAll()
     {
       return new BrarovoCompletionModel<Product>(() => EntityManager.INSTANCE.GetAll<Product>(), product => product.NameLocal, true);
+    }
+  
+    /// <summary>Категории товаров и первым пунктом "Все" (значение null)</summary>
+    public BrarovoCompletionModel<ProductCategory> CreateProductCategoryIncludindAll()
+    {
+      return new BrarovoCompletionModel<ProductCategory>(() => EntityManager.INSTANCE.GetAll<ProductCategory>(), category => category.NameLocal, true);
+    }
+
+    /// <summary>
+    /// Поставщики. includeDeleted - с удаленными; includeJournalRecords - и сотрудники (не поставщики);
+    /// excludeAll - без пункта "Все".
+    /// </summary>
+    public BrarovoCompletionModel<User> CreateSupplier(bool includeDeleted, bool includeJournalRecords, bool excludeAll)
+    {
+      return new BrarovoCompletionModel<User>(
+        () => EntityManager.INSTANCE.GetAll<User>().Where(user => (user.Supplier || includeJournalRecords) && (includeDeleted || !user.Deleted)),
+        user => user.Name, !excludeAll);
     }
   }
 }

@@ -16,6 +16,11 @@ namespace Brarovo.UI.Common
       return MessageBox.Show(owner, message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
+    public static DialogResult ShowInfoMessage(IWin32Window owner, string message)
+    {
+      return MessageBox.Show(owner, message, Resources.InfoMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+    }
+
     /// <summary>Предупреждение с вопросом Да/Нет.</summary>
     /// <param name="defaultYes">Кнопка по умолчанию - "Да"; иначе "Нет"</param>
     public static DialogResult ShowWarningMessage(IWin32Window owner, string message, bool defaultYes)

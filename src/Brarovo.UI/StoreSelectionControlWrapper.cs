@@ -33,6 +33,38 @@ namespace Brarovo.UI
       get { return VisualConfiguration.INSTANCE.IsRMS; }
     }
 
+    /// <summary>Юридическое лицо сервера ресторана (или название его подразделения)</summary>
+    public string RMSLegalName
+    {
+      get { return CompanyName; }
+    }
+
+    /// <summary>Название компании: юридическое лицо подразделения этого сервера или название подразделения</summary>
+    public string CompanyName
+    {
+      get
+      {
+        var department = CompanySetup.INSTANCE.Department;
+        if (department == null)
+        {
+          return string.Empty;
+        }
+        return department.GetJurPerson() != null ? department.GetJurPerson().NameLocal : department.NameLocal;
+      }
+    }
+
+    /// <summary>Юридические лица подразделений отмеченных складов</summary>
+    public IEnumerable<JurPerson> SelectedJurPersons
+    {
+      get { return SelectedDepartments.Select(department => department.GetJurPerson()).Where(jurPerson => jurPerson != null).Distinct().ToList(); }
+    }
+
+    /// <summary>Подразделения отмеченных складов, принадлежащие юридическому лицу</summary>
+    public IEnumerable<DepartmentEntity> SelectedDepsForJurPerson(JurPerson jurPerson)
+    {
+      return SelectedDepartments.Where(department => Equals(department.GetJurPerson(), jurPerson)).ToList();
+    }
+
     /// <summary>Подразделения отмеченных складов</summary>
     public IEnumerable<DepartmentEntity> SelectedDepartments
     {

@@ -8,6 +8,11 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Ошибка"; }
     }
 
+    public static string InfoMessageCaption
+    {
+      get { return "Информация"; }
+    }
+
     public static string WarningMessageCaption
     {
       get { return "Предупреждение"; }

@@ -95,7 +95,8 @@ namespace DevExpress.XtraEditors
 
     void FillItems()
     {
-      var selected = Combo.SelectedItem;
+      // как в DevExpress: значение, заданное до элементов, выбирает свой элемент, когда он появляется
+      var selected = Combo.SelectedItem ?? EditValue;
       filling = true;
       try
       {

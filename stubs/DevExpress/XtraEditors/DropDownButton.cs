@@ -8,7 +8,7 @@ namespace DevExpress.XtraEditors
 {
   /// <summary>
   /// Кнопка с выпадающим элементом. При стрелке (Show) щелчок по стрелке раскрывает DropDownControl,
-  /// щелчок по остальной части — обычный Click.
+  /// щелчок по остальной части — обычный Click. Без стрелки (Hide) щелчок по кнопке раскрывает DropDownControl.
   /// </summary>
   public class DropDownButton : SimpleButton
   {
@@ -39,7 +39,7 @@ namespace DevExpress.XtraEditors
 
     protected override void OnClick(EventArgs e)
     {
-      if (clickOnArrow)
+      if (clickOnArrow || DropDownArrowStyle == DropDownArrowStyle.Hide && DropDownControl != null)
       {
         clickOnArrow = false;
         ShowDropDown();

@@ -10,5 +10,11 @@ namespace Brarovo.Framework.Common.Currency
     {
       get { return CompanySetup.INSTANCE.Currency; }
     }
+
+    /// <summary>Формат денежных сумм</summary>
+    public static string GetFormat()
+    {
+      return "n2";
+    }
   }
 }

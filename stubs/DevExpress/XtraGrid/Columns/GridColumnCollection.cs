@@ -43,6 +43,19 @@ namespace DevExpress.XtraGrid.Columns
       View?.OnColumnsChanged(true);
     }
 
+    /// <summary>Убирает все колонки (с их сортировкой и группировкой).</summary>
+    public void Clear()
+    {
+      foreach (var column in columns)
+      {
+        View?.SetGroupIndex(column, -1);
+        View?.SortInfo.Remove(column);
+        column.View = null;
+      }
+      columns.Clear();
+      View?.OnColumnsChanged(true);
+    }
+
     void Attach(GridColumn column)
     {
       column.View = View;

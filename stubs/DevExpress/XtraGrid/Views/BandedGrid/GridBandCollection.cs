@@ -14,6 +14,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
       bands.AddRange(items);
     }
 
+    public void Clear()
+    {
+      bands.Clear();
+    }
+
     public IEnumerator GetEnumerator()
     {
       return bands.GetEnumerator();

@@ -1,0 +1,7 @@
+namespace Brarovo.Common.Models
+{
+  /// <summary>Строка серверного отчета.</summary>
+  public class ReportRow : DataSetRow
+  {
+  }
+}
