@@ -150,7 +150,8 @@ namespace Brarovo.UI.Common
         FieldName = reportColumn.Code,
         Name = reportColumn.Code,
         Tag = reportColumn,
-        Visible = true
+        Visible = true,
+        Width = Math.Max(70, TextRenderer.MeasureText(reportColumn.Caption, Font).Width + 12)
       };
       column.OptionsColumn.AllowEdit = false;
       if (reportColumn.ValueType == typeof(decimal))

@@ -38,16 +38,22 @@ namespace Brarovo.BackApi.Core.BackgroundTask
       }
     }
 
-    /// <summary>Выполняет действие в потоке интерфейса контрола и ждет его окончания; закрытый контрол действие пропускает.</summary>
+    /// <summary>
+    /// Выполняет действие в потоке интерфейса и ждет его окончания; закрытый контрол действие пропускает.
+    /// Пока у контрола нет окна (экран еще не показан), в поток интерфейса действие передает главное окно.
+    /// </summary>
     public static void InvokeAction(this Control control, Action action)
     {
       if (control.IsDisposed)
       {
         return;
       }
-      if (control.InvokeRequired)
+      var target = control.IsHandleCreated || MainFormInstance.MainForm == null || !MainFormInstance.MainForm.IsHandleCreated
+        ? control
+        : MainFormInstance.MainForm;
+      if (target.InvokeRequired)
       {
-        control.Invoke(action);
+        target.Invoke(action);
       }
       else
       {
