@@ -19,6 +19,7 @@ namespace Brarovo.UI
       AddScreen(menu, Properties.Resources.StoreBalanceManagerCaption, () => new StoreBalanceManagerTab(Properties.Resources.StoreBalanceManagerCaption));
       AddScreen(menu, "Отчет о продажах", () => SalesReportTab.CreateDefault());
       AddScreen(menu, "Движение товара", () => new GoodMoveReportTab("Движение товара"));
+      AddScreen(menu, Properties.Resources.ExtendedTurnoverBalanceSheet, () => new GoodsMoveTab(Properties.Resources.ExtendedTurnoverBalanceSheet));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

@@ -40,6 +40,9 @@ namespace Brarovo.Data
     /// <summary>Руководитель</summary>
     public string LeaderName { get; set; }
 
+    /// <summary>Склад, от имени которого печатаются документы (null - печать бэк-офиса)</summary>
+    public Store Store { get; set; }
+
     /// <summary>Тип сервера: RMS (ресторан) или CHAIN (сеть)</summary>
     public string ServerType { get; set; }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Brarovo.Common.Models;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -15,5 +17,12 @@ namespace Brarovo.Data
     /// <summary>Складские операции периода [dateFrom, dateTo], прошедшие фильтр, сгруппированные по grouping.</summary>
     IServiceMethodCall<StoreOperationsReport> GetCustomStoreOperationsReport(DateTime dateFrom, DateTime dateTo,
       StoreOperationsReportFilter filter, StoreOperationsReportGrouping grouping);
+    /// <summary>
+    /// Оборотно-сальдовая ведомость по товарам складов stores за дни с dateFrom по dateTo: остаток на начало, движение по видам
+    /// документов, остаток на конец. counteragents (null - без отбора) оставляет товары этих контрагентов и добавляет их приход и возврат;
+    /// category (null - все); showSeparateClientsInformation - расширенный набор видов движения.
+    /// </summary>
+    IServiceMethodCall<StoreTurnoverReport> GetStoreTurnoverReport(DateTime dateFrom, DateTime dateTo, ICollection<Store> stores,
+      ICollection<User> counteragents, ProductCategory category, bool showSeparateClientsInformation);
   }
 }

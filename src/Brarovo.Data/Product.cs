@@ -44,6 +44,9 @@ namespace Brarovo.Data
     /// <summary>Основная единица измерения</summary>
     public MeasureUnit MainUnit { get; set; }
 
+    /// <summary>Цена продажи</summary>
+    public decimal SalePrice { get; set; }
+
     /// <summary>Может иметь техкарту (блюдо, заготовка, модификатор)</summary>
     public bool MayHaveAssemblyCharts
     {

@@ -36,6 +36,9 @@ namespace Brarovo.Data
       return session == null ? string.Empty : session.GetCurrentUser().Login;
     }
 
+    /// <summary>Поставщик (контрагент накладных)</summary>
+    public bool Supplier { get; set; }
+
     /// <summary>Роли</summary>
     public List<Role> Roles { get; set; }
 

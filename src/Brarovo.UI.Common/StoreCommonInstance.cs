@@ -17,7 +17,7 @@ namespace Brarovo.UI.Common
     }
 
     /// <summary>Модуль склада, еще не подключенный к программе.</summary>
-    private sealed class NotJoinedStoreCommon : IDocStoreCommon
+    private sealed class NotJoinedStoreCommon : IDocStoreCommon, IStoreCommon
     {
       public static readonly NotJoinedStoreCommon Instance = new NotJoinedStoreCommon();
 
@@ -42,6 +42,10 @@ namespace Brarovo.UI.Common
       }
 
       public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo)
+      {
+      }
+
+      public void OpenIngredientEntryForProduct(Product product, DateTime? dateFrom)
       {
       }
     }

@@ -22,7 +22,7 @@ namespace Brarovo.BackApi.Core.BackgroundTask
       get { return running; }
     }
 
-    /// <summary>Запускает action в фоне; задача отменяется, когда контрол закрывают.</summary>
+    /// <summary>Запускает action в фоне (над контролом курсор ожидания); задача отменяется, когда контрол закрывают.</summary>
     public static Task StartBackgroundTask(this Control control, Action<IContext> action)
     {
       // Дескриптор нужен, чтобы фоновая задача могла вернуться в поток интерфейса.
@@ -32,6 +32,7 @@ namespace Brarovo.BackApi.Core.BackgroundTask
       }
       var context = new Context(control);
       Interlocked.Increment(ref running);
+      control.UseWaitCursor = true;
       return Task.Factory.StartNew(() =>
       {
         try
@@ -48,6 +49,7 @@ namespace Brarovo.BackApi.Core.BackgroundTask
         }
         finally
         {
+          control.InvokeAction(() => control.UseWaitCursor = false);
           Interlocked.Decrement(ref running);
         }
       });

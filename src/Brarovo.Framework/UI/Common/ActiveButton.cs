@@ -4,7 +4,10 @@ using DevExpress.XtraEditors;
 
 namespace Brarovo.Framework.UI.Common
 {
-  /// <summary>Кнопка действия отчета (Обновить, Показать...), связанная с контролами условий.</summary>
+  /// <summary>
+  /// Кнопка действия отчета (Обновить, Показать...), связанная с контролами условий: после изменения условия
+  /// кнопка выделяется (жирный текст), пока ее не нажмут или не вызовут <see cref="NoChanged"/>.
+  /// </summary>
   public class ActiveButton : SimpleButton
   {
     private SubscribedControlWrap[] subscribedControls;
