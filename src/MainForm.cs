@@ -11,7 +11,7 @@ namespace Brarovo.UI
     {
       Text = "Склад";
       Size = new System.Drawing.Size(1024, 700);
-      var menu = new MenuStrip();
+      var menu = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
       AddScreen(menu, "Склады", () => new StoreListTab("Склады"));
       AddScreen(menu, "Нулевые продажи", () => new NotSoldItemReportTab("Нулевые продажи"));
       AddScreen(menu, "Прайс-листы поставщиков", () => new SuppliersPriceListReportTab("Прайс-листы поставщиков"));

@@ -242,5 +242,17 @@ namespace Brarovo.BackOffice.Tests
       Assert.Equal(60m, balances[new Guid(MainStore)]);
       Assert.Equal(30m, balances[new Guid(BarStore)]);
     }
+
+    [Fact]
+    public void EveryScreenOpensFromTheMenuOnTheShippedDataFile()
+    {
+      StartOn(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData.xml"), "admin");
+      var tabs = MainFormInstance.MainForm.Controls.OfType<TabControl>().Single();
+      foreach (ToolStripItem item in MainFormInstance.MainForm.MainMenuStrip.Items)
+      {
+        item.PerformClick();
+        Assert.Equal(item.Text, tabs.SelectedTab.Text);
+      }
+    }
   }
 }

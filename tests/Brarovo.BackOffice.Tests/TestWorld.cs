@@ -55,6 +55,12 @@ namespace Brarovo.BackOffice.Tests
     {
       var file = Path.Combine(Path.GetTempPath(), "brarovo-test-" + Guid.NewGuid() + ".xml");
       File.WriteAllText(file, data ?? Data());
+      return StartOn(file, login);
+    }
+
+    /// <summary>Запускает программу на файле данных file.</summary>
+    public static Form StartOn(string file, string login)
+    {
       if (MainFormInstance.MainForm != null)
       {
         MainFormInstance.MainForm.Dispose();
