@@ -20,6 +20,7 @@ namespace Brarovo.UI
       AddScreen(menu, "Отчет о продажах", () => SalesReportTab.CreateDefault());
       AddScreen(menu, "Движение товара", () => new GoodMoveReportTab("Движение товара"));
       AddScreen(menu, Properties.Resources.ExtendedTurnoverBalanceSheet, () => new GoodsMoveTab(Properties.Resources.ExtendedTurnoverBalanceSheet));
+      AddScreen(menu, "Отчет по сертификатам", () => new SertificateReportTabPage("Отчет по сертификатам"));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

@@ -39,6 +39,7 @@ namespace Brarovo.UI
       ServiceClientFactory.DocumentService = new DocumentServiceStub(server);
       ServiceClientFactory.ProductsAssemblyInfoService = new ProductsAssemblyInfoServiceStub(server);
       ServiceClientFactory.GoodMoveReportService = new GoodMoveReportServiceStub(server);
+      ServiceClientFactory.ImageService = new ImageServiceStub(server);
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);

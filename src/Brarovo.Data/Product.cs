@@ -13,6 +13,7 @@ namespace Brarovo.Data
       Type = ProductType.GOODS;
       Containers = new List<Container>();
       StoreLevels = new List<ProductStoreLevels>();
+      Images = new List<ProductImage>();
     }
 
     /// <summary>Артикул</summary>
@@ -64,6 +65,16 @@ namespace Brarovo.Data
 
     /// <summary>Минимальные и максимальные остатки по складам</summary>
     public List<ProductStoreLevels> StoreLevels { get; set; }
+
+    /// <summary>Изображения (в том числе сертификаты качества)</summary>
+    public List<ProductImage> Images { get; set; }
+
+    /// <summary>Сертификаты качества продукта от поставщика supplier и общие (без поставщика); новый список.</summary>
+    public List<CertificateOfQuality> GetActualSertificates(User supplier)
+    {
+      return (Images ?? new List<ProductImage>()).OfType<CertificateOfQuality>()
+        .Where(certificate => certificate.Supplier == null || Equals(certificate.Supplier, supplier)).ToList();
+    }
 
     /// <summary>Вся номенклатура (и удаленная) из кэша клиента.</summary>
     public static IEnumerable<Product> GetAllNativeProducts()

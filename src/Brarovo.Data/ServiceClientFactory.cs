@@ -17,5 +17,7 @@ namespace Brarovo.Data
 
     public static IProductsAssemblyInfoService ProductsAssemblyInfoService { get; set; }
     public static IGoodMoveReportService GoodMoveReportService { get; set; }
+
+    public static IImageService ImageService { get; set; }
   }
 }

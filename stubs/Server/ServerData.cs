@@ -57,10 +57,10 @@ namespace Brarovo.ServerStub
       return EntityManager.INSTANCE.GetEntity(entity.Id) as T ?? entity;
     }
 
-    /// <summary>Сущности для клиентского кэша (копии, документы остаются на сервере).</summary>
+    /// <summary>Сущности для клиентского кэша (копии, документы и изображения остаются на сервере).</summary>
     public IEnumerable<Entity> ClientEntities()
     {
-      return entities.Where(entity => !(entity is AbstractDocument)).Select(ToClient);
+      return entities.Where(entity => !(entity is AbstractDocument || entity is StoredImage)).Select(ToClient);
     }
 
     /// <summary>Сохраняет сущность (новую или измененную) и передает изменение клиенту.</summary>
