@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Torg29Report;
 
 namespace Brarovo.UI
 {
@@ -20,6 +21,8 @@ namespace Brarovo.UI
       AddScreen(menu, "Отчет о продажах", () => SalesReportTab.CreateDefault());
       AddScreen(menu, "Движение товара", () => new GoodMoveReportTab("Движение товара"));
       AddScreen(menu, Properties.Resources.ExtendedTurnoverBalanceSheet, () => new GoodsMoveTab(Properties.Resources.ExtendedTurnoverBalanceSheet));
+      menu.Items.Add("Товарный отчет (ТОРГ-29)", null,
+        (sender, e) => TabManager.INSTANCE.AddOrSelectPage(new Torg29ReportControl(), "Товарный отчет (ТОРГ-29)", "torg29Report"));
       TabManager.INSTANCE.Host = new TabControl { Dock = DockStyle.Fill };
       Controls.Add(TabManager.INSTANCE.Host);
       Controls.Add(menu);

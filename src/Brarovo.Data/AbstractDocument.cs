@@ -33,6 +33,12 @@ namespace Brarovo.Data
     /// <summary>Комментарий</summary>
     public string Comment { get; set; }
 
+    /// <summary>Счет выручки (реализация)</summary>
+    public Account RevenueAccount { get; set; }
+
+    /// <summary>Счет расходов (списание, себестоимость реализации)</summary>
+    public Account ExpenseAccount { get; set; }
+
     /// <summary>Строки</summary>
     public List<DocumentItem> Items { get; set; }
   }

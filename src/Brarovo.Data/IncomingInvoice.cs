@@ -25,6 +25,9 @@ namespace Brarovo.Data
       get { return DocumentType.INCOMING_INVOICE; }
     }
 
+    /// <summary>Входящий номер (номер документа поставщика)</summary>
+    public string IncomingDocumentNumber { get; set; }
+
     /// <summary>Статус</summary>
     public DocumentStatus Status { get; set; }
 

@@ -19,6 +19,9 @@ namespace Brarovo.UI.Common
     /// <summary>Открывает оборотно-сальдовую ведомость по продукту на складах.</summary>
     void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> stores);
 
+    /// <summary>Открывает оборотно-сальдовую ведомость за период по складам.</summary>
+    void OpenGoodsMoveReportForDatePeriodAndStores(DateTime dateFrom, DateTime dateTo, IList<Store> stores);
+
     /// <summary>Открывает отчет о движении продукта по складам за период.</summary>
     void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo);
 

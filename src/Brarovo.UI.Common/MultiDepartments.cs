@@ -21,6 +21,12 @@ namespace Brarovo.UI.Common
       }
     }
 
+    /// <summary>Отчеты ограничены подразделениями пользователя (не вся сеть)</summary>
+    public bool HasDepartmentFilter
+    {
+      get { return WorkingDepartmentsNullableList != null; }
+    }
+
     /// <summary>Сеть с несколькими подразделениями: в отчетах есть выбор подразделения.</summary>
     public bool IsMultiDepartmentMode
     {

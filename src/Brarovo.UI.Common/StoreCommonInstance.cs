@@ -37,6 +37,10 @@ namespace Brarovo.UI.Common
       {
       }
 
+      public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime dateFrom, DateTime dateTo, IList<Store> stores)
+      {
+      }
+
       public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo)
       {
       }

@@ -123,6 +123,107 @@ namespace Brarovo.ServerStub
       });
     }
 
+    /// <summary>
+    /// Товарный отчет: движения <see cref="StoreLedger"/> по складам stores (null - все) с корректировками себестоимости.
+    /// Строки - движения дней с dateFrom по dateTo документов типов documentTypes (корректировки - если includeCostCorrections),
+    /// сложенные по документу, направлению (приход на склад или расход с него) и товару (byProducts); суммы - по себестоимости, без знака.
+    /// Стоимость запасов на начало и конец - все движения складов до начала и до конца периода, так что при всех типах документов
+    /// и с корректировками начало + приход - расход = конец.
+    /// </summary>
+    public IServiceMethodCall<StoreOperationsReport> GetStoreOperationsReport(DateTime dateFrom, DateTime dateTo, ICollection<Store> stores,
+      ICollection<DocumentType> documentTypes, bool byProducts, bool includeCostCorrections)
+    {
+      return new ServerCall<StoreOperationsReport>(() =>
+      {
+        var from = dateFrom.Date;
+        var to = dateTo.Date.AddDays(1);
+        var storeIds = stores == null ? null : new HashSet<Guid>(stores.Select(store => store.Id));
+        var movements = WithCostCorrections(new StoreLedger(data.ProcessedDocuments).Movements)
+          .Where(m => (storeIds == null || storeIds.Contains(m.Store.Id)) && (m.Amount != 0 || m.Sum != 0)).ToList();
+        var report = new StoreOperationsReport
+        {
+          StartSum = movements.Where(m => m.Document.DateIncoming < from).Sum(m => m.Sum),
+          EndSum = movements.Where(m => m.Document.DateIncoming < to).Sum(m => m.Sum)
+        };
+        var listed = movements.Where(m => m.Document.DateIncoming >= from && m.Document.DateIncoming < to
+                                          && (m.Item == null ? includeCostCorrections : documentTypes.Contains(m.Document.DocumentType)));
+        foreach (var group in listed.GroupBy(m => new
+                 {
+                   Document = m.Item == null ? null : m.Document, Date = m.Document.DateIncoming, Store = m.Store.Id,
+                   Incoming = m.Amount > 0 || m.Amount == 0 && m.Sum > 0, Product = byProducts ? m.Product.Id : Guid.Empty
+                 }))
+        {
+          var first = group.First();
+          var document = group.Key.Document;
+          var sum = Math.Abs(group.Sum(m => m.Sum));
+          var transfer = document as InternalTransfer;
+          var item = new StoreOperationsReportItem
+          {
+            Incoming = group.Key.Incoming,
+            Date = group.Key.Date,
+            Type = document == null ? TransactionType.STORE_COST_CORRECTION : TransactionType.ForDocument(document.DocumentType),
+            PrimaryStore = first.Store,
+            Stores = group.Select(m => m.Store).Distinct().ToList(),
+            Amount = Math.Abs(group.Sum(m => m.Amount)),
+            Sum = sum,
+            Cost = sum,
+            DocumentSum = sum
+          };
+          if (document != null)
+          {
+            item.DocumentId = document.Id;
+            item.DocumentNum = document.DocumentNumber;
+            item.DocumentType = document.DocumentType;
+            item.DocumentComment = document.Comment;
+            item.IncomingDocumentNumber = document is IncomingInvoice ? ((IncomingInvoice)document).IncomingDocumentNumber : null;
+            item.SecondaryAccount = transfer == null ? null : item.Incoming ? transfer.Store : transfer.StoreTo;
+            item.SecondaryCounteragent = document.Counteragent;
+            item.RevenueAccount = document.RevenueAccount;
+            item.ExpenseAccount = document.ExpenseAccount;
+            var documentSum = group.Select(m => m.Item).Distinct().Sum(i => i.Sum);
+            item.DocumentSum = documentSum != 0 ? documentSum : sum;
+          }
+          if (byProducts)
+          {
+            item.Product = first.Product;
+            item.NdsPercent = first.Item == null ? 0 : first.Item.NdsPercent;
+            item.SumNds = Math.Round(sum * item.NdsPercent.Value / (100 + item.NdsPercent.Value), 2);
+            item.SumWithoutNds = sum - item.SumNds;
+          }
+          report.Items.Add(item);
+        }
+        report.SumIncome = report.Items.Where(i => i.Incoming).Sum(i => i.Sum);
+        report.SumOutcome = report.Items.Where(i => !i.Incoming).Sum(i => i.Sum);
+        return report;
+      });
+    }
+
+    /// <summary>
+    /// Движения с корректировками себестоимости: когда количество товара на складе становится нулевым, а стоимость нет,
+    /// остаток стоимости списывается движением без строки документа на дату документа, обнулившего количество.
+    /// </summary>
+    private static IEnumerable<StoreMovement> WithCostCorrections(IEnumerable<StoreMovement> movements)
+    {
+      var balances = new Dictionary<Tuple<Guid, Guid>, StoreMovement>();
+      foreach (var movement in movements)
+      {
+        yield return movement;
+        var key = Tuple.Create(movement.Store.Id, movement.Product.Id);
+        StoreMovement balance;
+        if (!balances.TryGetValue(key, out balance))
+        {
+          balances[key] = balance = new StoreMovement();
+        }
+        balance.Amount += movement.Amount;
+        balance.Sum += movement.Sum;
+        if (balance.Amount == 0 && balance.Sum != 0)
+        {
+          yield return new StoreMovement { Document = movement.Document, Store = movement.Store, Product = movement.Product, Sum = -balance.Sum };
+          balance.Sum = 0;
+        }
+      }
+    }
+
     private static bool Passes<T>(ICollection<T> allowed, T value)
     {
       return allowed.Count == 0 || (value != null && allowed.Contains(value));

@@ -368,6 +368,10 @@ namespace Brarovo.BackOffice.Tests
         Opened.Add(invoice);
       }
 
+      public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime dateFrom, DateTime dateTo, IList<Store> stores)
+      {
+      }
+
       public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> stores)
       {
         Calls.Add("goods " + product + " " + string.Join(",", stores));

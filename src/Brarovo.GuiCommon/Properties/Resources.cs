@@ -18,6 +18,16 @@ namespace Brarovo.GuiCommon.Properties
       get { return "Не удалось построить график."; }
     }
 
+    public static string CopyCaption
+    {
+      get { return "Копировать"; }
+    }
+
+    public static string SelectAllCaption
+    {
+      get { return "Выделить все"; }
+    }
+
     public static string InfoMessageCaption
     {
       get { return "Информация"; }

@@ -28,6 +28,18 @@ namespace Brarovo.Framework.Common.Currency
       return "n2";
     }
 
+    /// <summary>Формат денежных итогов таблиц</summary>
+    public static string GetFormatLayout()
+    {
+      return "{0:" + GetFormat() + "}";
+    }
+
+    /// <summary>Сумма с валютой: "1 234,50 руб."</summary>
+    public static string MoneyToString(decimal value)
+    {
+      return value.ToString(GetFormat()) + " " + GuiCurrencyName;
+    }
+
     /// <summary>Округление денежной суммы до копеек.</summary>
     public static decimal MoneyPrecisionMoneyRound(this decimal value)
     {

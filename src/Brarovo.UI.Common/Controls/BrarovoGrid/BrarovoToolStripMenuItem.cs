@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace Brarovo.UI.Common.Controls.BrarovoGrid
@@ -8,6 +9,18 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
     public BrarovoToolStripMenuItem(string text)
       : base(text)
     {
+    }
+
+    /// <summary>Действие по выбору пункта (параметр - пункт)</summary>
+    public Action<object> ActionItemClick { get; set; }
+
+    protected override void OnClick(EventArgs e)
+    {
+      base.OnClick(e);
+      if (ActionItemClick != null)
+      {
+        ActionItemClick(this);
+      }
     }
   }
 }
