@@ -12,7 +12,8 @@ namespace Brarovo.UI
     {
       Text = "Склад";
       Size = new System.Drawing.Size(1024, 700);
-      var menu = new MenuStrip();
+      // пункты, не уместившиеся в строку, переносятся на следующую (иначе меню их скрывает)
+      var menu = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
       AddScreen(menu, "Склады", () => new StoreListTab("Склады"));
       AddScreen(menu, "Нулевые продажи", () => new NotSoldItemReportTab("Нулевые продажи"));
       AddScreen(menu, "Прайс-листы поставщиков", () => new SuppliersPriceListReportTab("Прайс-листы поставщиков"));
