@@ -6,6 +6,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.GuiCommon.Auth;
+using Brarovo.UI.Common;
 using Brarovo.ServerStub;
 
 namespace Brarovo.UI
@@ -42,6 +43,7 @@ namespace Brarovo.UI
       Brarovo.Common.Licensing.LicenseServiceInstance.Instance = new LicenseServiceStub();
       EntityManager.INSTANCE.Load(server.ClientEntities());
       SignIn.Login(login);
+      StoreCommonInstance.INSTANCE = new StoreCommon();
       MainFormInstance.MainForm = new MainForm();
     }
   }

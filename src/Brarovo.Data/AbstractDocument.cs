@@ -33,6 +33,16 @@ namespace Brarovo.Data
     /// <summary>Комментарий</summary>
     public string Comment { get; set; }
 
+    /// <summary>Заголовок документа: тип, номер и дата</summary>
+    public string DocumentFullCaption
+    {
+      get
+      {
+        var number = string.IsNullOrEmpty(DocumentNumber) ? string.Empty : " № " + DocumentNumber;
+        return string.Format("{0}{1} от {2:dd.MM.yyyy}", DocumentType, number, DateIncoming).TrimStart();
+      }
+    }
+
     /// <summary>Строки</summary>
     public List<DocumentItem> Items { get; set; }
   }

@@ -7,5 +7,8 @@ namespace Brarovo.Data
     {
       get { return DocumentType.INCOMING_RETURNED_INVOICE; }
     }
+
+    /// <summary>Создан автоматически (при закрытии смены); null - не известно</summary>
+    public bool? IsAutomatic { get; set; }
   }
 }

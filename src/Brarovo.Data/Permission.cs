@@ -12,10 +12,24 @@ namespace Brarovo.Data
     public static readonly Permission CAN_CREATE_EXTERNAL_ORDERS = new Permission("CAN_CREATE_EXTERNAL_ORDERS");
     public static readonly Permission CAN_VIEW_NOMENCLATURE = new Permission("CAN_VIEW_NOMENCLATURE");
 
-    private Permission(string value)
+    public static readonly Permission CAN_VIEW_INVOICES = new Permission("CAN_VIEW_INVOICES", "Просмотр накладных");
+    public static readonly Permission CAN_VIEW_INVENTORIES = new Permission("CAN_VIEW_INVENTORIES", "Просмотр инвентаризаций");
+    public static readonly Permission CAN_VIEW_PAYROLLS = new Permission("CAN_VIEW_PAYROLLS", "Просмотр платежных ведомостей");
+
+    private Permission(string value, string localName = null)
       : base(value)
     {
+      LocalName = localName ?? value;
     }
+
+    /// <summary>Код права</summary>
+    public string Code
+    {
+      get { return _Value; }
+    }
+
+    /// <summary>Название права на языке интерфейса</summary>
+    public string LocalName { get; private set; }
 
     /// <summary>Право есть у вошедшего пользователя</summary>
     public bool IsAllowedForCurrentUser

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Brarovo.Framework.Common;
 
 namespace Brarovo.UI.Common
 {
@@ -17,6 +18,13 @@ namespace Brarovo.UI.Common
       {
         action();
       }
+    }
+
+    /// <summary>Можно ли закрыть вкладку с контролом (спрашивает контрол, если он это умеет).</summary>
+    public static bool CheckForClose(Control control)
+    {
+      var checkForClose = control as ICheckForClose;
+      return checkForClose == null || checkForClose.CheckForClose();
     }
   }
 }

@@ -11,7 +11,7 @@ namespace Brarovo.UI.Common
   /// Простой просмотр объекта другого модуля (документа, товара, заказа...): сверху его поля (название - значение),
   /// снизу его строки (первое свойство-список) с их полями. Строка, равная focusedItem или ссылающаяся на него, выделяется.
   /// </summary>
-  public class PlainObjectView : UserControl
+  public class PlainObjectView : UserControl, IIncomingDocumentSetProduct
   {
     public PlainObjectView()
     {
@@ -74,6 +74,16 @@ namespace Brarovo.UI.Common
           var index = Items.Rows.Add(properties.Select(property => (object)(property.GetValue(item) ?? string.Empty).ToString()).ToArray());
           Items.Rows[index].Selected = focusedItem != null && (Equals(item, focusedItem) || properties.Any(property => Equals(property.GetValue(item), focusedItem)));
         }
+      }
+    }
+
+    /// <summary>Выделяет строку товара productId, если показан документ documentId.</summary>
+    public void SetProduct(System.Guid documentId, System.Guid productId)
+    {
+      var entity = Value as Entity;
+      if (entity != null && entity.Id == documentId)
+      {
+        SetObject(Value, EntityManager.INSTANCE.GetEntity(productId));
       }
     }
 

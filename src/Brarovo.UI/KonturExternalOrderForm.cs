@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
@@ -26,6 +27,12 @@ namespace Brarovo.UI
       var form = new KonturExternalOrderForm { Dock = DockStyle.Fill };
       TabManager.INSTANCE.AddOrSelectPage(form, "Внешний заказ", GuidGenerator.Next().ToString());
       return form;
+    }
+
+    /// <summary>Показывает заказ по ЭДО.</summary>
+    public void SetData(EdiOrderDocument order)
+    {
+      view.SetObject(order);
     }
 
     public void AddItems(IEnumerable<StoreReplenishmentItem> items)

@@ -24,5 +24,23 @@ namespace Brarovo.ServerStub
         && document.DateIncoming >= dateFrom.Date && document.DateIncoming < dateTo.Date.AddDays(1)
         && (departments == null || departments.Contains(SalesReportServiceStub.Department(document)))));
     }
+
+    /// <summary>Копия документа из данных сервера (ссылки - на сущности клиентского кэша).</summary>
+    public IServiceMethodCall<AbstractDocument> GetAbstractDocument(Guid id)
+    {
+      return new ServerCall<AbstractDocument>(() =>
+      {
+        var document = data.GetEntity(id) as AbstractDocument;
+        return document == null ? null : (AbstractDocument)ServerData.ToClient(document);
+      });
+    }
+
+    public IServiceMethodCall<List<IncomingInvoice>> GetIncomingInvoicesWithProduct(Guid productId, DateTime dateFrom, DateTime dateTo)
+    {
+      return new ServerCall<List<IncomingInvoice>>(() => data.All<IncomingInvoice>()
+        .Where(invoice => !invoice.Deleted && invoice.DateIncoming >= dateFrom.Date && invoice.DateIncoming < dateTo.Date.AddDays(1)
+                          && invoice.Items.Any(item => item.Product != null && item.Product.Id == productId))
+        .Select(invoice => (IncomingInvoice)ServerData.ToClient(invoice)).ToList());
+    }
   }
 }

@@ -8,6 +8,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Brarovo.UI.Invoices;
 using ClosedXML.Excel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -19,10 +20,9 @@ using static Brarovo.BackOffice.Tests.TestWorld;
 namespace Brarovo.BackOffice.Tests
 {
   /// <summary>Остатки товаров и продуктов и действия с отрицательными остатками, открытые из главного окна.</summary>
-  public class StoreBalanceTests : IDisposable
+  public class StoreBalanceTests
   {
     private const string Caption = "Остатки товаров и продуктов";
-    private readonly StoreCommonRecorder storeCommon = new StoreCommonRecorder();
     private StoreBalanceManager control;
 
     private static string Day(int daysAgo)
@@ -59,10 +59,10 @@ namespace Brarovo.BackOffice.Tests
   <MeasureUnit Id='00000000-0000-0000-0000-000000007001'><Name Local='кг' /></MeasureUnit>
   <Product Id='" + Cream + @"' Num='11' ShelfLifeDays='5' VatPercent='10'><Name Local='Сливки' /><MainUnit ref='00000000-0000-0000-0000-000000007001' />
     <StoreLevels><ProductStoreLevels Minimum='2' Maximum='10'><Store ref='" + MainStore + @"' /></ProductStoreLevels></StoreLevels></Product>
-  <Product Id='" + Sugar + @"' Num='12'><Name Local='Сахар' />
+  <Product Id='" + Sugar + @"' Num='12'><Name Local='Сахар' /><MainUnit ref='00000000-0000-0000-0000-000000007001' />
     <StoreLevels><ProductStoreLevels Minimum='5' Maximum='20'><Store ref='" + MainStore + @"' /></ProductStoreLevels>
       <ProductStoreLevels Minimum='5' Maximum='8'><Store ref='" + BarStore + @"' /></ProductStoreLevels></StoreLevels></Product>
-  <Product Id='" + Lemons + @"' Num='13' VatPercent='20'><Name Local='Лимоны' /></Product>
+  <Product Id='" + Lemons + @"' Num='13' VatPercent='20'><Name Local='Лимоны' /><MainUnit ref='00000000-0000-0000-0000-000000007001' /></Product>
   <Product Id='" + Syrup + @"' Num='14' Deleted='true'><Name Local='Сироп' /></Product>
 " + Doc("IncomingInvoice", MainStore, 15, Item(Cream, 4, 1200) + Item(Sugar, 30, 2400))
         + Doc("IncomingInvoice", BarStore, 14, Item(Lemons, 10, 1500) + Item(Syrup, 3, 900) + Item(Sugar, 2, 160))
@@ -73,13 +73,7 @@ namespace Brarovo.BackOffice.Tests
     private StoreBalanceManager Open(string login = "admin", string data = null)
     {
       Start(login, data ?? TestWorld.Data(documents: Documents()));
-      StoreCommonInstance.INSTANCE = storeCommon;
       return control = OpenFromMenu<StoreBalanceManager>(Caption);
-    }
-
-    public void Dispose()
-    {
-      StoreCommonInstance.INSTANCE = null;
     }
 
     private T F<T>(string name)
@@ -240,10 +234,10 @@ namespace Brarovo.BackOffice.Tests
       Actions("barButtonItemCopyNegative").PerformClick();
       var copied = Clipboard.GetText();
       Assert.Contains("Бар", copied.Split('\n')[0]);
-      Assert.True(copied.Contains("13\tЛимоны\t\t-2.000\t-"), copied);
+      Assert.True(copied.Contains("13\tЛимоны\tкг\t-2.000\t-"), copied);
 
       Actions("barButtonItemCreateInvoice").PerformClick();
-      var invoice = (IncomingInvoice)storeCommon.Opened.Single();
+      var invoice = OpenedInvoice();
       Assert.Equal(DocumentStatus.NEW, invoice.Status);
       Assert.Equal("Бар", invoice.DefaultStore.NameLocal);
       Assert.Equal("1 Бар Лимоны 2 0 0", Lines(invoice));
@@ -262,7 +256,7 @@ namespace Brarovo.BackOffice.Tests
       Assert.Contains("Лимоны", Clipboard.GetText());
 
       F<BarItem>("barButtonItemCreateInvoiceWithCost").PerformClick();
-      var invoice = (IncomingInvoice)storeCommon.Opened.Single();
+      var invoice = OpenedInvoice();
       Assert.Equal("1 Бар Лимоны 2 150 300", Lines(invoice));
       var item = (IncomingInvoiceItem)invoice.Items[0];
       Assert.Equal(20m, item.NdsPercent);
@@ -296,13 +290,49 @@ namespace Brarovo.BackOffice.Tests
       View.FocusedRowHandle = Row("Сахар");
       var grid = F<BrarovoGrid>("storeGrid").Controls.OfType<DataGridView>().Single();
       typeof(DataGridView).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+      Assert.Equal("goods Сахар Бар,Основной", Opened());
       F<BarItem>("barButtonItemShowGoodsMove").PerformClick();
+      Assert.Equal("goods Сахар Бар,Основной", Opened());
       F<BarItem>("barButtonItemShowProductMove").PerformClick();
+      Assert.Equal("move Сахар Бар,Основной", Opened());
+      Tabs.SelectedIndex = 0;
       ShowList();
       View.FocusedRowHandle = Row("Лимоны");
       F<BarItem>("barButtonItemShowProductMove").PerformClick();
-      Assert.Equal(new[] { "goods Сахар Основной,Бар", "goods Сахар Основной,Бар", "move Сахар Основной,Бар", "move Лимоны Бар" },
-                   storeCommon.Calls.Select(c => c.Replace("Бар,Основной", "Основной,Бар")));
+      Assert.Equal("move Лимоны Бар", Opened());
+    }
+
+    private static TabControl Tabs
+    {
+      get { return MainWindow().Controls.OfType<TabControl>().Single(); }
+    }
+
+    /// <summary>Что открыла выбранная вкладка: оборотный баланс или движение товара, товар и склады отбора.</summary>
+    private static string Opened()
+    {
+      var page = Tabs.SelectedTab.Controls[0];
+      var goodsMove = page as GoodsMove;
+      if (goodsMove != null)
+      {
+        var loaded = DateTime.Now.AddSeconds(30);
+        while (goodsMove.UseWaitCursor && DateTime.Now < loaded)
+        {
+          Application.DoEvents();
+        }
+        Application.DoEvents();
+      }
+      var product = goodsMove != null ? Field<SearchTextEdit>(page, "searchTextEdit").Text : ((Product)Field<BrarovoCompletion>(page, "rcProduct").EditValue).NameLocal;
+      var stores = Field<StoreSelectionControl>(page, "storeSelectionControl").SelectedItems;
+      Assert.Equal(goodsMove != null ? "Расширенный оборотный баланс" : "Отчет без названия", Tabs.SelectedTab.Text);
+      return (goodsMove != null ? "goods " : "move ") + product + " " + string.Join(",", stores.Select(store => store.NameLocal).OrderBy(name => name));
+    }
+
+    /// <summary>Накладная, открытая в выбранной вкладке (заголовок вкладки - ее заголовок).</summary>
+    private static IncomingInvoice OpenedInvoice()
+    {
+      var invoice = (IncomingInvoice)Assert.IsType<IncomingInvoiceForm>(Tabs.SelectedTab.Controls[0]).Value;
+      Assert.Equal(invoice.DocumentFullCaption, Tabs.SelectedTab.Text);
+      return invoice;
     }
 
     [Fact]
@@ -347,41 +377,6 @@ namespace Brarovo.BackOffice.Tests
     private static Product ProductNamed(string name)
     {
       return Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Single(s => s.NameLocal == name);
-    }
-
-    /// <summary>Модуль склада теста: запоминает, что его просили открыть.</summary>
-    private class StoreCommonRecorder : IDocStoreCommon
-    {
-      public readonly List<AbstractInvoiceDocument> Opened = new List<AbstractInvoiceDocument>();
-      public readonly List<string> Calls = new List<string>();
-
-      public void OpenDocument(DocumentType documentType, Guid documentId)
-      {
-      }
-
-      public void SetProduct(Guid documentId, Guid productId)
-      {
-      }
-
-      public void OpenInvoice(AbstractInvoiceDocument invoice)
-      {
-        Opened.Add(invoice);
-      }
-
-      public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> stores)
-      {
-        Calls.Add("goods " + product + " " + string.Join(",", stores));
-      }
-
-      public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo)
-      {
-        Calls.Add("move " + product + " " + string.Join(",", stores));
-      }
-
-      public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo)
-      {
-        Calls.Add("move " + product + " " + store);
-      }
     }
   }
 }

@@ -47,6 +47,11 @@ namespace Brarovo.Framework.UI.Common
       host.SelectedTab = tab;
     }
 
+    public void AddOrSelectPage(Control control, string caption, string id, CloseTabHandler onClose)
+    {
+      AddOrSelectPage(control, caption, id);
+    }
+
     /// <summary>Открывает вкладку с контролом; проверка закрытия, выбор вкладки и раздел справки не используются.</summary>
     public void AddOrSelectPage(Control control, string caption, string id, CloseTabHandler onClose, FocusTabHandler onFocus, int? helpIndex)
     {

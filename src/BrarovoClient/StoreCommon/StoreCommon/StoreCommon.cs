@@ -9,27 +9,16 @@ using Brarovo.Framework;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.Common.Helpers;
-using Brarovo.UI.Datatables;
 using Brarovo.UI.DocumentManager;
-using Brarovo.UI.Extensions;
-using Brarovo.UI.Groups;
 using Brarovo.UI.InventoryManager;
 using Brarovo.UI.Invoices;
-using Brarovo.UI.Invoices.InvoiceCreators;
-using Brarovo.UI.Licensing;
 using Brarovo.UI.NomenclatureManagement;
-using Brarovo.UI.Preferences;
 using Brarovo.UI.Production;
 using Brarovo.UI.PreparedRegisters;
 using Brarovo.UI.Punches;
-using Brarovo.UI.Reports;
 using Brarovo.UI.Sales;
 using Brarovo.UI.Services;
-using Brarovo.UI.SystemActions;
-using Brarovo.UI.Waybill;
-using Brarovo.UI.WriteoffDocument;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.UI

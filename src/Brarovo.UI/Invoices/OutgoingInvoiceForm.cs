@@ -1,0 +1,7 @@
+namespace Brarovo.UI.Invoices
+{
+  /// <summary>Расходная накладная.</summary>
+  public class OutgoingInvoiceForm : InvoiceFormControl
+  {
+  }
+}
