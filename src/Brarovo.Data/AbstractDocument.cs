@@ -38,6 +38,15 @@ namespace Brarovo.Data
 
     /// <summary>Счет расходов (списание, себестоимость реализации)</summary>
     public Account ExpenseAccount { get; set; }
+    /// <summary>Заголовок документа: тип, номер и дата</summary>
+    public string DocumentFullCaption
+    {
+      get
+      {
+        var number = string.IsNullOrEmpty(DocumentNumber) ? string.Empty : " № " + DocumentNumber;
+        return string.Format("{0}{1} от {2:dd.MM.yyyy}", DocumentType, number, DateIncoming).TrimStart();
+      }
+    }
 
     /// <summary>Строки</summary>
     public List<DocumentItem> Items { get; set; }

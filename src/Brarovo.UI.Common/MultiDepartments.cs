@@ -1,9 +1,7 @@
 using System.Linq;
 using Brarovo.Framework.Data;
 using System.Collections.Generic;
-using System.Linq;
 using Brarovo.Data;
-using Brarovo.Framework.Data;
 
 namespace Brarovo.UI.Common
 {
