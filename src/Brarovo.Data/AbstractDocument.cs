@@ -38,6 +38,7 @@ namespace Brarovo.Data
 
     /// <summary>Счет расходов (списание, себестоимость реализации)</summary>
     public Account ExpenseAccount { get; set; }
+
     /// <summary>Заголовок документа: тип, номер и дата</summary>
     public string DocumentFullCaption
     {

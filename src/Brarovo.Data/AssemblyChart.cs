@@ -12,6 +12,7 @@ namespace Brarovo.Data
 
     public DateTime? DateTo { get; set; }
 
+
     /// <summary>Выход</summary>
     public decimal Outcome { get; set; }
   }

@@ -38,12 +38,14 @@ namespace Brarovo.Data
 
     public Guid Id { get; set; }
 
+
     /// <summary>Номер строки</summary>
     public int Num { get; set; }
 
     public MeasureUnit AmountUnit { get; set; }
 
     public IncomingInvoice Invoice { get; set; }
+
 
     /// <summary>Склад строки</summary>
     public Store Store { get; set; }
@@ -61,12 +63,14 @@ namespace Brarovo.Data
 
     public decimal? NdsSum { get; set; }
 
+
     /// <summary>Цена с НДС</summary>
     public decimal? Price { get; set; }
 
     public decimal? PriceWithoutNds { get; set; }
 
     public MeasureUnit PriceUnit { get; set; }
+
 
     /// <summary>Сумма с НДС</summary>
     public new decimal? Sum

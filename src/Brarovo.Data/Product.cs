@@ -27,6 +27,7 @@ namespace Brarovo.Data
 
     /// <summary>Категория</summary>
     public ProductCategory Category { get; set; }
+
     /// <summary>Фасовки</summary>
     public List<Container> Containers { get; set; }
 

@@ -14,6 +14,7 @@ namespace Brarovo.Data
 
     public DateTime? Date { get; set; }
 
+
     /// <summary>Количество со знаком: приход +, расход -</summary>
     public decimal? Amount { get; set; }
 
@@ -35,6 +36,7 @@ namespace Brarovo.Data
 
     public TransactionType TransactionType { get; set; }
 
+
     /// <summary>Корреспондирующий объект: другой склад, счет, контрагент или товар (не null)</summary>
     public INamedEntity Correspondence { get; set; }
 
@@ -47,10 +49,12 @@ namespace Brarovo.Data
 
     public Account AccountTo { get; set; }
 
+
     /// <summary>Блюдо, на которое израсходован товар (реализация, приготовление)</summary>
     public Product Dish { get; set; }
 
     public Product Product { get; set; }
+
 
     /// <summary>Партии FIFO, израсходованные движением (не null)</summary>
     public List<ProductMoveItem> CostDetalization { get; set; }

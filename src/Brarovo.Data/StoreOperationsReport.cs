@@ -12,6 +12,7 @@ namespace Brarovo.Data
 
     public List<StoreOperationsReportItem> Items { get; set; }
 
+
     /// <summary>Стоимость запасов складов на начало периода (товарный отчет)</summary>
     public decimal? StartSum { get; set; }
 

@@ -42,12 +42,14 @@ namespace Brarovo.Data
 
     public string DocumentComment { get; set; }
 
+
     /// <summary>Входящий номер документа (номер поставщика)</summary>
     public string IncomingDocumentNumber { get; set; }
 
     public Account RevenueAccount { get; set; }
 
     public Account ExpenseAccount { get; set; }
+
 
     /// <summary>Склады документа в этом направлении</summary>
     public List<Store> Stores { get; set; }

@@ -31,6 +31,7 @@ namespace Brarovo.Data
 
     public StoreOperationsReportGrouping Grouping { get; set; }
 
+
     /// <summary>Переименованные подписи колонок</summary>
     public Dictionary<StoreOperationsColumnNames, string> ColumnCaptions { get; set; }
 

@@ -23,6 +23,7 @@ namespace Brarovo.Data
 
     /// <summary>Показывается в списках (скрытых поставщиков отчеты не показывают или зачеркивают)</summary>
     public bool Visible { get; set; }
+
     /// <summary>Имя на текущем языке</summary>
     public string NameLocal
     {

@@ -23,6 +23,7 @@ namespace Brarovo.UI.Common
 
     public bool IncludeAll { get; private set; }
 
+
     /// <summary>Добавляет фильтр: в список попадают только объекты, для которых он верен.</summary>
     /// <param name="name">Название фильтра</param>
     /// <param name="filter">Условие</param>

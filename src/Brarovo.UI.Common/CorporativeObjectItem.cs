@@ -13,6 +13,7 @@ namespace Brarovo.UI.Common
 
     public Entity Entity { get; private set; }
 
+
     /// <summary>Склад или null, если отмечен не склад</summary>
     public Store Store
     {

@@ -80,6 +80,7 @@ namespace Brarovo.UI.Common
 
     public bool ShowArrows { get; set; }
 
+
     /// <summary>Строка отчета в фокусе (можно задать)</summary>
     public ReportRow CurrentRow
     {

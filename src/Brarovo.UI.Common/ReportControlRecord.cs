@@ -21,6 +21,7 @@ namespace Brarovo.UI.Common
 
     public ReportRow Row { get; private set; }
 
+
     /// <summary>Свойства ячеек для колонок отчета с кодом.</summary>
     public static PropertyDescriptorCollection CreateProperties(BrarovoReport report)
     {

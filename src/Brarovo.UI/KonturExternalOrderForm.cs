@@ -21,6 +21,7 @@ namespace Brarovo.UI
 
     public ExternalOrder Order { get; private set; }
 
+
     /// <summary>Открывает новый заказ в своей вкладке.</summary>
     public static IReplenishmentableDocument CreateNewDocumentInTab()
     {

@@ -9,6 +9,7 @@ namespace Brarovo.UI
 
     public Product Product { get; set; }
 
+
     /// <summary>Остаток на дату расчета</summary>
     public decimal Balance { get; set; }
 

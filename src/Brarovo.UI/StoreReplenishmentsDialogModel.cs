@@ -23,6 +23,7 @@ namespace Brarovo.UI
 
     public IEnumerable<Store> SelectedStores { get; set; }
 
+
     /// <summary>Рассчитанные строки</summary>
     public List<StoreReplenishmentItem> Items { get; private set; }
   }

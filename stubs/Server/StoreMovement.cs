@@ -11,6 +11,7 @@ namespace Brarovo.ServerStub
 
     public Product Product { get; set; }
 
+
     /// <summary>Строка документа, из которой движение</summary>
     public DocumentItem Item { get; set; }
 

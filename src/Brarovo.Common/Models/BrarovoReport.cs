@@ -22,6 +22,7 @@ namespace Brarovo.Common.Models
 
     public List<ReportRow> Rows { get; private set; }
 
+
     /// <summary>Номер строки данных</summary>
     public IDictionary<DataSetRow, int> RowToIndex { get; private set; }
 

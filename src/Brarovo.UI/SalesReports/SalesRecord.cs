@@ -38,6 +38,7 @@ namespace Brarovo.UI.SalesReports
 
     public Product OriginalProduct { get; private set; }
 
+
     /// <summary>Название товара</summary>
     public string Product
     {
@@ -74,6 +75,7 @@ namespace Brarovo.UI.SalesReports
 
     public Conception Conception { get; private set; }
 
+
     /// <summary>Количество</summary>
     public decimal Count { get; set; }
 
@@ -81,6 +83,7 @@ namespace Brarovo.UI.SalesReports
     public decimal Gain { get; set; }
 
     public decimal DiscountSum { get; private set; }
+
 
     /// <summary>Выручка без скидки</summary>
     public decimal GainWithoutDiscount
@@ -91,6 +94,7 @@ namespace Brarovo.UI.SalesReports
     public decimal DishNds { get; private set; }
 
     public decimal DishNdsRate { get; private set; }
+
 
     /// <summary>Выручка без НДС</summary>
     public decimal GainWithOutNDS

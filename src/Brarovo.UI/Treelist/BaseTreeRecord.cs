@@ -17,6 +17,7 @@ namespace Brarovo.UI
 
     public bool Checked { get; set; }
 
+
     /// <summary>Объект, который выбирается записью</summary>
     public object Source { get; private set; }
   }

@@ -12,6 +12,7 @@ namespace Brarovo.Common.Models.Records
 
     public decimal CostPricePerUnit { get; set; }
 
+
     /// <summary>Себестоимость (расход - со знаком минус)</summary>
     public decimal CostPrice { get; set; }
 

@@ -30,6 +30,7 @@ namespace Brarovo.Common.Models.Records
 
     public Guid DocumentId { get; set; }
 
+
     /// <summary>Склады прихода (null - документ ничего не приходует на склад)</summary>
     public IEnumerable<Store> IncomeStores
     {

@@ -20,6 +20,7 @@ namespace Brarovo.Common.Models.Records
 
     public string DocumentComment { get; set; }
 
+
     /// <summary>Счет выручки документа</summary>
     public Account RevenueAccount { get; set; }
 
@@ -29,6 +30,7 @@ namespace Brarovo.Common.Models.Records
     public DocumentType DocumentType { get; set; }
 
     public TransactionType TransactionType { get; set; }
+
 
     /// <summary>Склад, на который пришел товар (null - не склад)</summary>
     public Store IncomeStore { get; set; }

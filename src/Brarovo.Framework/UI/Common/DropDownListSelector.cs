@@ -39,6 +39,7 @@ namespace Brarovo.Framework.UI.Common
 
     public bool NeedCheckAll { get; set; }
 
+
     /// <summary>Элементы для выбора (подпись - ToString()); все отмечены</summary>
     public IList Data
     {

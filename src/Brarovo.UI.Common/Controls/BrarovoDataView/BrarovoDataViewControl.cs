@@ -81,6 +81,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoDataView
 
     public bool NeedContextMenuBuild { get; set; }
 
+
     /// <summary>Строка под курсором таблицы или дерева</summary>
     public object FocusedItem
     {

@@ -51,6 +51,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
 
     public bool UseMultyColumnSortHelper { get; set; }
 
+
     /// <summary>Сохранять раскладку колонок; значение хранится (раскладка не сохраняется)</summary>
     public bool SaveLayout { get; set; }
 

@@ -15,6 +15,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
 
     public bool AllowPaste { get; set; }
 
+
     /// <summary>Выполняет action между BeginDataUpdate и EndDataUpdate.</summary>
     public void DoWithDataUpdate(Action action)
     {
