@@ -24,6 +24,8 @@ namespace Brarovo.UI
       }
       Application.EnableVisualStyles();
       Start(dataFile, ConfigurationManager.AppSettings["User"]);
+      // Ошибку обработчика интерфейса показывает сообщение, программа продолжает работу
+      Application.ThreadException += (sender, e) => GuiUtil.ShowErrorMessage(MainFormInstance.MainForm, e.Exception.Message);
       Application.Run(MainFormInstance.MainForm);
     }
 
