@@ -149,7 +149,8 @@ namespace Brarovo.ServerStub
 
     private static string WaiterName(SalesDocument sale)
     {
-      return sale.Waiter == null ? null : sale.Waiter.Name;
+      // Продажа без официанта - под пустым именем: null означает "за период ничего не продано"
+      return sale.Waiter == null ? string.Empty : sale.Waiter.Name;
     }
 
     private static string SoldKey(DepartmentEntity department, Product product, string waiter)

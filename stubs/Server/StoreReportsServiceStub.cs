@@ -57,7 +57,7 @@ namespace Brarovo.ServerStub
     }
 
     /// <summary>
-    /// Движения товаров по складам за период [dateFrom, dateTo], прошедшие фильтр, сгруппированные по выбранным
+    /// Движения товаров по складам с dateFrom по день dateTo включительно, прошедшие фильтр, сгруппированные по выбранным
     /// детализациям (дата - по группировке дат); количества и суммы в группе складываются.
     /// </summary>
     public IServiceMethodCall<StoreOperationsReport> GetCustomStoreOperationsReport(DateTime dateFrom, DateTime dateTo,
@@ -73,7 +73,7 @@ namespace Brarovo.ServerStub
           var document = movement.Document;
           var type = TransactionType.ForDocument(document.DocumentType);
           var account = document is InternalTransfer ? (Account)((InternalTransfer)document).StoreTo : null;
-          if (document.DateIncoming < dateFrom || document.DateIncoming > dateTo
+          if (document.DateIncoming < dateFrom || document.DateIncoming >= dateTo.Date.AddDays(1)
               || !Passes(filter.PrimaryStores, movement.Store) || !Passes(filter.SecondaryAccounts, account)
               || !Passes(filter.Counteragents, document.Counteragent) || !Passes(filter.TransactionTypes, type)
               || !Passes(filter.Products, movement.Product) || filter.SecondaryProducts.Count > 0

@@ -264,6 +264,14 @@ namespace Brarovo.BackOffice.Tests
     }
 
     [Fact]
+    public void AdminOfTheShippedDataMayEditReports()
+    {
+      StartOn(Path.Combine(Path.GetDirectoryName(typeof(CustomReportsTests).Assembly.Location), "ServerData.xml"), "admin");
+      chooser = OpenFromMenu<CustomReportChooser>("Настраиваемые отчеты");
+      Assert.Equal(BarItemVisibility.Always, Field<BarButtonItem>(chooser, "barButtonEdit").Visibility);
+    }
+
+    [Fact]
     public void ServerRefusesChangesWithoutTheRight()
     {
       Start("waiter", ReportsData());

@@ -112,16 +112,18 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void RefreshShowsEveryProductWithAmountPerWaiterAndZerosForUnsold()
     {
-      Open();
+      var waiterless = Sale("1106", "2026-11-08T10:00:00", MainStore, Petrova, "311", 2).Replace("<Waiter ref='" + Petrova + "' />", "");
+      Start("admin", TestWorld.Data("RMS", Sales(waiterless)));
+      control = OpenFromMenu<UserControl>(Caption);
       Refresh("2026-11-01", "2026-11-30");
       Assert.Equal(new[]
       {
-        "Наименование Иванов Петрова Итог | Количество",
-        "Борщ 1 3 4",
-        "Картофель 0 0 0",
-        "Молоко 0 0 0",
-        "Сметана 0 3 3",
-        "Общий итог 1 6 7"
+        "Наименование  Иванов Петрова Итог | Количество",
+        "Борщ 2 1 3 6",
+        "Картофель 0 0 0 0",
+        "Молоко 0 0 0 0",
+        "Сметана 0 0 3 3",
+        "Общий итог 2 1 6 9"
       }, Shown());
     }
 

@@ -54,7 +54,8 @@ namespace Brarovo.BackOffice.Tests
 
     /// <summary>
     /// Поставщики (видимый, второй, скрытый, удаленный), скан сертификата; продукты: сертификат действует, кончается через 10 дней,
-    /// все истекли, без сертификатов, от скрытого поставщика, скан не найден на сервере; приходы, расход и старый приход без поставщика.
+    /// все истекли, без сертификатов, от скрытого поставщика, скан не найден на сервере; приходы (один - в последний день периода, днем),
+    /// расход и старый приход без поставщика.
     /// </summary>
     private static readonly string CertData = @"
   <User Id='" + Farm + @"' Name='Молочная ферма' Supplier='true' />
@@ -69,7 +70,7 @@ namespace Brarovo.BackOffice.Tests
       + ProductXml(5, "Масло", Cert(Hidden, -10, 200))
       + ProductXml(6, "Мед", Cert(Farm, -10, 200, NoScan))
       + Invoice("IncomingInvoice", 1, -3, Farm, 1, 2, 3, 4, 6)
-      + Invoice("IncomingInvoice", 2, -2, Drinks, 1)
+      + Invoice("IncomingInvoice", 2, 0, Drinks, 1)
       + Invoice("IncomingInvoice", 3, -2, Hidden, 5)
       + Invoice("IncomingInvoice", 4, -2, Gone, 301)
       + Invoice("OutgoingInvoice", 5, -1, Farm, 1)
