@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraTreeList;
@@ -162,7 +163,10 @@ namespace Brarovo.UI.Common
       throw new ArgumentException("Выгрузка в Excel не умеет выгружать " + (dataSource == null ? "null" : dataSource.GetType().FullName));
     }
 
-    /// <summary>Видимые колонки представления в порядке показа и все его строки данных (с учетом фильтра, сортировки и группировки).</summary>
+    /// <summary>
+    /// Видимые колонки представления в порядке показа и его показанные строки (с учетом фильтра, сортировки и группировки):
+    /// строка группы - "Колонка: значение" с отступом по уровню группы.
+    /// </summary>
     private static Table ReadGridView(GridView view)
     {
       var table = new Table();
@@ -170,14 +174,30 @@ namespace Brarovo.UI.Common
       {
         return table;
       }
+      Func<GridColumn, string> caption = column => string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
       var columns = view.VisibleColumns.ToList();
-      table.Captions.AddRange(columns.Select(column => string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption));
-      for (var handle = 0; handle < view.DataRowCount; handle++)
+      var groupColumns = view.Columns.Where(column => column.GroupIndex >= 0).OrderBy(column => column.GroupIndex).ToList();
+      table.Captions.AddRange(columns.Select(caption));
+      for (var index = 0; index < view.RowCount; index++)
       {
+        var handle = view.GetVisibleRowHandle(index);
         var line = new Line();
-        foreach (var column in columns)
+        for (var parent = view.GetParentRowHandle(handle); parent != GridControl.InvalidRowHandle; parent = view.GetParentRowHandle(parent))
         {
-          line.Cells.Add(view.GetRowCellDisplayText(handle, column));
+          line.Level++;
+        }
+        if (view.IsGroupRow(handle))
+        {
+          var groupColumn = groupColumns[line.Level];
+          line.Cells.Add(caption(groupColumn) + ": " + view.GetRowCellDisplayText(handle, groupColumn));
+        }
+        else if (view.IsDataRow(handle))
+        {
+          line.Cells.AddRange(columns.Select(column => view.GetRowCellDisplayText(handle, column)));
+        }
+        else
+        {
+          continue;
         }
         table.Rows.Add(line);
       }

@@ -249,6 +249,25 @@ namespace Brarovo.BackOffice.Tests
     }
 
     [Fact]
+    public void UntickedSeriesStaysHiddenWhenTheChartIsRebuilt()
+    {
+      Open();
+      Field<PeriodControl>(control, "periodControl").DateFrom = DateTime.Today.AddDays(-1);
+      Field<BarCheckItem>(control, "barCheckItemShowSalesPerDayForPeriod").Checked = true;
+      Refresh(4);
+      View.SelectAll();
+      Field<CheckEdit>(control, "checkEditShowChart").Checked = true;
+      var chart = Field<ChartControl>(control, "chartControl");
+      var list = Field<CheckedListBox>(Field<ChartControlPanelSettings>(control, "chartControlPanelSettings"), "seriesList");
+      // видимость серий графика | флажки списка серий
+      Func<string> shown = () => string.Join(" ", chart.Series.Select(s => s.Name + "=" + s.Visible)) + " | "
+                                 + string.Join(" ", Enumerable.Range(0, list.Items.Count).Select(i => list.Items[i] + "=" + list.GetItemChecked(i)));
+      WaitFor(() => shown() == "Пюре=True Капучино=True Латте=True | Пюре=True Капучино=True Латте=True");
+      list.SetItemChecked(0, false);
+      WaitFor(() => shown() == "Пюре=False Капучино=True Латте=True | Пюре=False Капучино=True Латте=True");
+    }
+
+    [Fact]
     public void ExcelPrintAndOpeningProductFollowRightsAndLicence()
     {
       Open("chef");

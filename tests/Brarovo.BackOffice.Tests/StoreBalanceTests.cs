@@ -205,7 +205,7 @@ namespace Brarovo.BackOffice.Tests
       {
         var text = string.Join("\n", book.Worksheet(1).RowsUsed().Select(r => string.Join("\t", r.CellsUsed().Select(c => c.GetString()))));
         Assert.Contains("Остатки на " + DateTime.Today.ToString(F<DateEdit>("deDate").Properties.DisplayFormat.FormatString), text);
-        Assert.Contains("Лимоны", text);
+        Assert.Contains("Склад: Бар\n13\tЛимоны", text);
         Assert.DoesNotContain("Сахар", text);
       }
     }

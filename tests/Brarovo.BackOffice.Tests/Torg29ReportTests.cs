@@ -276,6 +276,31 @@ namespace Brarovo.BackOffice.Tests
       Assert.Equal(300m, sales.SumOutcome);
     }
 
+    [Fact]
+    public void RowMenuCopiesEveryRowAfterSelectAll()
+    {
+      Open();
+      Refresh();
+      var table = F<BrarovoGrid>("brarovoGridDocuments").Controls.OfType<DataGridView>().Single();
+      Application.DoEvents();
+      Action<int> rightClick = index =>
+      {
+        var row = table.GetRowDisplayRectangle(index, false);
+        var args = new MouseEventArgs(MouseButtons.Right, 1, row.X + row.Width / 2, row.Y + row.Height / 2, 0);
+        foreach (var handler in new[] { "OnMouseDown", "OnMouseUp" })
+        {
+          typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { args });
+        }
+      };
+      rightClick(1);
+      F<BrarovoToolStripMenuItem>("selectAllItem").PerformClick();
+      Application.DoEvents();
+      rightClick(table.RowCount - 1);
+      F<BrarovoToolStripMenuItem>("copyItem").PerformClick();
+      var copied = Clipboard.GetText();
+      Assert.True(new[] { "П-2", "Р-1", "ВП-1", "С-1", "Р-2", "П-3" }.All(copied.Contains), copied);
+    }
+
     private static StoreOperationsReport Report(ICollection<Store> stores, List<DocumentType> types, int toDay, bool corrections)
     {
       return ServiceClientFactory.StoreReportsService.GetStoreOperationsReport(new DateTime(2026, 12, 2), new DateTime(2026, 12, toDay), stores, types, false, corrections).Execute();

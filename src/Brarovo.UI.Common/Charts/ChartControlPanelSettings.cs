@@ -12,6 +12,7 @@ namespace Brarovo.UI.Common
     private readonly ComboBox typeBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
     private readonly CheckBox cumulativeBox = new CheckBox { Text = "Нарастающим итогом", Dock = DockStyle.Top };
     private readonly CheckedListBox seriesList = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+    private readonly HashSet<string> hiddenSeries = new HashSet<string>();
     private bool pieBarMode;
     private bool updating;
 
@@ -120,7 +121,7 @@ namespace Brarovo.UI.Common
       ChartControl.Invalidate();
     }
 
-    /// <summary>Список серий с флажками видимости по сериям графика.</summary>
+    /// <summary>Список серий с флажками видимости по сериям графика; серии, скрытые пользователем, остаются скрытыми.</summary>
     public void UpdateVisibility()
     {
       updating = true;
@@ -129,9 +130,12 @@ namespace Brarovo.UI.Common
       {
         foreach (var series in ChartControl.Series)
         {
+          series.Visible = !hiddenSeries.Contains(series.Name);
           seriesList.Items.Add(series.Name, series.Visible);
         }
       }
+      // Mono перерисовывает флажки добавленных строк только по Invalidate
+      seriesList.Invalidate();
       updating = false;
     }
 
@@ -139,7 +143,16 @@ namespace Brarovo.UI.Common
     {
       if (ChartControl != null && index < ChartControl.Series.Count)
       {
-        ChartControl.Series[index].Visible = seriesList.GetItemChecked(index);
+        var series = ChartControl.Series[index];
+        series.Visible = seriesList.GetItemChecked(index);
+        if (series.Visible)
+        {
+          hiddenSeries.Remove(series.Name);
+        }
+        else
+        {
+          hiddenSeries.Add(series.Name);
+        }
       }
       Raise(OnVisibilityChanged);
     }

@@ -193,11 +193,17 @@ namespace DevExpress.XtraGrid
 
     protected override void OnMouseDown(MouseEventArgs e)
     {
+      var hit = HitTest(e.X, e.Y);
+      // правый щелчок по выделенной строке оставляет выделение: меню работает со всеми выделенными строками
+      var keepSelection = e.Button == MouseButtons.Right && hit.RowIndex >= 0 && hit.RowIndex < Rows.Count && Rows[hit.RowIndex].Selected;
       if (e.Button == MouseButtons.Right)
       {
         View?.FocusRowAt(e.Location);
       }
-      base.OnMouseDown(e);
+      if (!keepSelection)
+      {
+        base.OnMouseDown(e);
+      }
       owner.RaiseMouseDown(ToOwner(e));
     }
 
