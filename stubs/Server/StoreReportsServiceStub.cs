@@ -68,12 +68,13 @@ namespace Brarovo.ServerStub
         var report = new StoreOperationsReport();
         var dimensions = grouping.Detalizations;
         var groups = new Dictionary<string, StoreOperationsReportItem>();
+        var to = dateTo.Date.AddDays(1);
         foreach (var movement in new StoreLedger(data.ProcessedDocuments).Movements)
         {
           var document = movement.Document;
           var type = TransactionType.ForDocument(document.DocumentType);
           var account = document is InternalTransfer ? (Account)((InternalTransfer)document).StoreTo : null;
-          if (document.DateIncoming < dateFrom || document.DateIncoming >= dateTo.Date.AddDays(1)
+          if (document.DateIncoming < dateFrom || document.DateIncoming >= to
               || !Passes(filter.PrimaryStores, movement.Store) || !Passes(filter.SecondaryAccounts, account)
               || !Passes(filter.Counteragents, document.Counteragent) || !Passes(filter.TransactionTypes, type)
               || !Passes(filter.Products, movement.Product) || filter.SecondaryProducts.Count > 0
