@@ -164,8 +164,8 @@ namespace Brarovo.UI.Common
     }
 
     /// <summary>
-    /// Видимые колонки представления в порядке показа и его показанные строки (с учетом фильтра, сортировки и группировки):
-    /// строка группы - "Колонка: значение" с отступом по уровню группы.
+    /// Видимые колонки представления в порядке показа и его строки (с учетом фильтра, сортировки и группировки):
+    /// строка группы - "Колонка: значение" с отступом по уровню группы, под ней все её строки, даже если группа свернута.
     /// </summary>
     private static Table ReadGridView(GridView view)
     {
@@ -178,28 +178,31 @@ namespace Brarovo.UI.Common
       var columns = view.VisibleColumns.ToList();
       var groupColumns = view.Columns.Where(column => column.GroupIndex >= 0).OrderBy(column => column.GroupIndex).ToList();
       table.Captions.AddRange(columns.Select(caption));
-      for (var index = 0; index < view.RowCount; index++)
+      void AddRow(int handle, int level)
       {
-        var handle = view.GetVisibleRowHandle(index);
-        var line = new Line();
-        for (var parent = view.GetParentRowHandle(handle); parent != GridControl.InvalidRowHandle; parent = view.GetParentRowHandle(parent))
-        {
-          line.Level++;
-        }
+        var line = new Line { Level = level };
         if (view.IsGroupRow(handle))
         {
-          var groupColumn = groupColumns[line.Level];
-          line.Cells.Add(caption(groupColumn) + ": " + view.GetRowCellDisplayText(handle, groupColumn));
+          line.Cells.Add(caption(groupColumns[level]) + ": " + view.GetRowCellDisplayText(handle, groupColumns[level]));
+          table.Rows.Add(line);
+          for (var child = 0; child < view.GetChildRowCount(handle); child++)
+          {
+            AddRow(view.GetChildRowHandle(handle, child), level + 1);
+          }
         }
         else if (view.IsDataRow(handle))
         {
           line.Cells.AddRange(columns.Select(column => view.GetRowCellDisplayText(handle, column)));
+          table.Rows.Add(line);
         }
-        else
+      }
+      for (var index = 0; index < view.RowCount; index++)
+      {
+        var handle = view.GetVisibleRowHandle(index);
+        if (view.GetParentRowHandle(handle) == GridControl.InvalidRowHandle)
         {
-          continue;
+          AddRow(handle, 0);
         }
-        table.Rows.Add(line);
       }
       return table;
     }

@@ -45,7 +45,7 @@ namespace Brarovo.BackOffice.Tests
   <InternalTransfer Id='00000000-0000-0000-0000-000000001004' DocumentNumber='В-1' DateIncoming='2026-12-01T10:00:00' Processed='true'>
     <Store ref='" + MainStore + @"' /><StoreTo ref='" + BarStore + @"' /><Items><DocumentItem Amount='4'><Product ref='" + Milk + @"' /></DocumentItem></Items></InternalTransfer>
   <StoreSummaryReportSettings Id='00000000-0000-0000-0000-000000002001'><Name Local='Движение' /><Comment Local='' />
-    <Grouping DateDetalization='DAY'><Detalizations><Value>OPERATION</Value><Value>OPERATION_TYPE</Value><Value>STORE</Value><Value>PRODUCT</Value></Detalizations></Grouping>
+    <Grouping DateDetalization='DAY'><Detalizations><Value>OPERATIONAL_DATE</Value><Value>OPERATION</Value><Value>OPERATION_TYPE</Value><Value>STORE</Value><Value>PRODUCT</Value></Detalizations></Grouping>
     <Filter DataDirection='INOUT' /></StoreSummaryReportSettings>
   <StoreSummaryReportSettings Id='00000000-0000-0000-0000-000000002002' Deleted='true'><Name Local='Старый отчет' /><Comment Local='' />
     <Grouping DateDetalization='DAY' /><Filter DataDirection='OUT' /></StoreSummaryReportSettings>")
@@ -241,6 +241,9 @@ namespace Brarovo.BackOffice.Tests
         Assert.Contains("Движение", text);
         Assert.Contains(excel.HeaderDetails[0], text);
         Assert.Contains("Р-1", text);
+        // группы по дате свернуты на экране, но выгружаются со своими строками
+        var documentRow = book.Worksheet(1).CellsUsed().First(cell => cell.GetString() == "Р-1").Address.RowNumber;
+        Assert.StartsWith("Дата проведения: ", book.Worksheet(1).Cell(documentRow - 1, 1).GetString());
       }
 
       string preview = null;
