@@ -217,6 +217,9 @@ namespace DevExpress.XtraGrid.Views.Grid
       grid.MultiSelect = OptionsSelection.MultiSelect;
       grid.RowHeadersVisible = OptionsView.ShowIndicator;
       grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+      // колонки по ширине представления: без горизонтальной прокрутки (иначе Mono перерисовывает таблицу без конца,
+      // когда колонки шире на пиксель без вертикальной полосы и уже с ней)
+      grid.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
       if (OptionsView.RowAutoHeight)
       {
         grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
