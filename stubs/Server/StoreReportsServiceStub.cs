@@ -69,15 +69,18 @@ namespace Brarovo.ServerStub
         var dimensions = grouping.Detalizations;
         var groups = new Dictionary<string, StoreOperationsReportItem>();
         var to = dateTo.Date.AddDays(1);
-        foreach (var movement in new StoreLedger(data.ProcessedDocuments).Movements)
+        var counted = new HashSet<Tuple<string, DocumentItem>>();
+        foreach (var dish in new StoreLedger(data.ProcessedDocuments).Movements.SelectMany(Dishes))
         {
+          var movement = dish.Item1;
+          var dishProduct = dish.Item2 == null ? null : dish.Item2.Product;
           var document = movement.Document;
           var type = TransactionType.ForDocument(document.DocumentType);
           var account = document is InternalTransfer ? (Account)((InternalTransfer)document).StoreTo : null;
           if (document.DateIncoming < dateFrom || document.DateIncoming >= to
               || !Passes(filter.PrimaryStores, movement.Store) || !Passes(filter.SecondaryAccounts, account)
               || !Passes(filter.Counteragents, document.Counteragent) || !Passes(filter.TransactionTypes, type)
-              || !Passes(filter.Products, movement.Product) || filter.SecondaryProducts.Count > 0
+              || !Passes(filter.Products, movement.Product) || !Passes(filter.SecondaryProducts, dishProduct)
               || !(filter.DataDirection ?? StoreDataDirection.INOUT).Includes(movement.Amount))
           {
             continue;
@@ -105,20 +108,35 @@ namespace Brarovo.ServerStub
           if (dimensions.Contains(StoreOperationsDetalization.PRODUCT)) item.Product = movement.Product;
           if (dimensions.Contains(StoreOperationsDetalization.PRODUCT_GROUP)) item.ProductGroup = movement.Product.Parent;
           if (dimensions.Contains(StoreOperationsDetalization.PRODUCT_CATEGORY)) item.ProductCategory = movement.Product.Category;
+          if (dimensions.Contains(StoreOperationsDetalization.PRODUCT_NDS_PERCENT)) item.NdsPercent = movement.Item.NdsPercent;
+          if (dimensions.Contains(StoreOperationsDetalization.SECONDARY_PRODUCT)) item.SecondaryProduct = dishProduct;
+          if (dimensions.Contains(StoreOperationsDetalization.SECONDARY_PRODUCT_GROUP) && dishProduct != null) item.SecondaryProductGroup = dishProduct.Parent;
+          if (dimensions.Contains(StoreOperationsDetalization.SECONDARY_PRODUCT_CATEGORY) && dishProduct != null) item.SecondaryProductCategory = dishProduct.Category;
           var key = string.Join("|", new object[]
           {
             item.DocumentId, item.DocumentType, item.Type, item.OperationalDate == null ? null : (object)item.OperationalDate.Date,
-            Id(item.PrimaryStore), Id(item.SecondaryAccount), Id(item.SecondaryCounteragent), Id(item.Product), Id(item.ProductGroup), Id(item.ProductCategory)
+            Id(item.PrimaryStore), Id(item.SecondaryAccount), Id(item.SecondaryCounteragent), Id(item.Product), Id(item.ProductGroup), Id(item.ProductCategory),
+            item.NdsPercent, Id(item.SecondaryProduct), Id(item.SecondaryProductGroup), Id(item.SecondaryProductCategory)
           });
           StoreOperationsReportItem total;
           if (!groups.TryGetValue(key, out total))
           {
             groups[key] = total = item;
             total.Amount = total.Sum = 0;
+            if (dimensions.Contains(StoreOperationsDetalization.PRODUCT_NDS)) total.SumNds = total.SumWithoutNds = 0;
+            if (item.SecondaryProduct != null) total.SecondaryAmount = 0;
             report.Items.Add(total);
           }
-          total.Amount += movement.Amount;
-          total.Sum += movement.Sum;
+          var sum = movement.Sum * dish.Item3;
+          var nds = Math.Round(sum * movement.Item.NdsPercent / (100 + movement.Item.NdsPercent), 2);
+          total.Amount += movement.Amount * dish.Item3;
+          total.Sum += sum;
+          total.SumNds += nds;
+          total.SumWithoutNds += sum - nds;
+          if (item.SecondaryProduct != null && counted.Add(Tuple.Create(key, dish.Item2)))
+          {
+            total.SecondaryAmount += dish.Item2.Amount;
+          }
         }
         return report;
       });
@@ -223,6 +241,25 @@ namespace Brarovo.ServerStub
           balance.Sum = 0;
         }
       }
+    }
+
+    /// <summary>
+    /// Движение с блюдом, на которое оно пошло, и долей движения: расход в акте приготовления, переработки или разбора идет
+    /// на строки, которые акт приходует, пропорционально их количеству (как <see cref="StoreLedger"/> делит себестоимость);
+    /// в акте реализации списывается само проданное блюдо; у прочих движений блюда нет (null).
+    /// </summary>
+    private static IEnumerable<Tuple<StoreMovement, DocumentItem, decimal>> Dishes(StoreMovement movement)
+    {
+      var type = movement.Document.DocumentType;
+      var made = movement.Amount < 0 && (type.Equals(DocumentType.PRODUCTION_DOCUMENT) || type.Equals(DocumentType.TRANSFORMATION_DOCUMENT)
+                                         || type.Equals(DocumentType.DISASSEMBLE_DOCUMENT))
+        ? movement.Document.Items.Where(i => i.Amount > 0).ToList()
+        : new List<DocumentItem>();
+      if (made.Count > 0)
+      {
+        return made.Select(i => Tuple.Create(movement, i, i.Amount / made.Sum(m => m.Amount)));
+      }
+      return new[] { Tuple.Create(movement, type.Equals(DocumentType.SALES_DOCUMENT) ? movement.Item : null, 1m) };
     }
 
     private static bool Passes<T>(ICollection<T> allowed, T value)

@@ -80,6 +80,20 @@ namespace Brarovo.BackOffice.Tests
       Field<BarButtonItem>(chooser, button).PerformClick();
     }
 
+    /// <summary>Открывает отчет name из списка и строит его за период.</summary>
+    private CustomizeReportControl Show(string name, DateTime from, DateTime to)
+    {
+      Focus(name);
+      Click("barButtonShow");
+      var tabs = MainFormInstance.MainForm.Controls.OfType<TabControl>().Single();
+      var report = (CustomizeReportControl)tabs.SelectedTab.Controls[0];
+      var period = Field<PeriodControl>(report, "pcPeriod");
+      period.DateFrom = from;
+      period.DateTo = to;
+      Field<Brarovo.Framework.UI.Common.ActiveButton>(report, "activeButton").PerformClick();
+      return report;
+    }
+
     private static StoreSummaryReportSettings Report(string name)
     {
       return EntityManager.INSTANCE.GetAll<StoreSummaryReportSettings>().Single(r => r.NameLocal == name);
@@ -207,14 +221,7 @@ namespace Brarovo.BackOffice.Tests
     public void ShowBuildsTheReportWithTotalsPivotExcelPrintAndLayout()
     {
       Open();
-      Focus("Движение");
-      Click("barButtonShow");
-      var tabs = MainFormInstance.MainForm.Controls.OfType<TabControl>().Single();
-      var report = (CustomizeReportControl)tabs.SelectedTab.Controls[0];
-      var period = Field<PeriodControl>(report, "pcPeriod");
-      period.DateFrom = new DateTime(2026, 11, 1);
-      period.DateTo = new DateTime(2026, 11, 30);
-      Field<Brarovo.Framework.UI.Common.ActiveButton>(report, "activeButton").PerformClick();
+      var report = Show("Движение", new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
 
       var rows = Field<List<CustomizeReportRecord>>(report, "dataSource");
       Assert.Equal(new[] { "П-1 Картофель 100 3000", "П-1 Молоко 10 800", "П-2 Картофель 100 5000", "Р-1 Картофель -50 -2000" },
@@ -223,6 +230,9 @@ namespace Brarovo.BackOffice.Tests
       var gvMain = Field<GridView>(report, "gvMain");
       Assert.True(Field<DevExpress.XtraGrid.Columns.GridColumn>(report, "gcDocNum").Visible);
       Assert.False(Field<DevExpress.XtraGrid.Columns.GridColumn>(report, "gcAccount").Visible);
+      // итоги скрытых колонок (НДС, блюдо) в строке группы не показываются
+      Application.DoEvents();
+      Assert.DoesNotContain("(", (string)Field<BrarovoGrid>(report, "brarovoGrid").Controls.OfType<DataGridView>().First().Rows[0].Cells[0].Value);
       // средняя себестоимость итога - взвешенная: 6800 / 160
       Assert.Equal(42.5m, Call(gvMain, "GetTotalSummary", Field<DevExpress.XtraGrid.Columns.GridColumn>(report, "gcAverageCost").SummaryItem, null));
 
@@ -272,6 +282,32 @@ namespace Brarovo.BackOffice.Tests
       StartOn(Path.Combine(Path.GetDirectoryName(typeof(CustomReportsTests).Assembly.Location), "ServerData.xml"), "admin");
       chooser = OpenFromMenu<CustomReportChooser>("Настраиваемые отчеты");
       Assert.Equal(BarItemVisibility.Always, Field<BarButtonItem>(chooser, "barButtonEdit").Visibility);
+    }
+
+    [Fact]
+    public void VatAndDishDetalizationsComeFromTheDocumentLines()
+    {
+      StartOn(Path.Combine(Path.GetDirectoryName(typeof(CustomReportsTests).Assembly.Location), "ServerData.xml"), "admin");
+      foreach (var name in new[] { "НДС", "Блюда" })
+      {
+        var settings = new StoreSummaryReportSettings { Name = new LocalizableValue(name) };
+        settings.Grouping.Detalizations.AddRange(name == "НДС"
+          ? new[] { StoreOperationsDetalization.OPERATION, StoreOperationsDetalization.PRODUCT, StoreOperationsDetalization.PRODUCT_NDS, StoreOperationsDetalization.PRODUCT_NDS_PERCENT }
+          : new[] { StoreOperationsDetalization.OPERATION, StoreOperationsDetalization.PRODUCT, StoreOperationsDetalization.SECONDARY_PRODUCT });
+        ServiceClientFactory.StoreReportsService.AddCustomSummaryReportSettings(new ByValue<StoreSummaryReportSettings>(settings)).Execute();
+      }
+      chooser = OpenFromMenu<CustomReportChooser>("Настраиваемые отчеты");
+
+      var rows = Field<List<CustomizeReportRecord>>(Show("НДС", new DateTime(2026, 11, 11), new DateTime(2026, 12, 11)), "dataSource");
+      var carrot = rows.Single(r => r.DocumentNum == "П-10" && r.FirstProduct == "Морковь");
+      Assert.Equal(new[] { 227.27m, 2272.73m, 10m }, new[] { carrot.SumNDS, carrot.SumWithoutNDS, carrot.NdsPercent });
+
+      var report = Show("Блюда", new DateTime(2026, 11, 11), new DateTime(2026, 12, 11));
+      Assert.Equal("Пирог", Field<List<CustomizeReportRecord>>(report, "dataSource").Single(r => r.DocumentNum == "ПР-1" && r.FirstProduct == "Мука").SecondaryProduct);
+      Field<BrarovoCompletion>(report, "completionSecondaryProduct").EditValue = EntityManager.INSTANCE.GetAll<Product>().Single(p => p.NameLocal == "Пирог");
+      Field<Brarovo.Framework.UI.Common.ActiveButton>(report, "activeButton").PerformClick();
+      Assert.Equal(new[] { "ПР-1 Мука -12 Пирог 20" }, Field<List<CustomizeReportRecord>>(report, "dataSource")
+        .Select(r => r.DocumentNum + " " + r.FirstProduct + " " + r.FirstProductAmount.ToString("0") + " " + r.SecondaryProduct + " " + r.SecondaryProductAmount.ToString("0")));
     }
 
     [Fact]

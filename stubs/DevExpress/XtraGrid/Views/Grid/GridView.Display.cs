@@ -326,7 +326,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         .Where(item =>
         {
           var groupItem = item as GridGroupSummaryItem;
-          return groupItem == null || groupItem.ShowInGroupColumnFooter == null || summaryColumns == null || !summaryColumns.Contains(groupItem.ShowInGroupColumnFooter);
+          return groupItem == null || groupItem.ShowInGroupColumnFooter == null
+                 || groupItem.ShowInGroupColumnFooter.Visible && (summaryColumns == null || !summaryColumns.Contains(groupItem.ShowInGroupColumnFooter));
         })
         .Select(item => SummaryText(item, GetGroupSummary(group, item), FindColumn(item.FieldName)))
         .Where(summary => !string.IsNullOrEmpty(summary))
