@@ -285,7 +285,8 @@ namespace Brarovo.ServerStub
     /// <summary>
     /// Строка на товар (с остатком на начало или конец либо с движением за период) складов stores. Движения берутся из
     /// <see cref="StoreLedger"/> со знаком (приход +, расход -) за дни с dateFrom по dateTo включительно и раскладываются по видам;
-    /// перемещение между отобранными складами дает 0. Остаток на конец = остаток на начало + сумма видов.
+    /// перемещение между отобранными складами дает 0. Корректировки себестоимости (как в товарном отчете) входят только в остатки,
+    /// а строку товара с корректировкой за период отмечают. Остаток на конец = остаток на начало + сумма видов + корректировки.
     /// НДС движения = сумма × ставка строки / (100 + ставка); суммы - с НДС.
     /// Отбор по контрагентам оставляет товары из их документов и добавляет приход от них и возврат им.
     /// </summary>
@@ -297,7 +298,7 @@ namespace Brarovo.ServerStub
         var from = dateFrom.Date;
         var to = dateTo.Date.AddDays(1);
         var storeIds = new HashSet<Guid>((stores ?? new Store[0]).Select(store => store.Id));
-        var movements = new StoreLedger(data.ProcessedDocuments).Movements
+        var movements = WithCostCorrections(new StoreLedger(data.ProcessedDocuments).Movements)
           .Where(m => storeIds.Contains(m.Store.Id) && m.Document.DateIncoming < to
                       && (category == null || m.Product.Category != null && m.Product.Category.Id == category.Id))
           .ToList();
@@ -336,7 +337,7 @@ namespace Brarovo.ServerStub
           kinds.Add(Tuple.Create(item, filter));
           return item;
         };
-        Func<DocumentType[], Func<StoreMovement, bool>> of = types => m => m.Document.DateIncoming >= from && types.Contains(m.Document.DocumentType);
+        Func<DocumentType[], Func<StoreMovement, bool>> of = types => m => m.Item != null && m.Document.DateIncoming >= from && types.Contains(m.Document.DocumentType);
         report.StartItem = kind("start", "Остаток на начало", false, m => m.Document.DateIncoming < from);
         report.InvoiceItem = kind("invoice", "Приход", true, of(showSeparateClientsInformation
           ? new[] { DocumentType.INCOMING_INVOICE }
@@ -389,7 +390,7 @@ namespace Brarovo.ServerStub
           report.SetValue(row, nameColumn, product.NameLocal);
           report.SetValue(row, unitColumn, product.MainUnit == null ? string.Empty : product.MainUnit.NameLocal);
           report.SetValue(row, report.ProductColumn, product);
-          report.SetValue(row, report.HasCostCorrectionTransactionColumn, 0);
+          report.SetValue(row, report.HasCostCorrectionTransactionColumn, productMovements.Any(m => m.Item == null && m.Document.DateIncoming >= from) ? 1 : 0);
           foreach (var value in values)
           {
             report.SetValue(row, value.Item1.AmountColumn, value.Moves.Sum(m => m.Amount));
