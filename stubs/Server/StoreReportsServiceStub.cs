@@ -128,7 +128,7 @@ namespace Brarovo.ServerStub
             report.Items.Add(total);
           }
           var sum = movement.Sum * dish.Item3;
-          var nds = Math.Round(sum * movement.Item.NdsPercent / (100 + movement.Item.NdsPercent), 2);
+          var nds = Nds(sum, movement.Item.NdsPercent);
           total.Amount += movement.Amount * dish.Item3;
           total.Sum += sum;
           total.SumNds += nds;
@@ -206,7 +206,7 @@ namespace Brarovo.ServerStub
           {
             item.Product = first.Product;
             item.NdsPercent = first.Item == null ? 0 : first.Item.NdsPercent;
-            item.SumNds = Math.Round(sum * item.NdsPercent.Value / (100 + item.NdsPercent.Value), 2);
+            item.SumNds = Nds(sum, item.NdsPercent.Value);
             item.SumWithoutNds = sum - item.SumNds;
           }
           report.Items.Add(item);
@@ -260,6 +260,12 @@ namespace Brarovo.ServerStub
         return made.Select(i => Tuple.Create(movement, i, i.Amount / made.Sum(m => m.Amount)));
       }
       return new[] { Tuple.Create(movement, type.Equals(DocumentType.SALES_DOCUMENT) ? movement.Item : null, 1m) };
+    }
+
+    /// <summary>НДС, входящий в сумму с НДС по ставке percent, с округлением до копеек.</summary>
+    private static decimal Nds(decimal sum, decimal percent)
+    {
+      return Math.Round(sum * percent / (100 + percent), 2);
     }
 
     private static bool Passes<T>(ICollection<T> allowed, T value)

@@ -279,7 +279,7 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void AdminOfTheShippedDataMayEditReports()
     {
-      StartOn(Path.Combine(Path.GetDirectoryName(typeof(CustomReportsTests).Assembly.Location), "ServerData.xml"), "admin");
+      StartOn(ShippedData, "admin");
       chooser = OpenFromMenu<CustomReportChooser>("Настраиваемые отчеты");
       Assert.Equal(BarItemVisibility.Always, Field<BarButtonItem>(chooser, "barButtonEdit").Visibility);
     }
@@ -287,7 +287,7 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void VatAndDishDetalizationsComeFromTheDocumentLines()
     {
-      StartOn(Path.Combine(Path.GetDirectoryName(typeof(CustomReportsTests).Assembly.Location), "ServerData.xml"), "admin");
+      StartOn(ShippedData, "admin");
       foreach (var name in new[] { "НДС", "Блюда" })
       {
         var settings = new StoreSummaryReportSettings { Name = new LocalizableValue(name) };

@@ -327,15 +327,13 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void CostCorrectionMarksItsRowAndClosesTheBalanceAsTorg29()
     {
-      StartOn(Path.Combine(Path.GetDirectoryName(typeof(GoodsMoveTests).Assembly.Location), "ServerData.xml"), "admin");
+      StartOn(ShippedData, "admin");
       control = OpenFromMenu<GoodsMove>(Caption);
       Wait(() => !control.UseWaitCursor);
       Field<StoreSelectionControl>(control, "storeSelectionControl").SelectedItems = EntityManager.INSTANCE.GetAll<Store>().Where(s => s.NameLocal == "Бар").ToList();
       Refresh("2026-12-04", "2026-12-11");
       var report = (StoreTurnoverReport)Report.Report;
-      Func<string, int?> flag = name => report.GetInt(report.Rows.Single(r => ((Product)report.GetValue(r, report.ProductColumn)).NameLocal == name),
-        report.HasCostCorrectionTransactionColumn);
-      Assert.Equal(new int?[] { 1, 0 }, new[] { flag("Кофе в зернах"), flag("Лимоны") });
+      Assert.Equal(new decimal?[] { 1, 0 }, new[] { Value(report, "Кофе в зернах", "hasCostCorrection"), Value(report, "Лимоны", "hasCostCorrection") });
       Assert.Contains("Кофе в зернах 0 0", Rows("end_amount", "end_sum"));
     }
 

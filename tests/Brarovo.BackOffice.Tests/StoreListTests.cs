@@ -246,7 +246,7 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void EveryScreenOpensFromTheMenuOnTheShippedDataFile()
     {
-      StartOn(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(StoreListTests).Assembly.Location), "ServerData.xml"), "admin");
+      StartOn(ShippedData, "admin");
       var tabs = MainFormInstance.MainForm.Controls.OfType<TabControl>().Single();
       foreach (ToolStripItem item in MainFormInstance.MainForm.MainMenuStrip.Items)
       {

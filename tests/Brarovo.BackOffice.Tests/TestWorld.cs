@@ -50,6 +50,12 @@ namespace Brarovo.BackOffice.Tests
 </ServerData>";
     }
 
+    /// <summary>Файл данных, который поставляется с программой (копия рядом со сборкой тестов).</summary>
+    public static string ShippedData
+    {
+      get { return Path.Combine(Path.GetDirectoryName(typeof(TestWorld).Assembly.Location), "ServerData.xml"); }
+    }
+
     /// <summary>Запускает программу, как Program.Main, на данных data, входя пользователем login.</summary>
     public static Form Start(string login = "admin", string data = null)
     {
