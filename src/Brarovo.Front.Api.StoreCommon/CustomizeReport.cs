@@ -70,7 +70,8 @@ namespace Brarovo.UI {
             if (item.SecondaryProduct != null) {
                 SecondaryProductCode = item.SecondaryProduct.Num;
                 SecondaryProduct = item.SecondaryProduct.NameLocal;
-                SecondaryProductMeasureUnit = item.SecondaryProduct.MainUnit.NameLocal;
+                if (item.SecondaryProduct.MainUnit != null)
+                    SecondaryProductMeasureUnit = item.SecondaryProduct.MainUnit.NameLocal;
             }
             if (item.SecondaryAccount != null)
                 Account = item.SecondaryAccount.NameLocal;

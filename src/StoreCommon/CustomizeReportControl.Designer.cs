@@ -595,6 +595,7 @@ namespace Brarovo.UI
             this.pivotGridFieldSecondaryProductAverageCost.GrandTotalCellFormat.FormatString = "n2";
             this.pivotGridFieldSecondaryProductAverageCost.GrandTotalCellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.pivotGridFieldSecondaryProductAverageCost.Name = "pivotGridFieldSecondaryProductAverageCost";
+            this.pivotGridFieldSecondaryProductAverageCost.SummaryType = DevExpress.Data.PivotGrid.PivotSummaryType.Average;
             this.pivotGridFieldSecondaryProductAverageCost.Tag = "SecondaryProductAverageCost";
             this.pivotGridFieldSecondaryProductAverageCost.TotalCellFormat.FormatString = "n2";
             this.pivotGridFieldSecondaryProductAverageCost.TotalCellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

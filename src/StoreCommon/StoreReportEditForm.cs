@@ -33,6 +33,7 @@ namespace Brarovo.UI
 		private readonly List<CustomReportColumnNames> columnNamesList = new List<CustomReportColumnNames>();
 
 		private IContainer components;
+		private System.Drawing.Font boldFont;
 		private LabeledDropDownTreeControl labeledTreeOperations;
 		private LabeledDropDownTreeControl labeledTreeUsers;
 		private LabeledDropDownTreeControl labeledTreeStore;
@@ -246,7 +247,7 @@ namespace Brarovo.UI
 			BaseTreeRecord node = (BaseTreeRecord)treeListAccount.GetDataRecordByNode(e.Node);
 			if(node != null && node.Source is AccountType)
 			{				
-				e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+				e.Appearance.Font = boldFont ?? (boldFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold));
 			}
 		}
 

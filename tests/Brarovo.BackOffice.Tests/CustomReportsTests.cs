@@ -287,7 +287,8 @@ namespace Brarovo.BackOffice.Tests
     [Fact]
     public void VatAndDishDetalizationsComeFromTheDocumentLines()
     {
-      StartOn(ShippedData, "admin");
+      // у блюда Пирог нет основной единицы измерения
+      Start("admin", File.ReadAllText(ShippedData).Replace("<Name Local=\"Пирог\" /><MainUnit ref=\"00000000-0000-0000-0000-000000003002\" />", "<Name Local=\"Пирог\" />"));
       foreach (var name in new[] { "НДС", "Блюда" })
       {
         var settings = new StoreSummaryReportSettings { Name = new LocalizableValue(name) };
@@ -303,7 +304,17 @@ namespace Brarovo.BackOffice.Tests
       Assert.Equal(new[] { 227.27m, 2272.73m, 10m }, new[] { carrot.SumNDS, carrot.SumWithoutNDS, carrot.NdsPercent });
 
       var report = Show("Блюда", new DateTime(2026, 11, 11), new DateTime(2026, 12, 11));
-      Assert.Equal("Пирог", Field<List<CustomizeReportRecord>>(report, "dataSource").Single(r => r.DocumentNum == "ПР-1" && r.FirstProduct == "Мука").SecondaryProduct);
+      var flour = Field<List<CustomizeReportRecord>>(report, "dataSource").Single(r => r.DocumentNum == "ПР-1" && r.FirstProduct == "Мука");
+      Assert.Equal(new[] { "Пирог", null }, new[] { flour.SecondaryProduct, flour.SecondaryProductMeasureUnit });
+
+      // в сводной таблице общий итог средней себестоимости блюда - среднее по строкам
+      Field<CheckEdit>(report, "checkEditOLAP").Checked = true;
+      Application.DoEvents();
+      var pivot = Field<PivotGridControl>(report, "pivotGrid").Controls.OfType<DataGridView>().Single();
+      var averageCost = pivot.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<PivotGridField>(report, "pivotGridFieldSecondaryProductAverageCost"));
+      Assert.Equal(Field<List<CustomizeReportRecord>>(report, "dataSource").Average(r => r.SecondaryProductAverageCost).ToString("n2"),
+        pivot.Rows[pivot.RowCount - 1].Cells[averageCost.Index].Value);
+      Field<CheckEdit>(report, "checkEditGridView").Checked = true;
       Field<BrarovoCompletion>(report, "completionSecondaryProduct").EditValue = EntityManager.INSTANCE.GetAll<Product>().Single(p => p.NameLocal == "Пирог");
       Field<Brarovo.Framework.UI.Common.ActiveButton>(report, "activeButton").PerformClick();
       Assert.Equal(new[] { "ПР-1 Мука -12 Пирог 20" }, Field<List<CustomizeReportRecord>>(report, "dataSource")

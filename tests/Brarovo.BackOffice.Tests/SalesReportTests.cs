@@ -238,6 +238,8 @@ namespace Brarovo.BackOffice.Tests
       var aggregates = Field<ComboBoxEdit>(control, "comboBoxEditAgregateChartDataTypes");
       aggregates.SelectedIndex = 1;
       Field<ComboBoxEdit>(control, "comboBoxEditChartDataType").SelectedIndex = 1;
+      // в списке - сами виды значений: иначе график не строится
+      Assert.Equal("SalesSeriesDataType", Field<ComboBoxEdit>(control, "comboBoxEditChartDataType").SelectedItem.GetType().Name);
       View.SelectAll();
       Field<CheckEdit>(control, "checkEditShowChart").Checked = true;
       var chart = Field<ChartControl>(control, "chartControl");

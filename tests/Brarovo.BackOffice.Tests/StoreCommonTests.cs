@@ -121,11 +121,12 @@ namespace Brarovo.BackOffice.Tests
       Application.DoEvents();
     }
 
-    /// <summary>Движение муки за ноябрь; "открыть документ" на строке документа number.</summary>
+    /// <summary>Движение муки за ноябрь; выбор товара очищен, "открыть документ" на строке документа number.</summary>
     private static void OpenFromProductMove(string number)
     {
       var report = OpenFromMenu<GoodMoveReport>("Движение товара");
       Assert.True(report.ShowProductMove(Product(Flour), (Store)null, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30)));
+      Field<BrarovoCompletion>(report, "rcProduct").EditValue = null;
       var grid = Field<BrarovoDataViewControl>(report, "goodMoveGrid");
       var view = (BrarovoGridView)grid.MainView;
       view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).First(handle => (string)Prop(view.GetRow(handle), "DocNum") == number);

@@ -89,7 +89,7 @@ namespace Brarovo.UI
 
             IsReadOnly = !Permission.CAN_EDIT_CONFIGURATION.IsAllowedForCurrentUser;
             chEDeleted.Visible = false;
-            chEDeleted.Checked = false;
+            chEDeleted.Checked = currentStore.Deleted;
             chEDeleted.CheckedChanged += new EventHandler(chEDeleted_CheckedChanged);
 
             //гашение полей если доступ глобально запрещен

@@ -10,18 +10,22 @@ namespace Brarovo.UI
 
     public Store MakeNewEntity(string name)
     {
-      UpdateOrCreateStore store = new UpdateOrCreateStore();
-      if (store.ShowDialog(MainFormInstance.MainForm) == System.Windows.Forms.DialogResult.OK)
+      using (UpdateOrCreateStore store = new UpdateOrCreateStore())
       {
-        return store.CurrentStore;
+        if (store.ShowDialog(MainFormInstance.MainForm) == System.Windows.Forms.DialogResult.OK)
+        {
+          return store.CurrentStore;
+        }
+        return null;
       }
-      return null;
     }
 
     public void ShowEntityEditor(Store entity)
     {
-      UpdateOrCreateStore store = new UpdateOrCreateStore(entity);
-      store.ShowDialog(MainFormInstance.MainForm);
+      using (UpdateOrCreateStore store = new UpdateOrCreateStore(entity))
+      {
+        store.ShowDialog(MainFormInstance.MainForm);
+      }
     }
 
     #endregion

@@ -315,7 +315,7 @@ namespace Brarovo.UI
 
 		private void barButtonItemPrintOP12_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			decimal summ = recordList.Sum(r => r.Gain);
+			decimal summ = RecordsWysiwyg.Where(rec => rec.OriginalProduct.Type != ProductType.SERVICE).Sum(r => r.Gain);
 
 			List<OP12TemplateItem> templateItems = AgregateRecordsByProductForOp12(RecordsWysiwyg);
 
@@ -566,12 +566,12 @@ namespace Brarovo.UI
 				var cancellationToken = context.GetCancelToken();
 				cancellationToken.ThrowIfCancellationRequested();
 
-				recordList.Clear();
+				var records = new List<SalesRecord>();
 				foreach (var dishSale in dishSales)
 				{
 					if (dishSale.Product != null)
 					{
-						recordList.Add(new SalesRecord(dishSale));
+						records.Add(new SalesRecord(dishSale));
 					}
 				}
 
@@ -581,6 +581,9 @@ namespace Brarovo.UI
 				{
 					try
 					{
+						// список таблицы меняется только в потоке интерфейса
+						recordList.Clear();
+						recordList.AddRange(records);
 						gridConSales.SaveLayout = false;
 						gVMain.RefreshData();
 						gVMain.ExpandAllGroups();
@@ -743,7 +746,7 @@ namespace Brarovo.UI
 
 			foreach (var column in salesSeriesDataTypes)
 			{
-				comboBoxEditChartDataType.Properties.Items.Add(new ComboBoxItem(column.Key));
+				comboBoxEditChartDataType.Properties.Items.Add(column.Key);
 			}
 
 			comboBoxEditChartDataType.SelectedIndex = salesSeriesDataTypes.IndexOf(cdt => cdt.Value);

@@ -32,8 +32,9 @@ namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
 
             int num = 1;
 
-            Store defaultStore = storeRecords.SelectMany(record => record.GetAmountsByStores().Keys).FirstOrDefault();
-            bool allStoresAreEqual = defaultStore != null;
+            // склад по умолчанию - общий склад созданных строк
+            Store defaultStore = null;
+            bool allStoresAreEqual = true;
 
             foreach (var record in storeRecords)
             {
@@ -47,7 +48,11 @@ namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
                     incomingInvoiceItems.Add(documentItem);
                     num++;
 
-                    if (allStoresAreEqual && !store.Equals(defaultStore))
+                    if (allStoresAreEqual && defaultStore == null)
+                    {
+                        defaultStore = store;
+                    }
+                    else if (allStoresAreEqual && !store.Equals(defaultStore))
                     {
                         allStoresAreEqual = false;
                         defaultStore = null;

@@ -29,6 +29,7 @@ namespace Brarovo.UI
 		readonly ToolStripMenuItem itemDeleteOrUndeleteStore = new ToolStripMenuItem("");
 
 		private System.ComponentModel.IContainer components;
+		private Font strikeoutFont;
 		private DevExpress.XtraEditors.PanelControl topPanel;
 		private Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid gridStores;
 		private Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridView viewMain;
@@ -177,9 +178,10 @@ namespace Brarovo.UI
 			var info = viewMain.CalcHitInfo(e.X, e.Y);
 			if (info.RowHandle > -1)
 			{
-                var form = new UpdateOrCreateStore(recordsList[viewMain.GetDataSourceRowIndex(info.RowHandle)].Store);
-
-				form.ShowDialog(this);
+                using (var form = new UpdateOrCreateStore(recordsList[viewMain.GetDataSourceRowIndex(info.RowHandle)].Store))
+				{
+					form.ShowDialog(this);
+				}
 			}
 		}
 
@@ -200,7 +202,7 @@ namespace Brarovo.UI
 			var rec = viewMain.GetRow(e.RowHandle) as Record;
 			if (rec != null && rec.Deleted)
 			{
-				e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+				e.Appearance.Font = strikeoutFont ?? (strikeoutFont = new Font(e.Appearance.Font, FontStyle.Strikeout));
 			}
 		}
 

@@ -132,7 +132,7 @@ namespace Brarovo.UI
 			{
 				var record = (SertificateReportRecord)gvMain.GetRow(e.HitInfo.RowHandle);
 				((DXSubMenuItem)e.Menu).Items.Add(menuPrintItem);
-				menuPrintItem.Enabled = record.Product.Images != null && record.Product.Images.Count > 0;
+				menuPrintItem.Enabled = record.Product != null && record.Product.Images != null && record.Product.Images.Count > 0;
 			}
 		}
 

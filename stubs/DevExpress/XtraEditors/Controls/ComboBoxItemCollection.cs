@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace DevExpress.XtraEditors.Controls
 {
-  /// <summary>Элементы ComboBoxEdit: любые объекты; ComboBoxItem разворачивается в своё значение.</summary>
+  /// <summary>Элементы ComboBoxEdit: любые объекты.</summary>
   public class ComboBoxItemCollection : IEnumerable
   {
     readonly List<object> items = new List<object>();
@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public int Add(object item)
     {
-      items.Add(Unwrap(item));
+      items.Add(item);
       OnChanged();
       return items.Count - 1;
     }
@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors.Controls
     {
       foreach (var item in collection)
       {
-        items.Add(Unwrap(item));
+        items.Add(item);
       }
       OnChanged();
     }
@@ -46,12 +46,6 @@ namespace DevExpress.XtraEditors.Controls
     public IEnumerator GetEnumerator()
     {
       return items.GetEnumerator();
-    }
-
-    static object Unwrap(object item)
-    {
-      var comboBoxItem = item as ComboBoxItem;
-      return comboBoxItem != null ? comboBoxItem.Value : item;
     }
 
     void OnChanged()

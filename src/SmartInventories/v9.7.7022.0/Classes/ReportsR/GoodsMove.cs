@@ -244,11 +244,8 @@ namespace Brarovo.UI
 				return;
 			}
 
-			if (ServerReport.Rows.Count <= 0)
-			{
-				GuiUtil.ShowInfoMessage(this, string.Format(Resources.GoodsMoveNoMoveByPositionFromTo,
-					product.NameLocal, DateFrom.ToShortDateString(), DateTo.ToShortDateString()));
-			}
+			GuiUtil.ShowInfoMessage(this, string.Format(Resources.GoodsMoveNoMoveByPositionFromTo,
+				product.NameLocal, DateFrom.ToShortDateString(), DateTo.ToShortDateString()));
 		}
 
 		private void OpenProductMoveReport(ReportRow row)

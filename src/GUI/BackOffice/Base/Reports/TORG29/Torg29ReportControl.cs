@@ -898,6 +898,7 @@ namespace Brarovo.UI.Torg29Report
 
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             var resources = new ComponentResourceManager(typeof(Torg29ReportControl));
             var documentsMenuItemsFactory = new DefaultMenuItemsFactory();
             var goodsMenuItemsFactory = new DefaultMenuItemsFactory();
@@ -970,10 +971,10 @@ namespace Brarovo.UI.Torg29Report
             columnSummaryIncome = new GridColumn();
             columnSummaryOutgone = new GridColumn();
             columnSummaryRemainsAfter = new GridColumn();
-            errorProvider = new ErrorProvider();
+            errorProvider = new ErrorProvider(components);
             tableLayoutPanel = new TableLayoutPanel();
             buttonActions = new DropDownButton();
-            popupMenuActions = new PopupMenu();
+            popupMenuActions = new PopupMenu(components);
             barButtonItemPrint = new BarButtonItem();
             barButtonItemExcel = new BarButtonItem();
             barButtonItemExportTorg29ToExcel = new BarButtonItem();
@@ -992,7 +993,7 @@ namespace Brarovo.UI.Torg29Report
             barButtonItemGroupProductsExpenseList = new BarButtonItem();
             barButtonItemOpenGoodMove = new BarButtonItem();
             barSubItemTemplates = new BarSubItem();
-            barManager = new BarManager();
+            barManager = new BarManager(components);
             ((ISupportInitialize)brarovoGridDocuments).BeginInit();
             ((ISupportInitialize)gridViewDocuments).BeginInit();
             ((ISupportInitialize)repositoryItemConstrainedDateEdit1).BeginInit();

@@ -28,6 +28,7 @@ namespace Brarovo.UI
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SuppliersPriceListReport));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
@@ -50,7 +51,7 @@ namespace Brarovo.UI
             this.columnInternalProductCode = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
             this.columnInternalProduct = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
             this.columnRemovedInternalProduct = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemDeleteSupplierProduct = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDeleteFromPriceList = new DevExpress.XtraBars.BarButtonItem();
             this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
@@ -60,7 +61,7 @@ namespace Brarovo.UI
             this.barSubItem2 = new DevExpress.XtraBars.BarSubItem();
             this.barButtonItemOpenPricelist = new DevExpress.XtraBars.BarButtonItem();
             this.dropDownButtonActions = new DevExpress.XtraEditors.DropDownButton();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.simpleButtonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
             ((System.ComponentModel.ISupportInitialize)(this.dateEditDate.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEditDate.Properties)).BeginInit();

@@ -27,6 +27,7 @@ namespace Brarovo.UI
     public partial class SuppliersPriceListReport : XtraUserControl
     {
         private readonly List<SuppliersPriceListReportRecord> records = new List<SuppliersPriceListReportRecord>();
+        private Font strikeoutFont;
 
         public SuppliersPriceListReport()
         {
@@ -286,7 +287,7 @@ namespace Brarovo.UI
             var record = gridView.GetRow<SuppliersPriceListReportRecord>(e.RowHandle);
             if (IsStrikeOutCellValue(e.Column, record))
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                e.Appearance.Font = strikeoutFont ?? (strikeoutFont = new Font(e.Appearance.Font, FontStyle.Strikeout));
                 e.Appearance.ForeColor = Color.Gray;
             }
         }

@@ -50,6 +50,7 @@ namespace Brarovo.UI
 
         private readonly TreeList treeList;
         private readonly IDictionary<DocumentType, Color> backColors = new Dictionary<DocumentType, Color>();
+        private Font boldFont;
         private readonly List<GoodMoveReportRecord> m_recordList = new List<GoodMoveReportRecord>();
         private readonly AverageCostGroupAccumulator<GoodMoveReportRecord> averageCostAccumulator = new AverageCostGroupAccumulator<GoodMoveReportRecord>(r => r.Amount, r => r.CostTotal);
 
@@ -205,7 +206,7 @@ namespace Brarovo.UI
         {
             ProductMoveItem moveItem = record.SourceItem;
             StoreCommonInstance.INSTANCE.OpenDocument(moveItem.DocumentType, moveItem.DocumentId.GetValueOrFakeDefault());
-            StoreCommonInstance.INSTANCE.SetProduct(moveItem.DocumentId.GetValueOrFakeDefault(), ((Product)rcProduct.EditValue).Id);
+            StoreCommonInstance.INSTANCE.SetProduct(moveItem.DocumentId.GetValueOrFakeDefault(), moveItem.Product.Id);
         }
 
         /// <summary>
@@ -353,7 +354,7 @@ namespace Brarovo.UI
                 }
                 if (record.DocumentType.Equals(DocumentType.INCOMING_INVENTORY))
                 {
-                    appearance.Font = new Font(appearance.GetFont(), FontStyle.Bold);
+                    appearance.Font = boldFont ?? (boldFont = new Font(appearance.GetFont(), FontStyle.Bold));
                     appearance.BackColor = backColors[record.DocumentType];
                 }
             }
