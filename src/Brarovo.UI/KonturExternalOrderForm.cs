@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
@@ -11,6 +12,7 @@ namespace Brarovo.UI
   public class KonturExternalOrderForm : UserControl, IReplenishmentableDocument
   {
     private readonly PlainObjectView view = new PlainObjectView { Dock = DockStyle.Fill };
+    private EdiOrderDocument ediOrder;
 
     public KonturExternalOrderForm()
     {
@@ -33,11 +35,19 @@ namespace Brarovo.UI
     /// <summary>Показывает заказ по ЭДО.</summary>
     public void SetData(EdiOrderDocument order)
     {
+      ediOrder = order;
       view.SetObject(order);
     }
 
+    /// <summary>Строки пополнения попадают в показанный заказ по ЭДО, если он есть.</summary>
     public void AddItems(IEnumerable<StoreReplenishmentItem> items)
     {
+      if (ediOrder != null)
+      {
+        ediOrder.Items.AddRange(items.Select(item => new DocumentItem { Product = item.Product, Amount = item.Amount }));
+        view.SetObject(ediOrder);
+        return;
+      }
       Order.Items.AddRange(items);
       view.SetObject(Order);
     }

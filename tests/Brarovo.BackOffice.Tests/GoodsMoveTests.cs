@@ -211,6 +211,13 @@ namespace Brarovo.BackOffice.Tests
       Assert.False(visible("invoice_sum"));
       Assert.True(visible("invoice_amount"));
 
+      // настройки читаются из файла той папки, которую задали
+      var home = Config.HomePath;
+      Config.HomePath = Path.Combine(Path.GetTempPath(), "brarovo-config-" + Guid.NewGuid());
+      Assert.Null(Config.GoodsMoveShowNds);
+      Config.HomePath = home;
+      Assert.Equal(false, Config.GoodsMoveShowNds);
+
       Field<SearchTextEdit>(control, "searchTextEdit").Text = "морк";
       Assert.Equal(new[] { "Морковь" }, Rows());
     }

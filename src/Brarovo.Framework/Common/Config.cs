@@ -12,6 +12,13 @@ namespace Brarovo.Framework.Common
 
     static Config()
     {
+      Load();
+    }
+
+    /// <summary>Читает настройки из файла папки <see cref="HomePath"/>; без файла настройки не заданы.</summary>
+    private static void Load()
+    {
+      GoodsMoveShowNds = GoodsMoveShowAmount = null;
       try
       {
         var file = XElement.Load(FileName);
@@ -27,7 +34,11 @@ namespace Brarovo.Framework.Common
     public static string HomePath
     {
       get { return homePath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Brarovo"); }
-      set { homePath = value; }
+      set
+      {
+        homePath = value;
+        Load();
+      }
     }
 
     /// <summary>Оборотно-сальдовая ведомость: показывать колонки НДС (null - не задано)</summary>

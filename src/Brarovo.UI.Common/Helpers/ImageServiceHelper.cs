@@ -21,9 +21,10 @@ namespace Brarovo.UI.Common.Helpers
         return new LoadedImage(imageId, null);
       }
       using (var stream = new MemoryStream(call.Value))
+      using (var image = Image.FromStream(stream))
       {
         // копия: картинка из потока требует открытого потока на все время жизни
-        return new LoadedImage(imageId, new Bitmap(Image.FromStream(stream)));
+        return new LoadedImage(imageId, new Bitmap(image));
       }
     }
   }

@@ -49,8 +49,15 @@ namespace Brarovo.BackApi.Core.BackgroundTask
         }
         finally
         {
-          control.InvokeAction(() => control.UseWaitCursor = false);
-          Interlocked.Decrement(ref running);
+          try
+          {
+            control.InvokeAction(() => control.UseWaitCursor = false);
+          }
+          finally
+          {
+            // контрол могли закрыть перед Invoke: задача все равно закончилась
+            Interlocked.Decrement(ref running);
+          }
         }
       });
     }

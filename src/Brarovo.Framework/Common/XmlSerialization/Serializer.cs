@@ -21,6 +21,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
   {
     private const string RefAttribute = "ref";
     private const string KeyAttribute = "key";
+    private const string NullElement = "Null";
     private static Dictionary<string, Type> typesByName;
 
     public static string GetXmlText(object obj)
@@ -134,7 +135,8 @@ namespace Brarovo.Framework.Common.XmlSerialization
 
     private static XElement Write(string name, object obj, bool root)
     {
-      var element = new XElement(name);
+      // имя обобщенного типа (List`1) недопустимо в XML без кодирования
+      var element = new XElement(XmlConvert.EncodeLocalName(name));
       var entity = obj as Entity;
       if (entity != null && !root)
       {
@@ -175,7 +177,8 @@ namespace Brarovo.Framework.Common.XmlSerialization
           var items = new XElement(property.Name);
           foreach (var item in (IEnumerable)value)
           {
-            items.Add(IsSimple(item.GetType())
+            items.Add(item == null ? new XElement(NullElement)
+                      : IsSimple(item.GetType())
                         ? new XElement("Value", ToText(item))
                         : Write(item.GetType().Name, item, false));
           }
@@ -233,11 +236,12 @@ namespace Brarovo.Framework.Common.XmlSerialization
         else if (SetItemType(propertyType) != null)
         {
           var itemType = SetItemType(propertyType);
-          var set = Activator.CreateInstance(propertyType);
-          var add = propertyType.GetMethod("Add", new[] { itemType });
+          // свойство типа-интерфейса (ICollection<T>, IList<T>) получает список
+          var set = Activator.CreateInstance(propertyType.IsInterface ? typeof(List<>).MakeGenericType(itemType) : propertyType);
+          var add = set.GetType().GetMethod("Add", new[] { itemType });
           foreach (var item in child.Elements())
           {
-            add.Invoke(set, new[] { IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context) });
+            add.Invoke(set, new[] { item.Name == NullElement ? null : IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context) });
           }
           property.SetValue(obj, set, null);
         }
@@ -247,7 +251,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
           var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType));
           foreach (var item in child.Elements())
           {
-            list.Add(IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context));
+            list.Add(item.Name == NullElement ? null : IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context));
           }
           if (propertyType.IsArray)
           {
@@ -289,7 +293,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
         typesByName = types;
       }
       Type found;
-      return typesByName.TryGetValue(name, out found) ? found : null;
+      return typesByName.TryGetValue(XmlConvert.DecodeName(name), out found) ? found : null;
     }
 
     private static void Collect(object obj, Dictionary<Guid, Entity> known, bool root)

@@ -107,7 +107,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoDataView
       var columns = view.VisibleColumns.ToList();
       if (treeList.Columns.Count == 0)
       {
-        treeList.Columns.AddRange(columns.Select(column => new TreeListColumn { FieldName = column.FieldName, Caption = column.Caption, Name = column.Name, Width = column.Width }).ToArray());
+        treeList.Columns.AddRange(columns.Select((column, index) => new TreeListColumn { FieldName = column.FieldName, Caption = column.Caption, Name = column.Name, Width = column.Width, VisibleIndex = index }).ToArray());
       }
       foreach (var treeColumn in treeList.Columns)
       {

@@ -28,7 +28,8 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
     {
       if (entity != null && entity.Deleted)
       {
-        e.Appearance.Font = new Font(e.Appearance.GetFont(), FontStyle.Strikeout);
+        var font = e.Appearance.GetFont();
+        e.Appearance.Font = new Font(font, font.Style | FontStyle.Strikeout);
       }
     }
 
