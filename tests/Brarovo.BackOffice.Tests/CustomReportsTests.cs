@@ -304,7 +304,8 @@ namespace Brarovo.BackOffice.Tests
       Assert.Equal(new[] { 227.27m, 2272.73m, 10m }, new[] { carrot.SumNDS, carrot.SumWithoutNDS, carrot.NdsPercent });
 
       var report = Show("Блюда", new DateTime(2026, 11, 11), new DateTime(2026, 12, 11));
-      var flour = Field<List<CustomizeReportRecord>>(report, "dataSource").Single(r => r.DocumentNum == "ПР-1" && r.FirstProduct == "Мука");
+      var dishRows = Field<List<CustomizeReportRecord>>(report, "dataSource");
+      var flour = dishRows.Single(r => r.DocumentNum == "ПР-1" && r.FirstProduct == "Мука");
       Assert.Equal(new[] { "Пирог", null }, new[] { flour.SecondaryProduct, flour.SecondaryProductMeasureUnit });
 
       // в сводной таблице общий итог средней себестоимости блюда - среднее по строкам
@@ -312,7 +313,7 @@ namespace Brarovo.BackOffice.Tests
       Application.DoEvents();
       var pivot = Field<PivotGridControl>(report, "pivotGrid").Controls.OfType<DataGridView>().Single();
       var averageCost = pivot.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<PivotGridField>(report, "pivotGridFieldSecondaryProductAverageCost"));
-      Assert.Equal(Field<List<CustomizeReportRecord>>(report, "dataSource").Average(r => r.SecondaryProductAverageCost).ToString("n2"),
+      Assert.Equal(dishRows.Average(r => r.SecondaryProductAverageCost).ToString("n2"),
         pivot.Rows[pivot.RowCount - 1].Cells[averageCost.Index].Value);
       Field<CheckEdit>(report, "checkEditGridView").Checked = true;
       Field<BrarovoCompletion>(report, "completionSecondaryProduct").EditValue = EntityManager.INSTANCE.GetAll<Product>().Single(p => p.NameLocal == "Пирог");
