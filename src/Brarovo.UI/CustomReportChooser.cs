@@ -271,8 +271,8 @@ namespace Brarovo.UI
                 return;
             }
 
-            var report = new CustomizeReportControl(record);
-            TabManager.INSTANCE.AddOrSelectPage(report, record.NameLocal, record.NameLocal, null, null, 616);
+            var reportControl = new CustomizeReportControl(record);
+            TabManager.INSTANCE.AddOrSelectPage(reportControl, record.NameLocal, record.NameLocal, null, null, 616);
         }
 
         /// <summary>
@@ -379,12 +379,12 @@ namespace Brarovo.UI
                                 return;
                             }
 
-                            var obj = (StoreSummaryReportSettings)result;
-                            obj.Id = Guid.NewGuid();
-                            obj.TruncateOuterEntitys();
-                            obj.LastUpdateUser = null;
+                            var loadedRecord = (StoreSummaryReportSettings)result;
+                            loadedRecord.Id = Guid.NewGuid();
+                            loadedRecord.TruncateOuterEntitys();
+                            loadedRecord.LastUpdateUser = null;
 
-                            using (ReportEditForm form = new ReportEditForm(obj))
+                            using (ReportEditForm form = new ReportEditForm(loadedRecord))
                             {
                                 form.ShowDialog();
                             }
@@ -412,8 +412,7 @@ namespace Brarovo.UI
             }
 
             var call = ServiceClientFactory.StoreReportsService.RemoveCustomReportSettings(record);
-            var callTask = new AsyncCallHelper(this).Call(call);
-            if (!callTask)
+            if (!new AsyncCallHelper(this).Call(call))
             {
                 GuiUtil.ShowErrorMessage(this, Resources.CustomReportChooserDeleteErrorMessage);
             }
@@ -433,8 +432,7 @@ namespace Brarovo.UI
             record.Deleted = false;
             var byValue = new Brarovo.Framework.Data.ByValue<StoreSummaryReportSettings>(record);
             var call = ServiceClientFactory.StoreReportsService.AddCustomSummaryReportSettings(byValue);
-            var callTask = new AsyncCallHelper(this).Call(call);
-            if (!callTask)
+            if (!new AsyncCallHelper(this).Call(call))
             {
                 record.Deleted = true;
                 GuiUtil.ShowErrorMessage(this, Resources.CustomReportChooserRestoreErrorMessage);

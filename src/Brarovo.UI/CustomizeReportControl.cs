@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using Common;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -22,7 +21,6 @@ using Brarovo.Framework.Common.XmlSerialization;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using UI.Common;
 using Serializer = Brarovo.Framework.Common.XmlSerialization.Serializer;
 using Brarovo.UI.GroupSummaryAccumulator;
 
@@ -158,7 +156,7 @@ namespace Brarovo.UI
             {
                 if (checkEditGridView.Checked)
                 {
-                    var gridcolumns = new Dictionary<StoreOperationsDetalization, List<GridColumn>>
+                    var gridColumns = new Dictionary<StoreOperationsDetalization, List<GridColumn>>
                     {
                         {StoreOperationsDetalization.OPERATION, new List<GridColumn> {gcDocNum, gcDateTime}},
                         {StoreOperationsDetalization.OPERATION_TYPE, new List<GridColumn> {gcDocType}},
@@ -191,7 +189,7 @@ namespace Brarovo.UI
                     };
 
                     var result = new Dictionary<StoreOperationsDetalization, List<CustomColumnView>>();
-                    foreach (var keyValuePair in gridcolumns)
+                    foreach (var keyValuePair in gridColumns)
                     {
                         result[keyValuePair.Key] =
                             keyValuePair.Value.Select(column => new CustomColumnView(column)).ToList();
@@ -256,13 +254,13 @@ namespace Brarovo.UI
                         }
                     };
 
-                    var pivotcolumns = new Dictionary<StoreOperationsDetalization, List<CustomColumnView>>();
+                    var result = new Dictionary<StoreOperationsDetalization, List<CustomColumnView>>();
                     foreach (var keyValuePair in pivotColumns)
                     {
-                        pivotcolumns[keyValuePair.Key] =
+                        result[keyValuePair.Key] =
                             keyValuePair.Value.Select(column => new CustomColumnView(column)).ToList();
                     }
-                    return pivotcolumns;
+                    return result;
                 }
 
                 return null;

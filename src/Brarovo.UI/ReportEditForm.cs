@@ -221,8 +221,8 @@ namespace Brarovo.UI
 			report.ColumnCaptions.Clear();
 			report.ColumnCaptions.AddRange( CustomReportColumnNames.GetDictionary( columnNamesList ) );
 
-			var r = new ByValue<StoreSummaryReportSettings>( report );
-			var method = ServiceClientFactory.StoreReportsService.AddCustomSummaryReportSettings( r );
+			var byValue = new ByValue<StoreSummaryReportSettings>( report );
+			var method = ServiceClientFactory.StoreReportsService.AddCustomSummaryReportSettings( byValue );
 
 			if( new AsyncCallHelper().Call( method ) )
 			{
@@ -244,8 +244,8 @@ namespace Brarovo.UI
 
 		private void treeListAccount_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
 		{
-			BaseTreeRecord node = (BaseTreeRecord)treeListAccount.GetDataRecordByNode(e.Node);
-			if(node != null && node.Source is AccountType)
+			BaseTreeRecord record = (BaseTreeRecord)treeListAccount.GetDataRecordByNode(e.Node);
+			if(record != null && record.Source is AccountType)
 			{				
 				e.Appearance.Font = boldFont ?? (boldFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold));
 			}

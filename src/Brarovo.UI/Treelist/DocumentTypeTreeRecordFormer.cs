@@ -39,10 +39,9 @@ namespace Brarovo.UI
          /// <returns>записи дерева типов документов</returns>
          public List<BaseTreeRecord> GetRecords(ICollection<DocumentType> selectedItems)
          {
-             var res = 
+             return
                 documentTypes.Select(docType => new DocumentTypeTreeRecord(docType, selectedItems.Contains(docType)))
                              .OfType<BaseTreeRecord>().ToList();
-             return res;
          }
     }
 }

@@ -1,5 +1,4 @@
 using Brarovo.Data;
-using Brarovo.Framework.Extensions.Guid;
 
 namespace Brarovo.UI
 {

@@ -1,7 +1,6 @@
 using System;
 using Brarovo.Common.Localization;
 using Brarovo.Data;
-using Brarovo.Framework.Extensions.Guid;
 
 namespace Brarovo.UI
 {

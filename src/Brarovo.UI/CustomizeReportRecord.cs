@@ -2,7 +2,6 @@ using System;
 using Brarovo.Common.Localization;
 using Brarovo.Data;
 using Brarovo.Framework.UI.Common;
-using Brarovo.UI.Localization;
 
 namespace Brarovo.UI {
     public class CustomizeReportRecord {

@@ -1,7 +1,0 @@
-namespace Brarovo.Common.Extensions
-{
-  /// <summary>Пространство имен общих расширений (импортируется экранами отчетов).</summary>
-  internal static class ExtensionsNamespace
-  {
-  }
-}

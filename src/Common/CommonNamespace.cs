@@ -1,7 +1,0 @@
-namespace Common
-{
-  /// <summary>Пространство имен верхнего уровня, которое импортирует CustomizeReportControl.</summary>
-  internal static class CommonNamespace
-  {
-  }
-}
