@@ -86,8 +86,8 @@ namespace Brarovo.UI
 
 				// Загружаем данные и заполняем ими records
 				var callHelper = new AsyncCallHelper<List<NotSoldItemRecord>>();
-				var service = ServiceClientFactory.SalesReportService.GetNotSoldItemsByPeriod(dpts, periodControl.DateFrom, periodControl.DateTo);
-				if (callHelper.Call(service))
+				var call = ServiceClientFactory.SalesReportService.GetNotSoldItemsByPeriod(dpts, periodControl.DateFrom, periodControl.DateTo);
+				if (callHelper.Call(call))
 				{
 					records.AddRange(callHelper.Value);
 

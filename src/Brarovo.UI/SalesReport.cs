@@ -236,16 +236,16 @@ namespace Brarovo.UI
 				decimal sum = salesRecord.Sale.Sum.GetValueOrFakeDefault();
 				decimal nds = salesRecord.DishNds;
 				decimal sumWithoutVat = sum - nds;
-				decimal сostPrice = salesRecord.Cost;
-				decimal gain = sumWithoutVat - сostPrice;
-				decimal avrGainPercentage = сostPrice == decimal.Zero
+				decimal cost = salesRecord.Cost;
+				decimal gain = sumWithoutVat - cost;
+				decimal avrGainPercentage = cost == decimal.Zero
 					? decimal.Zero
-					: gain/сostPrice;
+					: gain/cost;
 
-				decimal grossProfit = sum - сostPrice;
-				decimal avrGrossProfitPercentage = сostPrice == decimal.Zero
+				decimal grossProfit = sum - cost;
+				decimal avrGrossProfitPercentage = cost == decimal.Zero
 					? decimal.Zero
-					: grossProfit/сostPrice;
+					: grossProfit/cost;
 
 				vintageTemplateItems.Add(
 					new VintageTemplateItem(
@@ -258,7 +258,7 @@ namespace Brarovo.UI
 						nds,
 						sum,
 						salesRecord.CostPrice,
-						сostPrice,
+						cost,
 						gain,
 						avrGainPercentage,
 						grossProfit,
@@ -339,8 +339,8 @@ namespace Brarovo.UI
 
 		private void gVMain_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
 		{
-			var column = ((GridSummaryItem) e.Item).FieldName;
-			if (column == cProduct.FieldName)
+			var fieldName = ((GridSummaryItem) e.Item).FieldName;
+			if (fieldName == cProduct.FieldName)
 			{
 				e.TotalValue = Properties.Resources.SalesReportTotal;
 				if (e.IsGroupSummary && e.FieldValue != null && e.SummaryProcess == CustomSummaryProcess.Calculate)
@@ -350,12 +350,12 @@ namespace Brarovo.UI
 				e.TotalValueReady = true;
 			}
 
-			if (groupAccumulators.ContainsKey(column))
+			if (groupAccumulators.ContainsKey(fieldName))
 			{
 				var record = (SalesRecord) gVMain.GetRow(e.RowHandle);
 				if (record != null)
 				{
-					groupAccumulators[column].ProcessCustomSummaryEvent(e, record);
+					groupAccumulators[fieldName].ProcessCustomSummaryEvent(e, record);
 				}
 			}
 		}
@@ -744,15 +744,15 @@ namespace Brarovo.UI
 			comboBoxEditAgregateChartDataTypes.SelectedItem =
 				salesAggregateSeriesDataTypes.First(adt => adt.Name == cProduct.Caption);
 
-			foreach (var column in salesSeriesDataTypes)
+			foreach (var seriesDataType in salesSeriesDataTypes)
 			{
-				comboBoxEditChartDataType.Properties.Items.Add(column.Key);
+				comboBoxEditChartDataType.Properties.Items.Add(seriesDataType.Key);
 			}
 
 			comboBoxEditChartDataType.SelectedIndex = salesSeriesDataTypes.IndexOf(cdt => cdt.Value);
 		}
 
-		private void UpdateChart(bool @async = true)
+		private void UpdateChart(bool showWaitForm = true)
 		{
 			if (gVMain.SelectedRowsCount == 0 ||
 				comboBoxEditChartDataType.SelectedIndex < 0 ||
@@ -768,7 +768,7 @@ namespace Brarovo.UI
 				return;
 			}
 
-			if (@async)
+			if (showWaitForm)
 			{
 				CloseSplashScreenWaitForm();
 				splashScreenManager.ShowWaitForm();
@@ -1009,11 +1009,11 @@ namespace Brarovo.UI
 				decimal sumWithoutVat = grouping.Sum(r => r.GainWithOutNDS); // сумма без  НДС
 				decimal sumVat = grouping.Sum(r => r.DishNds); // сумма НДС
 				decimal costPrice = grouping.First().CostPrice; // себестоимость блюда
-				decimal sumСostPrice = grouping.Sum(r => r.Cost); // сумма себестоимости
+				decimal sumCostPrice = grouping.Sum(r => r.Cost); // сумма себестоимости
 				decimal avrPrice = numberOfDishes == decimal.Zero ? decimal.Zero : gain/numberOfDishes;
 				SalesDocumentTemplateItem item = new SalesDocumentTemplateItem(articleCode,
 					productName, numberOfDishes, avrPrice, gain, dishNdsRate, sumWithoutVat, sumVat, costPrice,
-					sumСostPrice);
+					sumCostPrice);
 				templateItems.Add(item);
 			}
 
@@ -1060,14 +1060,12 @@ namespace Brarovo.UI
 			if (sessionEvents == null)
 				return string.Empty;
 
-			var resultString =
+			return
 				sessionEvents.Select(
 					sessionEvent =>
 						String.Format("{0} ({1})", sessionEvent.PointOfSale,
 							String.Format(Properties.Resources.SalesReportCashRegistry, sessionEvent.CashRegNumber))).Distinct
 					().JoinWithComma();
-
-			return resultString;
 		}
 
 		public static SalesReport CreateInSessionsMode(List<CloseSessionEvent> sessions)

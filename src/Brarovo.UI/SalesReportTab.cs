@@ -20,7 +20,7 @@ namespace Brarovo.UI
 
     public static SalesReportTab CreateSpecifyingDatePeriod(DateTime from, DateTime to)
     {
-      return new SalesReportTab(@from, to);
+      return new SalesReportTab(from, to);
     }
 
     public static SalesReportTab CreateWithoutLoading()
