@@ -76,17 +76,17 @@ namespace Brarovo.UI
 
 			var storeOperationsReportFilter = new StoreOperationsReportFilter();
 
-			var scall = ServiceClientFactory.StoreReportsService.GetCustomStoreOperationsReport(
+			var call = ServiceClientFactory.StoreReportsService.GetCustomStoreOperationsReport(
 				pcPeriod.DateFrom,
 				pcPeriod.DateTo,
 				storeOperationsReportFilter,
 				storeOperationsReportGrouping);
 
-			var call = new AsyncCallHelper<StoreOperationsReport>();
-			if (call.Call(scall))
+			var helper = new AsyncCallHelper<StoreOperationsReport>();
+			if (helper.Call(call))
 			{
 				dataSource.Clear();
-				foreach (var item in call.Value.Items)
+				foreach (var item in helper.Value.Items)
 				{
 
 					var supplier = item.SecondaryCounteragent;
@@ -131,7 +131,7 @@ namespace Brarovo.UI
 			if (e.HitInfo.InRowCell && !gvMain.IsFilterRow(e.HitInfo.RowHandle))
 			{
 				var record = (SertificateReportRecord)gvMain.GetRow(e.HitInfo.RowHandle);
-				((DXSubMenuItem)e.Menu).Items.Add(menuPrintItem);
+				e.Menu.Items.Add(menuPrintItem);
 				menuPrintItem.Enabled = record.Product != null && record.Product.Images != null && record.Product.Images.Count > 0;
 			}
 		}

@@ -58,9 +58,9 @@ namespace Brarovo.UI
 			GoToGoodsMoveReportForProduct(product);
 		}
 
-		public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime @from, DateTime to, IList<Store> stores)
+		public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime from, DateTime to, IList<Store> stores)
 		{
-			if(@from > to)
+			if(from > to)
 			{
 				throw new ArgumentException("'to' date can not be earlier than 'from' date");
 			}
@@ -68,7 +68,7 @@ namespace Brarovo.UI
 			{
 				throw new ArgumentNullException("stores");
 			}
-			GoToGoodsMoveReportForDatePeriodAndStores(@from, to, stores);
+			GoToGoodsMoveReportForDatePeriodAndStores(from, to, stores);
 		}
 		
 		public void OpenInvoicesForProduct(Product product, DateTime from, DateTime to)
@@ -119,7 +119,7 @@ namespace Brarovo.UI
 				Properties.Resources.StoreCommonNewInvoice,
 				uniqueTabId,
 				ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				205);
 		}
         
@@ -146,16 +146,16 @@ namespace Brarovo.UI
 			else
 			{
 				InvoiceFormControl page = null;
-				int? tabPageId = null;
+				int? helpIndex = null;
 				if (invoice is IncomingInvoice)
 				{
 					page = new IncomingInvoiceForm(invoice is EdiIncomingInvoice && (invoice as EdiIncomingInvoice).EdiOrder != null);
-					tabPageId = 211;
+					helpIndex = 211;
 				}
 				else if (invoice is OutgoingInvoice)
 				{
 					page = new OutgoingInvoiceForm();
-					tabPageId = 212;
+					helpIndex = 212;
 				}
 
 				page.SetData(invoice);
@@ -163,8 +163,8 @@ namespace Brarovo.UI
 				var uniqueTabId = invoice.Id.ToString();
 				TabManager.INSTANCE.AddOrSelectPage(page, invoice.DocumentFullCaption, uniqueTabId,
 					ControlExtensions.CheckForClose,
-					(FocusTabHandler)null,
-					tabPageId);
+					null,
+					helpIndex);
 			}
 		}
 		
@@ -273,7 +273,7 @@ namespace Brarovo.UI
 
 			TabManager.INSTANCE.AddOrSelectPage(control, transfer != null ? transfer.DocumentFullCaption : Properties.Resources.StoreCommonNewInternalTransfer,
 				transfer != null ? transfer.Id.ToString() : "", ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				208);
 		}
 
@@ -288,7 +288,7 @@ namespace Brarovo.UI
 			control.SetData(salesDocument);
 			TabManager.INSTANCE.AddOrSelectPage(control, salesDocument.DocumentFullCaption,
 				salesDocument.Id.ToString(), ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				215);
 		}
 
@@ -299,7 +299,7 @@ namespace Brarovo.UI
 		    var uniqueTabId = inventory.Id.ToString();
             TabManager.INSTANCE.AddOrSelectPage(control, inventory.DocumentFullCaption, uniqueTabId,
 				ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				206);
 		}
 
@@ -311,7 +311,7 @@ namespace Brarovo.UI
 		    var uniqueTabId = document != null ? document.Id.ToString() : "";
 			TabManager.INSTANCE.AddOrSelectPage(control, caption, uniqueTabId,
 				ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				207);
 		}
 
@@ -322,7 +322,7 @@ namespace Brarovo.UI
             var uniqueTabId = document != null ? document.Id.ToString() : "";
             TabManager.INSTANCE.AddOrSelectPage(control, document != null ? document.DocumentFullCaption : Properties.Resources.StoreCommonNewCookingAct, uniqueTabId,
 				ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				209);
 		}
 
@@ -390,7 +390,7 @@ namespace Brarovo.UI
 			page.SetData(service);
 			TabManager.INSTANCE.AddOrSelectPage(page, service.DocumentFullCaption, service.Id.ToString(),
 				ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				215);
 		}
 
@@ -405,7 +405,7 @@ namespace Brarovo.UI
 			page.SetData(service);
 			TabManager.INSTANCE.AddOrSelectPage(page, service.DocumentFullCaption, service.Id.ToString(),
 				ControlExtensions.CheckForClose,
-				(FocusTabHandler)null,
+				null,
 				215);
 		}
 

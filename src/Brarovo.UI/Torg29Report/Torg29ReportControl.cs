@@ -62,7 +62,7 @@ namespace Brarovo.UI.Torg29Report
                                   };
 
         private decimal remains;
-        private decimal chargesRemain;
+        private decimal remainsAfter;
         private decimal incomeSumm;
         private decimal outcomeSumm;
 
@@ -314,7 +314,7 @@ namespace Brarovo.UI.Torg29Report
         private void ApplyContextMenu(BrarovoGridView view)
         {
             selectAllItem.ActionItemClick = (sender) => view.SelectAll();
-            copyItem.ActionItemClick = (snder) => view.CopyToClipboard();
+            copyItem.ActionItemClick = (sender) => view.CopyToClipboard();
         }
 
         private void barButtonItemOpenGoodMove_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -346,7 +346,7 @@ namespace Brarovo.UI.Torg29Report
             exportParams.HeaderDetails = new[]
                                          {
                                              string.Format(Resources.ReportBeginningBalanceFormat, DateFrom) + ": " + CurrencyHelper.MoneyToString(remains),
-                                             string.Format(Resources.ReportEndingBalanceFormat, DateTo) + ": " + CurrencyHelper.MoneyToString(chargesRemain),
+                                             string.Format(Resources.ReportEndingBalanceFormat, DateTo) + ": " + CurrencyHelper.MoneyToString(remainsAfter),
                                              Resources.ReportIncomeSummary + ": " + CurrencyHelper.MoneyToString(incomeSumm),
                                              Resources.ReportOutgoneSummary + ": " + CurrencyHelper.MoneyToString(outcomeSumm)
                                          };
@@ -377,7 +377,7 @@ namespace Brarovo.UI.Torg29Report
             var monitoringModuleIsEnable = LicenseServiceInstance.Instance.IsModulePresent(StoreMonitoringModuleId);
 
             barButtonItemPrint.Visibility = 
-                monitoringModuleIsEnable & documentsTabSelected ? BarItemVisibility.Always : BarItemVisibility.Never;
+                monitoringModuleIsEnable && documentsTabSelected ? BarItemVisibility.Always : BarItemVisibility.Never;
             
             barSubItemSummaryReports.Visibility =
                 barSubItemGroupReports.Visibility =
@@ -708,7 +708,7 @@ namespace Brarovo.UI.Torg29Report
 
             var propsForPrint = new Torg29TemplateProperties(PrintTemplateHeaderSettingsHelper.Create(selectionControlWrapper.SelectedStores),
                 string.Empty, string.Empty, DateFrom, DateTo, 
-                string.Empty, string.Empty, remains, chargesRemain, incomeSumm, remains + incomeSumm, incomeContainerSumm, decimal.Zero, outcomeSumm, outcomeContainerSumm);
+                string.Empty, string.Empty, remains, remainsAfter, incomeSumm, remains + incomeSumm, incomeContainerSumm, decimal.Zero, outcomeSumm, outcomeContainerSumm);
 
             var reportContainer = creator(propsForPrint, itemsIn, itemsOut);
             PrintTemplateProvider.Instance.ShowReport(reportContainer, exportExcel);
@@ -745,10 +745,10 @@ namespace Brarovo.UI.Torg29Report
                     var docTypes = docTypeFilter != null ? docTypeFilter.GetFilter() : new List<DocumentType>();
 
                     var operation = ServiceClientFactory.StoreReportsService.GetStoreOperationsReport(dateFrom, dateTo, storesSet, docTypes, goodsTabSelected, checkEditShowCostCorrections.Checked);
-                    var pair = new AsyncCallHelper<StoreOperationsReport>();
-                    if (pair.Call(operation))
+                    var helper = new AsyncCallHelper<StoreOperationsReport>();
+                    if (helper.Call(operation))
                     {
-                        var storeOperationRecords = pair.Value.Items;
+                        var storeOperationRecords = helper.Value.Items;
                         if (goodsTabSelected)
                         {
                             storeOperationRecords = storeOperationRecords.Where(i => i.Product != null).ToList();
@@ -809,7 +809,7 @@ namespace Brarovo.UI.Torg29Report
 
                         records = records.OrderBy(r => r.IsIncome).ToList();
 
-                        report = pair.Value;
+                        report = helper.Value;
                     }
                 }
             }
@@ -842,7 +842,7 @@ namespace Brarovo.UI.Torg29Report
             incomeSumm = ValueTypeExtensions.GetValueOrFakeDefault(report.SumIncome);
             outcomeSumm = ValueTypeExtensions.GetValueOrFakeDefault(report.SumOutcome);
             remains = ValueTypeExtensions.GetValueOrFakeDefault(report.StartSum);
-            chargesRemain = ValueTypeExtensions.GetValueOrFakeDefault(report.EndSum);
+            remainsAfter = ValueTypeExtensions.GetValueOrFakeDefault(report.EndSum);
 
             columnSummaryRemainsBefore.Caption = string.Format("{0}, {1}", 
                 string.Format(Resources.ReportBeginningBalanceFormat, dateFrom), CurrencyHelper.GuiCurrencyName);
@@ -857,7 +857,7 @@ namespace Brarovo.UI.Torg29Report
             summary.Add(new Torg29ReportSummary
             {
                 RemainsBefore = remains,
-                RemainsAfter = chargesRemain,
+                RemainsAfter = remainsAfter,
                 Income = incomeSumm,
                 Outgone = outcomeSumm
             });
@@ -879,7 +879,7 @@ namespace Brarovo.UI.Torg29Report
                 IncomeSum = incomeSumm,
                 OutcomeSum = outcomeSumm,
                 StartSum = remains,
-                EndSum = chargesRemain
+                EndSum = remainsAfter
             };
             var records = SelectedTabType == TabType.Documents
                 ? documentRecords.Cast<Torg29RecordBase>().ToList()
@@ -1366,7 +1366,7 @@ namespace Brarovo.UI.Torg29Report
             resources.ApplyResources(activeButton, "activeButton");
             activeButton.Name = "activeButton";
             activeButton.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-            activeButton.Type = default(ActiveButtonType);
+            activeButton.Type = ActiveButtonType.Default;
             activeButton.Click += activeButton_Click;
             // 
             // treeListDocumentType
