@@ -490,7 +490,7 @@ namespace Brarovo.UI
 
             comboBoxGoodMoveType.Properties.Items.Clear();
             comboBoxGoodMoveType.Properties.Items.AddRange(GoodMoveReportDisplayType.VALUES
-                .Where(dType => !dType.IncludeCostDetalization | anySelectedDepartmentUseFIFO).ToList());
+                .Where(dType => !dType.IncludeCostDetalization || anySelectedDepartmentUseFIFO).ToList());
 
             if (!anySelectedDepartmentUseFIFO)
             {
@@ -625,11 +625,11 @@ namespace Brarovo.UI
 
         private GoodMoveReportTemplateProperties GetReportProperties(Product product, ICollection<Store> stores, DateTime dateFrom, DateTime dateTo)
         {
-            var groupedByJuridicalPersonStores = stores
+            var storesByDepartment = stores
                 .GroupBy(store => store.GetDepartmentEntity());
 
             string headerStores = string.Join(", ",
-                groupedByJuridicalPersonStores.Select(
+                storesByDepartment.Select(
                     gr => $"{gr.Key.GetJurPerson()}/{gr.Key.NameLocal}({gr.AsString()})")
                     .ToArray()
             );
@@ -642,15 +642,13 @@ namespace Brarovo.UI
                     dateTo.ToShortDateString()
                 );
 
-            var properties = new GoodMoveReportTemplateProperties(
+            return new GoodMoveReportTemplateProperties(
                 headerStores,
                 header,
                 product.MainUnit.NameLocal,
                 initialAmount,
                 initialSum
             );
-
-            return properties;
         }
 
         private IEnumerable<GoodMoveReportTemplateItem> GetReportItems(IEnumerable<GoodMoveReportRecord> items)
@@ -694,7 +692,7 @@ namespace Brarovo.UI
 
             var items = printReportItems.OrderBy(r => r.OrdinalIndex).GroupBy(
                     i => new { i.Date, i.SummaryDescription },
-                    (i, list) =>
+                    (key, list) =>
                     {
                         var averageCost = averageCostAccumulator.CalculateAverageCost(list);
 
@@ -704,15 +702,15 @@ namespace Brarovo.UI
                         var outgoingAmount = list.Sum(a => a.Outcome).RoundAmountAsServer();
                         var outgoingSum = (outgoingAmount * averageCost).MoneyPrecisionMoneyRound();
 
-                        var sumAmount = prevAmount + incomingAmount - outgoingAmount;
-                        var sumSum = prevSum + (averageCost*(incomingAmount - outgoingAmount)).MoneyPrecisionMoneyRound();
+                        var balanceAmount = prevAmount + incomingAmount - outgoingAmount;
+                        var balanceSum = prevSum + (averageCost*(incomingAmount - outgoingAmount)).MoneyPrecisionMoneyRound();
 
-                        prevAmount = sumAmount;
-                        prevSum = sumSum;
+                        prevAmount = balanceAmount;
+                        prevSum = balanceSum;
 
                         return new GoodMoveSummaryReportTemplateItem(
-                           i.Date, list.First().SummaryDescriptionLeft, list.First().SummaryDescriptionRight, 
-                           averageCost, incomingAmount, incomingSum, outgoingAmount, outgoingSum, sumAmount, sumSum);
+                           key.Date, list.First().SummaryDescriptionLeft, list.First().SummaryDescriptionRight, 
+                           averageCost, incomingAmount, incomingSum, outgoingAmount, outgoingSum, balanceAmount, balanceSum);
                     }).ToList();
 
             var reportAmountBalance = initialAmount + items.Sum(i => i.IncomingAmount - i.OutgongAmount);

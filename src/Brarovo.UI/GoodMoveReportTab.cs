@@ -15,8 +15,7 @@ namespace Brarovo.UI
 
 		public override System.Windows.Forms.UserControl CreateControl()
 		{
-			GoodMoveReport goodMoveReport = new GoodMoveReport();
-			return goodMoveReport;
+			return new GoodMoveReport();
 		}
 
 		public override string GetTabPageName()

@@ -62,7 +62,7 @@ namespace Brarovo.UI
             resources.ApplyResources(this.checkCounteragentFilter, "checkCounteragentFilter");
             this.checkCounteragentFilter.Name = "checkCounteragentFilter";
             this.checkCounteragentFilter.Properties.Caption = resources.GetString("checkCounteragentFilter.Properties.Caption");
-            this.checkCounteragentFilter.CheckedChanged += new System.EventHandler(this.СheckCounterAgentFilter_CheckedChanged);
+            this.checkCounteragentFilter.CheckedChanged += new System.EventHandler(this.CheckCounterAgentFilter_CheckedChanged);
             // 
             // completionCounteragent
             // 
@@ -210,9 +210,9 @@ namespace Brarovo.UI
             this.reportControl.Name = "reportControl";
             this.reportControl.SameWidth = false;
             this.reportControl.ShowArrows = false;
-            this.reportControl.CustomCellStyle += new Brarovo.UI.Common.ReportControl.CellAppearanceHandler(this.ReportTransfer_CustomCellStyle);
+            this.reportControl.CustomCellStyle += new Brarovo.UI.Common.ReportControl.CellAppearanceHandler(this.reportControl_CustomCellStyle);
             this.reportControl.RowDoubleClick += new Brarovo.UI.Common.ReportControl.RowDoubleClickHandler(this.OnRowDoubleClick);
-            this.reportControl.ShowContexMenu += new Brarovo.UI.Common.ReportControl.CellShowMenuHandler(this.ReportTransfer_ShowContexMenu);
+            this.reportControl.ShowContexMenu += new Brarovo.UI.Common.ReportControl.CellShowMenuHandler(this.reportControl_ShowContexMenu);
             // 
             // tableLayoutHeaderControlsRow1
             // 

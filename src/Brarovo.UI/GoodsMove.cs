@@ -410,25 +410,25 @@ namespace Brarovo.UI
 
 		private void OnRowDoubleClick(object sender, EventArgs e, BrarovoReport report, ReportRow row)
 		{
-			var mea = e as MouseEventArgs;
-			if (mea != null && mea.Button != MouseButtons.Left)
+			var mouseArgs = e as MouseEventArgs;
+			if (mouseArgs != null && mouseArgs.Button != MouseButtons.Left)
 			{
 				return;
 			}
 			OpenProductMoveReport(row);
 		}
 
-		private void ReportTransfer_ShowContexMenu(object sender, PopupMenuShowingEventArgs e, BrarovoReport report, ReportRow row, DataSetColumn column)
+		private void reportControl_ShowContexMenu(object sender, PopupMenuShowingEventArgs e, BrarovoReport report, ReportRow row, DataSetColumn column)
 		{
-			var item1 = new DXMenuItem(Resources.GoodsMoveProductMoveReport, (sndr, ee) => OpenProductMoveReport(row));
-			var item2 = new DXMenuItem(Resources.GoodsMoveIngredientEntryReport, (sndr, args) => OpenIngredientEntryReport(row));
+			var productMoveReportItem = new DXMenuItem(Resources.GoodsMoveProductMoveReport, (menuSender, menuArgs) => OpenProductMoveReport(row));
+			var ingredientEntryReportItem = new DXMenuItem(Resources.GoodsMoveIngredientEntryReport, (menuSender, menuArgs) => OpenIngredientEntryReport(row));
 
 			e.Menu.Items.Clear();
-			e.Menu.Items.Add(item1);
-			e.Menu.Items.Add(item2);
+			e.Menu.Items.Add(productMoveReportItem);
+			e.Menu.Items.Add(ingredientEntryReportItem);
 		}
 
-		private void ReportTransfer_CustomCellStyle(DataSetRow row, DataSetColumn column, BrarovoReport report, AppearanceObject appearance, bool isFocusedRow, bool isFocusedColumn)
+		private void reportControl_CustomCellStyle(DataSetRow row, DataSetColumn column, BrarovoReport report, AppearanceObject appearance, bool isFocusedRow, bool isFocusedColumn)
 		{
 			if (!ServerReport.RowToIndex.ContainsKey(row))
 			{
@@ -438,8 +438,8 @@ namespace Brarovo.UI
 			var product = GetRowColumnProduct(row);
 			appearance.StrikeOutIf(product != null && product.Deleted);
 
-			var corTransaction = this.ServerReport.GetInt(row, this.ServerReport.HasCostCorrectionTransactionColumn);
-			if (corTransaction == 1)
+			var hasCostCorrectionTransaction = this.ServerReport.GetInt(row, this.ServerReport.HasCostCorrectionTransactionColumn);
+			if (hasCostCorrectionTransaction == 1)
 			{
 				appearance.BackColor = isFocusedRow ? CombineColors(appearance.BackColor, this.colorAlertRecord) : this.colorAlertRecord;
 				return;
@@ -452,7 +452,7 @@ namespace Brarovo.UI
 			}
 		}
 
-		private void СheckCounterAgentFilter_CheckedChanged(object sender, EventArgs e)
+		private void CheckCounterAgentFilter_CheckedChanged(object sender, EventArgs e)
 		{
 			completionCounteragent.Enabled = checkCounteragentFilter.Checked;
 		}
@@ -486,7 +486,7 @@ namespace Brarovo.UI
 
 		private ITemplateDataProvider GetTemplateDataProvider()
 		{
-			var reportPropertiesIncomplete = new GoodsMoveReportProperties
+			var reportProperties = new GoodsMoveReportProperties
 			{
 				DateFrom = DateFrom,
 				DateTo = DateTo,
@@ -498,9 +498,7 @@ namespace Brarovo.UI
 				.Select(ConvertServerRecordToUiRecord)
 				.ToList();
 
-			var dataProvider = new GoodsMoveReportDataProvider(reportData, reportPropertiesIncomplete);
-
-			return dataProvider;
+			return new GoodsMoveReportDataProvider(reportData, reportProperties);
 		}
 
 		// updateColumnsFromConfig - обновлять ли колонки из глобального конфига
@@ -1016,25 +1014,25 @@ namespace Brarovo.UI
 
 		private decimal GetRowColumnDecimalValue(DataSetRow reportRow, string columnName, bool withTaxes, bool columnSumOptional = false, bool columnNdsOptional = false)
 		{
-			var withNds = !withTaxes;
+			var withoutNds = !withTaxes;
 			var sumColumn = columnName + "_sum";
 			var ndsColumn = columnName + "_nds";
 			var result = 0m;
-			if (withNds == ServerReport.WithoutNds)
+			if (withoutNds == ServerReport.WithoutNds)
 			{
 				result = GetRowColumnDecimal(reportRow, sumColumn, columnSumOptional);
 			}
 			else
 			{
 				// нужно с НДС, а в строке без НДС
-				if ((!withNds) && (ServerReport.WithoutNds))
+				if ((!withoutNds) && (ServerReport.WithoutNds))
 				{
 					result = GetRowColumnDecimal(reportRow, sumColumn, columnSumOptional)
 							+ GetRowColumnDecimal(reportRow, ndsColumn, columnNdsOptional);
 				}
 				// нужно без НДС, а в строке с НДС
 				else
-					if ((withNds) && (!ServerReport.WithoutNds))
+					if ((withoutNds) && (!ServerReport.WithoutNds))
 				{
 					result = GetRowColumnDecimal(reportRow, sumColumn, columnSumOptional)
 							- GetRowColumnDecimal(reportRow, ndsColumn, columnNdsOptional);
@@ -1064,12 +1062,12 @@ namespace Brarovo.UI
 			}
 			else
 			{
-				var tmp = context.SelectedJurPersons.Select(jp => $"{jp.NameLocal} ({string.Join(", ", context.SelectedDepsForJurPerson(jp).Select(d => d.NameLocal).ToArray())})");
-				companyName = string.Join(", ", tmp.ToArray());
+				var jurPersonDescriptions = context.SelectedJurPersons.Select(jp => $"{jp.NameLocal} ({string.Join(", ", context.SelectedDepsForJurPerson(jp).Select(d => d.NameLocal).ToArray())})");
+				companyName = string.Join(", ", jurPersonDescriptions.ToArray());
 			}
 		
-			var tmp2 = context.SelectedDepartments.Select(dep => $"{dep.NameLocal} ({context.SelectedStoresForDepartment(dep).AsString()})");
-			var orgDevelopment = string.Join(", ", tmp2.ToArray());
+			var departmentDescriptions = context.SelectedDepartments.Select(dep => $"{dep.NameLocal} ({context.SelectedStoresForDepartment(dep).AsString()})");
+			var orgDevelopment = string.Join(", ", departmentDescriptions.ToArray());
 
 			return new CompanyPrintFormHeader(companyName, orgDevelopment);
 		}
