@@ -97,10 +97,9 @@ namespace Brarovo.UI
     [SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
     public override void UpdateData(DateTime dateTime)
     {
-      var virtualFakeRoot = new HashSet<Product>(EntityManager.INSTANCE.GetAllNotDeleted<Product>());
+      var products = new HashSet<Product>(EntityManager.INSTANCE.GetAllNotDeleted<Product>());
 
-      var dataSourceService = ServiceClientFactory.ProductsService;
-      var serviceMethodCall = dataSourceService.GetExpiredProducts(dateTime, new HashSet<Store>(stores), virtualFakeRoot);
+      var serviceMethodCall = ServiceClientFactory.ProductsService.GetExpiredProducts(dateTime, new HashSet<Store>(stores), products);
       var asyncCallHelper = new UI.Common.AsyncCallHelper<Dictionary<StoreProductPair, decimal>>();
       if (asyncCallHelper.Call(serviceMethodCall))
       {

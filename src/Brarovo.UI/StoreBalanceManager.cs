@@ -196,10 +196,10 @@ namespace Brarovo.UI
         {
             var result = new List<RecordByStore>();
 
-            var callback = ServiceClientFactory.StoreService.GetStoresProductsBalanceReportForDate(new DateInfo(DateTime.Now));
+            var serviceMethodCall = ServiceClientFactory.StoreService.GetStoresProductsBalanceReportForDate(new DateInfo(DateTime.Now));
 
-            AsyncCallHelper<StoresProductsBalance> productsBalanceCallHelper = new AsyncCallHelper<StoresProductsBalance>((Control)null);
-            if (productsBalanceCallHelper.Call(callback))
+            AsyncCallHelper<StoresProductsBalance> productsBalanceCallHelper = new AsyncCallHelper<StoresProductsBalance>(null);
+            if (productsBalanceCallHelper.Call(serviceMethodCall))
             {
                 var allAvailableStore = MultiDepartments.Instance.ChainOrRmsDepartments
                                                         .SelectMany(department => department.GetDepartmentStoresByHierarchy());
@@ -336,7 +336,7 @@ namespace Brarovo.UI
 
         private void gvBalanceByStore_StartGrouping(object sender, EventArgs e)
         {
-            this.gvBalanceByStore.StartGrouping -= new EventHandler(this.gvBalanceByStore_StartGrouping);
+            this.gvBalanceByStore.StartGrouping -= this.gvBalanceByStore_StartGrouping;
             var storeColumnWithGroup = this.gvBalanceByStore.Columns.OfType<GridColumn>()
                 .FirstOrDefault(column => column.Tag is Store && column.GroupIndex > -1);
 
@@ -345,7 +345,7 @@ namespace Brarovo.UI
                 foreach (GridColumn column in this.gvBalanceByStore.Columns.Where(column => column != storeColumnWithGroup && column.Tag is Store))
                     column.GroupIndex = -1;
             }
-            this.gvBalanceByStore.StartGrouping += new EventHandler(this.gvBalanceByStore_StartGrouping);
+            this.gvBalanceByStore.StartGrouping += this.gvBalanceByStore_StartGrouping;
         }
 
         private void gvBalanceByStore_CustomRowFilter(object sender, DevExpress.XtraGrid.Views.Base.RowFilterEventArgs e)
@@ -357,7 +357,7 @@ namespace Brarovo.UI
 
             if (storeSelectionControl.SelectedItems.Any(store => record.HasCountForStore(store)))
             {
-                if (storeSelectionControl.SelectedItems.All(store => record.FilteredCountForStore(store) == default(decimal)))
+                if (storeSelectionControl.SelectedItems.All(store => record.FilteredCountForStore(store) == decimal.Zero))
                 {
                     var filterCriteria = comboBoxBalanceFilter.EditValue as LessThanMinimalCriteria;
                     e.Visible = filterCriteria != null;
@@ -397,14 +397,14 @@ namespace Brarovo.UI
                 ? BarItemVisibility.Always
                 : BarItemVisibility.Never;
 
-            var rowHanlders = GetRowsForPopupMenu();
-            var anyRecordsWithNegativeRemains = rowHanlders.Any(record => record.IsRecordWithNegativeRemains());
+            var records = GetRowsForPopupMenu();
+            var anyRecordsWithNegativeRemains = records.Any(record => record.IsRecordWithNegativeRemains());
             barButtonItemSelectWithNegativeRemains.Enabled = anyRecordsWithNegativeRemains;
             barButtonItemCopyNegative.Enabled = anyRecordsWithNegativeRemains && AllowCopy;
             barButtonItemCreateInvoice.Enabled = anyRecordsWithNegativeRemains;
-            var sumByStore = rowHanlders.OfType<INegativeStoreRecordWithCost>()
+            var anyNegativeCost = records.OfType<INegativeStoreRecordWithCost>()
                 .SelectMany(row => row.GetCostsByStores().Values).Any(v => v.MoneyPrecisionMoneyRound() < 0);
-            barButtonItemCreateInvoiceWithCost.Enabled = anyRecordsWithNegativeRemains && sumByStore;
+            barButtonItemCreateInvoiceWithCost.Enabled = anyRecordsWithNegativeRemains && anyNegativeCost;
         }
 
         private void barButtonItemCopy_ItemClick(object sender, ItemClickEventArgs e)
@@ -415,17 +415,17 @@ namespace Brarovo.UI
 
         private void barButtonItemSelectWithNegativeRemains_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var handlers = GetRowHandlesWithNegativeRemains();
+            var rowHandles = GetRowHandlesWithNegativeRemains();
             GridView.ClearSelection();
-            GridView.SelectRowsWithExpand(handlers.ToList());
+            GridView.SelectRowsWithExpand(rowHandles.ToList());
         }
 
         private void barButtonItemCopyNegative_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (Clipboard == null) return;
-            var handlers = GetRowHandlersForPopupMenu();
+            var rowHandles = GetRowHandlesForPopupMenu();
             GridView.ClearSelection();
-            GridView.SelectRowsWithExpand(handlers.ToList());
+            GridView.SelectRowsWithExpand(rowHandles.ToList());
             if (!GridView.Columns.Any(col => col.Tag is Store))
                 Clipboard.CopyToClipboard();
             else
@@ -565,9 +565,9 @@ namespace Brarovo.UI
 
         private static bool UpdateViewData(BrarovoGridView view, Action<Dictionary<Store, StoreBalance>> action, DateTime dateTime)
         {
-            var callback = ServiceClientFactory.StoreService.GetStoresProductsBalanceReportForDate(new DateInfo(dateTime));
+            var serviceMethodCall = ServiceClientFactory.StoreService.GetStoresProductsBalanceReportForDate(new DateInfo(dateTime));
             var helper = new AsyncCallHelper<StoresProductsBalance>();
-            if (!helper.Call(callback))
+            if (!helper.Call(serviceMethodCall))
             {
                 return false;
             }
@@ -586,29 +586,29 @@ namespace Brarovo.UI
             var selectedStores = this.storeSelectionControl.SelectedItems.ToHashSet();
             if (!balances.Any()) return;
 
-            var dataRecords = Product.GetAllNativeProducts();
-            foreach (var product in dataRecords)
+            var products = Product.GetAllNativeProducts();
+            foreach (var product in products)
             {
-                var tmpCount = new Dictionary<Store, decimal>();
+                var countsByStores = new Dictionary<Store, decimal>();
                 foreach (var store in balances.Keys)
                 {
                     if (!selectedStores.Contains(store)
                         || !balances[store].Amounts.ContainsKey(product))
                         continue;
 
-                    tmpCount[store] = balances[store].Amounts[product];
+                    countsByStores[store] = balances[store].Amounts[product];
                 }
 
-                if (ShouldShowProductInList(product, tmpCount))
+                if (ShouldShowProductInList(product, countsByStores))
                 {
-                    this.recordByProductList.Add(new RecordByProduct(product, tmpCount, this.CountMatchesFilters));
+                    this.recordByProductList.Add(new RecordByProduct(product, countsByStores, this.CountMatchesFilters));
                 }
                 else if (!this.recordByProductList.Any(record => record.Product.Equals(product)))
                 {
-                    tmpCount = selectedStores.ToDictionary(store => store, store => decimal.Zero);
-                    if (ShouldShowProductInList(product, tmpCount))
+                    countsByStores = selectedStores.ToDictionary(store => store, store => decimal.Zero);
+                    if (ShouldShowProductInList(product, countsByStores))
                     {
-                        this.recordByProductList.Add(new RecordByProduct(product, tmpCount, this.CountMatchesFilters));
+                        this.recordByProductList.Add(new RecordByProduct(product, countsByStores, this.CountMatchesFilters));
                     }
                 }
             }
@@ -623,11 +623,11 @@ namespace Brarovo.UI
             GetRecordsByStores(balances, selectedStores, this.recordByStoreList);
         }
 
-        private static bool ShouldShowProductInList(Product product, Dictionary<Store, decimal> tmpCount)
+        private static bool ShouldShowProductInList(Product product, Dictionary<Store, decimal> countsByStores)
         {
-            return !AllCountIsNull(tmpCount)
-                    || tmpCount.Keys.Any(store => product.MinimumValueForStore(store) != null)
-                    || tmpCount.Keys.Any(store => product.MaximumValueForStore(store) != null);
+            return !AllCountIsNull(countsByStores)
+                    || countsByStores.Keys.Any(store => product.MinimumValueForStore(store) != null)
+                    || countsByStores.Keys.Any(store => product.MaximumValueForStore(store) != null);
         }
 
         private void UpdateFiltersData(DateTime dateTime, bool forceUpdate)
@@ -638,9 +638,9 @@ namespace Brarovo.UI
                 criteria.UpdateData(dateTime);
         }
 
-        private static bool AllCountIsNull(IEnumerable<KeyValuePair<Store, decimal>> tmpCount)
+        private static bool AllCountIsNull(IEnumerable<KeyValuePair<Store, decimal>> countsByStores)
         {
-            return tmpCount.All(pair => pair.Value == decimal.Zero);
+            return countsByStores.All(pair => pair.Value == decimal.Zero);
         }
 
         private bool CountMatchesFilters(StoreProductPair productStorePair, decimal count)
@@ -651,7 +651,7 @@ namespace Brarovo.UI
                 && deletedCriteria != null && deletedCriteria.IsMatchFilter(productStorePair, count);
         }
 
-        private IEnumerable<int> GetRowHandlersForPopupMenu()
+        private IEnumerable<int> GetRowHandlesForPopupMenu()
         {
             if (popupMenuOwner == this.buttonActions)
                 return this.GetRowHandlesWithNegativeRemains().ToArray();
@@ -662,23 +662,23 @@ namespace Brarovo.UI
 
         private ICollection<INegativeStoreRecord> GetRowsForPopupMenu()
         {
-            var handlers = GetRowHandlersForPopupMenu();
-            return handlers.Select(rowHandler => GridView.GetRow<INegativeStoreRecord>(rowHandler))
+            var rowHandles = GetRowHandlesForPopupMenu();
+            return rowHandles.Select(rowHandle => GridView.GetRow<INegativeStoreRecord>(rowHandle))
                 .Where(rec => rec != null).ToArray();
         }
 
         private void CreateInvoice(ICollection<INegativeStoreRecord> records, bool withCosts)
         {
-            var mintInvoiceDate = DateTime.Now;
+            var invoiceDate = DateTime.Now;
             if (!Date.LessThanPeriodStart())
-                mintInvoiceDate = Date;
+                invoiceDate = Date;
             var invoice = new IncomingInvoice(
                 Guid.NewGuid(),
-                mintInvoiceDate,
+                invoiceDate,
                 DocumentStatus.NEW,
                 string.Empty,
-                (User)null,
-                (Store)null);
+                null,
+                null);
             var invoiceItems = new List<IncomingInvoiceItem>();
             int itemCounter = 1;
 
@@ -725,27 +725,26 @@ namespace Brarovo.UI
             item.ActualAmount = amount;
             item.NdsPercent = record.GetProduct().VatPercent;
             
-            var incomingInvoiceItem = item;
             if (withCosts && record is INegativeStoreRecordWithCost)
             {
                 var cost = -((INegativeStoreRecordWithCost)record).GetCostsByStores()[store];
                 if (cost.MoneyPrecisionMoneyRound() <= 0)
                     return null;
                 var priceWithNds = amount == 0 ? 0 : cost / amount;
-                incomingInvoiceItem.Price = priceWithNds;
-                incomingInvoiceItem.PriceWithoutNds = (priceWithNds / (1 + incomingInvoiceItem.NdsPercent.GetValueOrDefault() / 100)).MoneyPrecisionMoneyRound();
-                incomingInvoiceItem.Sum = (incomingInvoiceItem.Price.GetValueOrDefault() * incomingInvoiceItem.Amount).MoneyPrecisionMoneyRound();
-                incomingInvoiceItem.SumWithoutNds =
-                    (incomingInvoiceItem.Sum.GetValueOrDefault() * 100 / (100 + incomingInvoiceItem.NdsPercent.GetValueOrDefault())).MoneyPrecisionMoneyRound();
+                item.Price = priceWithNds;
+                item.PriceWithoutNds = (priceWithNds / (1 + item.NdsPercent.GetValueOrDefault() / 100)).MoneyPrecisionMoneyRound();
+                item.Sum = (item.Price.GetValueOrDefault() * item.Amount).MoneyPrecisionMoneyRound();
+                item.SumWithoutNds =
+                    (item.Sum.GetValueOrDefault() * 100 / (100 + item.NdsPercent.GetValueOrDefault())).MoneyPrecisionMoneyRound();
             }
-            return incomingInvoiceItem;
+            return item;
         }
 
         private IEnumerable<int> GetRowHandlesWithNegativeRemains()
         {
             var rowHandles = new List<int>();
-            var grid = (System.Collections.IList)storeGrid.DataSource;
-            for (int i = 0; i < grid.Count; i++)
+            var dataSource = (System.Collections.IList)storeGrid.DataSource;
+            for (int i = 0; i < dataSource.Count; i++)
             {
                 var rowHandle = GridView.GetRowHandle(i);
                 if (rowHandle >= 0)
@@ -783,7 +782,7 @@ namespace Brarovo.UI
 
             model.SelectedStores =
                 barCheckItemShowBalanceByStore.Checked
-                    ? (IEnumerable<Model.Store>)this.storeSelectionControl.SelectedItems
+                    ? this.storeSelectionControl.SelectedItems
                     : this.gvMain.GetSelectedRecords<RecordByStore>().Select(record => record.Store).Distinct();
         }
 

@@ -21,11 +21,11 @@ namespace Brarovo.UI
 
 		public override bool LoadData(System.Windows.Forms.UserControl control)
 		{
-            var dialog = control as StoreBalanceManager;
-			if (dialog != null)
+            var storeBalanceManager = control as StoreBalanceManager;
+			if (storeBalanceManager != null)
 			{
-                dialog.SetDefaultDateTime();
-                dialog.SetGridData(true);
+                storeBalanceManager.SetDefaultDateTime();
+                storeBalanceManager.SetGridData(true);
 
 				return true;
 			}

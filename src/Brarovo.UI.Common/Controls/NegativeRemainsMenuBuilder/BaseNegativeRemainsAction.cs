@@ -39,7 +39,7 @@ namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
             if (rowHandles == null) return new List<INegativeStoreRecord>();
 
             return
-                rowHandles.Select(ind => DataProvider.GridView.GetRow(ind) as INegativeStoreRecord)
+                rowHandles.Select(rowHandle => DataProvider.GridView.GetRow(rowHandle) as INegativeStoreRecord)
                           .Where(rec => rec != null)
                           .ToList();
         }

@@ -44,7 +44,7 @@ namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
 
             var gridView = DataProvider.GridView;
 
-            bool allowCopy = false; ;
+            bool allowCopy = false;
 
             var brarovoGridView = gridView as BrarovoGridView;
             var brarovoBandedView = gridView as BrarovoBandedGridView;

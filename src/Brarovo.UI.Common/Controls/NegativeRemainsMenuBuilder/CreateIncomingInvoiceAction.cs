@@ -25,7 +25,7 @@ namespace Brarovo.UI.Common.Controls.NegativeRemainsMenuBuilder
                 ? DateTime.Now 
                 : DataProvider.Date;
 
-            var incomingInvoice = new IncomingInvoice(Guid.NewGuid(), documentDate, DocumentStatus.NEW, "", (User)null, (Store)null);
+            var incomingInvoice = new IncomingInvoice(Guid.NewGuid(), documentDate, DocumentStatus.NEW, "", null, null);
 
             var storeRecords = GetStoreRecords(selectedRows).Where(record => record != null).ToList();
             var incomingInvoiceItems = new List<IncomingInvoiceItem>();
