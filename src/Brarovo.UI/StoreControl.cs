@@ -275,13 +275,13 @@ namespace Brarovo.UI
 			var sections = EntityManager.INSTANCE.GetAllNotDeleted<RestaurantSection>();
 
 			// обычные цеха
-			var cookingPlace = sections.SelectMany(section => section.CookingPlaceMap.Values.SelectMany(s => s.GetAllCookingPlaces()));
-			if (cookingPlace.Any(sectionIn => sectionIn?.DefaultStore != null && sectionIn.DefaultStore.Id == store.Id))
+			var cookingPlaces = sections.SelectMany(section => section.CookingPlaceMap.Values.SelectMany(s => s.GetAllCookingPlaces()));
+			if (cookingPlaces.Any(cookingPlace => cookingPlace?.DefaultStore != null && cookingPlace.DefaultStore.Id == store.Id))
 				return false;
 
 			// переопределенные цеха
 			var cookingPlaceOverride = sections.SelectMany(section => section.CookingPlaceOverride.Values.SelectMany(s => s.GetAllCookingPlaces()));
-			if (cookingPlaceOverride.Any(sectionIn => sectionIn?.DefaultStore != null && sectionIn.DefaultStore.Id == store.Id))
+			if (cookingPlaceOverride.Any(cookingPlace => cookingPlace?.DefaultStore != null && cookingPlace.DefaultStore.Id == store.Id))
 				return false;
 
 			// проверяем группы
@@ -289,12 +289,12 @@ namespace Brarovo.UI
 
 			// группы в цехах
 			var groupCookingPlace = groups.SelectMany(group => group.DefaultCookingPlaceMap.Values.SelectMany(s => s.GetAllCookingPlaces()));
-			if (groupCookingPlace.Any(sectionIn => sectionIn?.DefaultStore != null && sectionIn.DefaultStore.Id == store.Id))
+			if (groupCookingPlace.Any(cookingPlace => cookingPlace?.DefaultStore != null && cookingPlace.DefaultStore.Id == store.Id))
 				return false;
 
 			// переопределенные цеха в группах
 			var groupCookingOverride = groups.SelectMany(group => group.CookingPlaceOverride.Values.SelectMany(s => s.GetAllCookingPlaces()));
-			if (groupCookingOverride.Any(sectionIn => sectionIn?.DefaultStore != null && sectionIn.DefaultStore.Id == store.Id))
+			if (groupCookingOverride.Any(cookingPlace => cookingPlace?.DefaultStore != null && cookingPlace.DefaultStore.Id == store.Id))
 				return false;
 
 			return true;
@@ -313,9 +313,7 @@ namespace Brarovo.UI
 
         void gridStores_KeyDown(object sender, KeyEventArgs e)
         {
-            var key = e.KeyCode;
-
-            if (key == Keys.Delete && this.viewMain.FocusedRowHandle > -1)
+            if (e.KeyCode == Keys.Delete && this.viewMain.FocusedRowHandle > -1)
             {
                 DeleteStore(recordsList[this.viewMain.GetDataSourceRowIndex(this.viewMain.FocusedRowHandle)].Store);
             }

@@ -10,11 +10,11 @@ namespace Brarovo.UI
 
     public Store MakeNewEntity(string name)
     {
-      using (UpdateOrCreateStore store = new UpdateOrCreateStore())
+      using (UpdateOrCreateStore form = new UpdateOrCreateStore())
       {
-        if (store.ShowDialog(MainFormInstance.MainForm) == System.Windows.Forms.DialogResult.OK)
+        if (form.ShowDialog(MainFormInstance.MainForm) == System.Windows.Forms.DialogResult.OK)
         {
-          return store.CurrentStore;
+          return form.CurrentStore;
         }
         return null;
       }
@@ -22,9 +22,9 @@ namespace Brarovo.UI
 
     public void ShowEntityEditor(Store entity)
     {
-      using (UpdateOrCreateStore store = new UpdateOrCreateStore(entity))
+      using (UpdateOrCreateStore form = new UpdateOrCreateStore(entity))
       {
-        store.ShowDialog(MainFormInstance.MainForm);
+        form.ShowDialog(MainFormInstance.MainForm);
       }
     }
 

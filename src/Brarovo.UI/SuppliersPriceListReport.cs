@@ -51,10 +51,10 @@ namespace Brarovo.UI
             try
             {
                 records.Clear();
-                var priceListsList =
+                var priceLists =
                     SupplierPriceRepository.Instance.GetAllPrices(this, dateEditDate.DateTime).Where(
                         priceList => UserHelper.IsVisible(priceList.Supplier));
-                foreach (var priceList in priceListsList)
+                foreach (var priceList in priceLists)
                 {
                     foreach (var item in priceList.AllItems)
                     {
@@ -160,8 +160,7 @@ namespace Brarovo.UI
         private void SetGridFilter()
         {
             gridView.ActiveFilter.BeginUpdate();
-            var visibility = (columnRemovedFromPrice.Visible = columnRemovedInternalProduct.Visible = barCheckItemShowDeleted.Checked);
-            columnRemovedSupplierProduct.Visible = visibility;
+            columnRemovedSupplierProduct.Visible = columnRemovedFromPrice.Visible = columnRemovedInternalProduct.Visible = barCheckItemShowDeleted.Checked;
             try
             {
                 gridView.ActiveFilter.Clear();

@@ -90,7 +90,7 @@ namespace Brarovo.UI
             IsReadOnly = !Permission.CAN_EDIT_CONFIGURATION.IsAllowedForCurrentUser;
             chEDeleted.Visible = false;
             chEDeleted.Checked = currentStore.Deleted;
-            chEDeleted.CheckedChanged += new EventHandler(chEDeleted_CheckedChanged);
+            chEDeleted.CheckedChanged += chEDeleted_CheckedChanged;
 
             //гашение полей если доступ глобально запрещен
             if(IsReadOnly)
