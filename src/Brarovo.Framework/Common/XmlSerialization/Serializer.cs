@@ -241,7 +241,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
           var add = set.GetType().GetMethod("Add", new[] { itemType });
           foreach (var item in child.Elements())
           {
-            add.Invoke(set, new[] { item.Name == NullElement ? null : IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context) });
+            add.Invoke(set, new[] { ReadItem(item, itemType, context) });
           }
           property.SetValue(obj, set, null);
         }
@@ -251,7 +251,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
           var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType));
           foreach (var item in child.Elements())
           {
-            list.Add(item.Name == NullElement ? null : IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context));
+            list.Add(ReadItem(item, itemType, context));
           }
           if (propertyType.IsArray)
           {
@@ -270,6 +270,12 @@ namespace Brarovo.Framework.Common.XmlSerialization
         }
       }
       return obj;
+    }
+
+    /// <summary>Элемент списка или множества: значение, объект или null (элемент Null).</summary>
+    private static object ReadItem(XElement item, Type itemType, IDeserializationContext context)
+    {
+      return item.Name == NullElement ? null : IsSimple(itemType) ? FromText(item.Value, itemType) : ReadChild(item, itemType, context);
     }
 
     private static object ReadChild(XElement element, Type declared, IDeserializationContext context)
